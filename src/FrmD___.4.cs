@@ -1,0 +1,245 @@
+using System;
+using System.Windows.Forms;
+using Frame;
+using Parameters;
+
+namespace Common
+{
+	public partial class FrmD_合并 : FrmBaseDialog
+	{
+		public FrmD_合并()
+		{
+			//
+			// The InitializeComponent() call is required for Windows Forms designer support.
+			//
+			InitializeComponent();
+		}
+		
+		/// <summary>
+		/// 加载时执行初始化
+		/// </summary>
+		/// <param name="sender"></param>
+		/// <param name="e"></param>
+		void FrmD_合并数量_Load(object sender, EventArgs e)
+		{
+			if(_oGoods_当前商品==null)
+			{
+				ErrMsg("未指定要拆分的商品");
+				return;
+			}
+			if(nowLib!=null){
+				chk_指定批次.Checked=true;
+			}
+			_IsHave_进价利润查看权=biz_VbsRight.LoadRights(biz_VbsRight.strBillID自定义, StrDefine.Const_进价利润查看权);
+
+			lb_品名_当前商品.Text=_oGoods_当前商品.GoodsName;
+			lb_规格_当前商品.Text = _oGoods_当前商品.PackUnitName;
+			lb_单位_当前商品.Text = _oGoods_当前商品.UnitName;
+			
+			lb_售价_当前商品.Text=_oGoods_当前商品.SalePrice.ToString("0.00");
+
+			// A locked default warehouse takes precedence over the warehouse passed in, and either
+			// one disables the warehouse choice.
+			if(SysConfig.RetailManage.默认仓库!=0 && SysConfig.RetailManage.锁定默认仓库)
+			{
+				cb_仓库_当前商品.SelectedValue=SysConfig.RetailManage.默认仓库;
+				this.txt_仓库_当前商品.Text=cb_仓库_当前商品.Text;
+				cb_仓库_当前商品.Enabled=false;
+			}
+			else if(_oLib!=null)
+			{
+				cb_仓库_当前商品.SelectedValue=_oLib.LibID;
+				this.txt_仓库_当前商品.Text=cb_仓库_当前商品.Text;
+				cb_仓库_当前商品.Enabled=false;
+			}
+			//查找库存
+			int LibID=Convert.ToInt32(cb_仓库_当前商品.SelectedValue);
+			
+			decimal 库存数量 = new db_NowLib().GetCountByCode(_oGoods_当前商品.GoodsCode,LibID);
+			
+			this.txt_数量_当前商品.Text=库存数量.ToString("0.00");
+
+			o_Goods[] gs= biz_Goods.QueryByCodeSearch_含上级商品(_oGoods_当前商品.GoodsName,_oGoods_当前商品.GoodsCode);
+			cb_选择上级商品.DataSource=gs;
+			cb_选择上级商品.DisplayMember="GoodsName";
+			cb_选择上级商品.ValueMember="GoodsCode";
+			// The last matching product is selected by default.
+			cb_选择上级商品.SelectedIndex=cb_选择上级商品.Items.Count-1;
+
+			if(cb_单位_上级商品.Items.Count>0)
+				cb_单位_上级商品.SelectedIndex=cb_单位_上级商品.Items.Count-1;
+			
+			// An existing ratio locks the parent selection and the ratio until the edit button
+			// unlocks them.
+			_oGoodsBili = (o_GoodsBili)biz_GoodsBili.LoadSSinst(new t_GoodsBili().TableName,_oGoods_当前商品.GoodsCode.ToString());
+			if(_oGoodsBili!=null)
+			{
+				txt_拆分比例.Text = _oGoodsBili.SmallNumber.ToString("0.00");
+				cb_选择上级商品.SelectedValue=_oGoodsBili.BiliGoodsCode;
+				cb_选择上级商品.Enabled=lb_说明_选择上级商品.Enabled=txt_拆分比例.Enabled=false;
+				btn_编辑上级商品.Enabled=true;
+			}
+			// Called after any stored parent has been selected, so the parent's details match it.
+			refresh_上级商品信息();
+		}
+		
+		/// <summary>
+		/// 编辑上级商品
+		/// </summary>
+		void btn_编辑上级商品_Click(object sender, EventArgs e)
+		{
+			cb_选择上级商品.Enabled=lb_说明_选择上级商品.Enabled=txt_拆分比例.Enabled=true;
+			btn_编辑上级商品.Enabled=false;
+		}
+		
+		/// <summary>
+		/// 窗口显示后
+		/// </summary>
+		/// <param name="sender"></param>
+		/// <param name="e"></param>
+		void FrmD_合并_Shown(object sender, EventArgs e)
+		{
+			this.txt_合并数量.Focus();
+		}
+		
+		/// <summary>
+		/// 刷新上级商品信息
+		/// </summary>
+		void refresh_上级商品信息()
+		{
+			// A selected value of 0 means no existing parent product is chosen, so the parent's
+			// unit, spec and price fields are left editable for entering a new one.
+			int ID=Convert.ToInt32(cb_选择上级商品.SelectedValue);
+			bool 可编辑=ID==0;
+			if(!可编辑)
+			{
+				_oGoods_上级商品 = (o_Goods)biz_Goods.LoadInfoByID(ID.ToString());
+				if(_oGoods_上级商品!=null)
+				{
+					lb_规格_上级商品.Text=_oGoods_上级商品.PackUnitName;
+					lb_单位_上级商品.Text=_oGoods_上级商品.UnitName;
+					lb_售价_上级商品.Text=_oGoods_上级商品.SalePrice.ToString("0.00");
+					cb_选择上级商品.SelectedValue=_oGoods_上级商品.GoodsCode;
+					cb_单位_上级商品.Text=_oGoods_上级商品.UnitName;
+					//换算说明
+					lb_换算说明_上级商品.Text="1"+_oGoods_上级商品.UnitName+"拆分为 ";
+					lb_当前商品_单位.Text=_oGoods_当前商品.UnitName;
+				}
+			}
+			btn_编辑单位_下级商品.Enabled=cb_单位_上级商品.Enabled=txt_规格_上级商品.Enabled=txt_售价_上级商品.Enabled=可编辑;
+		}
+		
+		/// <summary>
+		/// 选择上级商品
+		/// </summary>
+		/// <param name="sender"></param>
+		/// <param name="e"></param>
+		void cb_选择上级商品_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			refresh_上级商品信息();
+		}
+		
+		/// <summary>
+		/// 合并数量改变
+		/// </summary>
+		/// <param name="sender"></param>
+		/// <param name="e"></param>
+		void txt_合并数量_TextChanged(object sender, EventArgs e)
+		{
+			Do_计算拆后数量();
+		}
+		
+		/// <summary>
+		/// 拆分比例改变
+		/// </summary>
+		/// <param name="sender"></param>
+		/// <param name="e"></param>
+		void txt_拆分比例_TextChanged(object sender, EventArgs e)
+		{
+			lb_拆分比例.Text=txt_拆分比例.Text;
+			Do_计算拆后数量();
+		}
+
+		/// <summary>
+		/// 计算拆后数量
+		/// </summary>
+		void Do_计算拆后数量()
+		{
+			this.txt_合并后数量.Text="";
+			if(this.txt_拆分比例.Text.Trim().Equals(""))
+			{
+				return;
+			}
+			decimal dec_拆分比例=Convert.ToDecimal(txt_拆分比例.Text);
+			// A zero or negative ratio leaves the merged quantity blank and also avoids dividing
+			// by zero.
+			if(dec_拆分比例<=0)
+				return;
+			// Convert.ToDecimal throws on text that is not a number, so an empty or partly typed
+			// quantity raises an exception here.
+			decimal dec_合并数量=Convert.ToDecimal(txt_合并数量.Text.Trim());
+			// The merged quantity is the unit count divided by the ratio, e.g. 24 units at a ratio
+			// of 12 give 2.00 parent units.
+			decimal dec_拆后数量=dec_合并数量/dec_拆分比例;
+			this.txt_合并后数量.Text=dec_拆后数量.ToString("0.00");
+		}
+		
+		
+		/// <summary>
+		/// 保存加工体系
+		/// </summary>
+		string save_合并比例()
+		{
+			int ID=Convert.ToInt32(cb_选择上级商品.SelectedValue);
+			o_Goods 上级商品=(o_Goods)biz_Goods.LoadInfoByID(ID.ToString());
+			// When no parent product is found for the selected value, a new one is built from the
+			// current product's name, class and warehouse plus the unit, spec and price typed in
+			// the dialog.
+			if(上级商品==null){
+				上级商品=new o_Goods();
+				上级商品.GoodsName=_oGoods_当前商品.GoodsName;
+				上级商品.UnitName=this.cb_单位_上级商品.Text;
+				上级商品.PackUnitName=txt_规格_上级商品.Text;
+				上级商品.SalePrice=Convert.ToDecimal(txt_售价_上级商品.Text);
+				上级商品.ClassID=_oGoods_当前商品.ClassID;
+				上级商品.LibID=_oGoods_当前商品.LibID;
+				string 拼音=Cmn.GetChineseSpell(_oGoods_当前商品.GoodsName);
+				上级商品.PYCode=拼音.ToUpper();
+
+				int 明细ID=0;
+				// The parent product is created first because the ratio record below needs the
+				// parent's code.
+				if(biz_Goods.Add(上级商品,ref 明细ID))
+					上级商品.GoodsID=明细ID;
+				else
+					return "保存上级商品失败";
+			}
+			
+			os_GoodsBili 比例列表=(os_GoodsBili)biz_GoodsBili.LoadMsSSByCode(new t_GoodsBili().TableName,_oGoods_当前商品.GoodsCode.ToString());
+			if(比例列表!=null)
+			{
+			    o_GoodsBili[] bs =比例列表.objs;
+				o_GoodsBili b=null;
+				for(int i=0;i<bs.Length;i++)
+				{
+					b=bs[i];
+					// Saving stops with a message if any stored ratio for this product has the
+					// same parent code as its own code.
+					if(b.BiliGoodsCode.ToString().Equals(b.GoodsCode.ToString()))
+					{return "无需拆分";}
+				}
+			}
+
+			o_GoodsBili 比例=new o_GoodsBili();
+			比例.BiliGoodsCode=上级商品.GoodsCode;
+			比例.GoodsCode=_oGoods_当前商品.GoodsCode;
+			比例.SmallNumber=Convert.ToDecimal(txt_拆分比例.Text);
+			
+			if(biz_GoodsBili.Add(比例))
+			{
+				return "";
+			}
+			return "";
+		}
+	}
+}
