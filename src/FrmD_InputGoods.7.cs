@@ -121,15 +121,6 @@ namespace Common
          {
              ((System.IDisposable)target).Dispose();
          }
-        /// <summary>
-        /// The argument must be a FrmBaseDialog. Passing true for disposing releases managed
-        /// resources as well as unmanaged ones.
-        /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            internal static void DisposeDialog(System.Object target,System.Boolean disposing)
-         {
-             ((Frame.FrmBaseDialog)target).Dispose(disposing);
-         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal static System.Boolean ReturnTrue()
          {

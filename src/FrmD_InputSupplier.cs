@@ -91,14 +91,6 @@ namespace Common
         /// </summary>
         List<o_SupplierAppend> ListSupplierAppend;
 
-        /// <summary>
-        /// InitializeComponent must run first, because every control field above is null until it
-        /// has created them.
-        /// </summary>
-        public FrmD_InputSupplier()
-        {
-            InitializeComponent();
-        }
 
         /// <summary>
         /// Standard Windows Forms dispose pattern: designer-created components are released only

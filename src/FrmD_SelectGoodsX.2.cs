@@ -120,7 +120,7 @@ namespace Common
             if (_strType == "销售出库" || _strType == "销售退货")
             {
                 if (w != null)
-                    _FrmD_批量添加商品.Boiled += new FrmD_批量添加商品.BoiledEventHandler(w.Invoke);
+                    _FrmD_批量添加商品.do_销售出库_对赠品标记为红色字体 += new FrmD_批量添加商品.BoiledEventHandler(w.Invoke);
             }
 
             // After a confirmed add in code mode, the code text is selected so the next code can

@@ -15,27 +15,6 @@ namespace Common
 {
     public partial class FrmD_SelectGoodsX : Frame.FrmBaseDialog
     {
-        #region 参数
-        public string _IniCode;
-        public o_Goods _oGoods;
-        public o_NowLib _oNowLib;
-        string _sNowControl;
-        bool _IsHave_低于进价销售权 = false;
-        bool _IsHave_修改销售价权 = false;
-        bool _IsHave_进价利润查看权 = false;
-        DataGridViewX _Dgv_当前选中;
-        int _商品ID = 0;
-        DataGridView _dgv_Main;
-        bool _Is_允许刷新Dgv数据;
-        Rule_公共付款 _rule;
-        o_Lib _oLib;
-        KeyEnterNumber _KeyEnter_Num;
-        /// <summary>
-        /// 商品选择窗口的【商品库存列表】是否使用红色匹配
-        /// </summary>
-        bool is_商品选择窗口启用红色匹配渲染;
-        string _strType;
-        #endregion
 
         #region 窗口设置
         /// <summary>
