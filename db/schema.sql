@@ -483,3 +483,29 @@ CREATE VIEW o_Customer AS SELECT * FROM 顾客;  -- FrmD_ChoosePiaoOutOrder.cs:8
 CREATE VIEW v_Customer AS                     -- list behind db_Customer.SelectCustomerByCond (alias cc)
 SELECT c.*, c.顾客名称 AS 名称, IFNULL(t.类型名称, '') AS 顾客类型
 FROM 顾客 c LEFT JOIN 顾客类型 t ON t.顾客类型ID = c.顾客类型ID;
+
+-- ---------------------------------------------------------------- settings
+CREATE TABLE 系统设置 (                       -- Frame.global_Set.LoadAll_ServerSetting: 设置名 = member name, flags 1/0
+  设置名  VARCHAR(50)  NOT NULL PRIMARY KEY,
+  设置值  VARCHAR(500) NOT NULL DEFAULT ''
+);
+INSERT INTO 系统设置 (设置名, 设置值) VALUES
+  ('str_售价取整单位', '分'),            -- 分 | 角 | 元 | 10元
+  ('str_售价进位规则', '四舍五入'),      -- 四舍五入 | 只入不舍 | 只舍不入
+  ('str_商品条码生成规则', ''),
+  ('UseMultiCode', '0'),
+  ('str_成本核算', '平均库存'),          -- 平均库存 | 采购数量
+  ('Is_强制刷卡选顾客', '0'),
+  ('i顾客供应商显示数量', '0'),          -- 0 = all
+  ('is_连锁模式', '0'),
+  ('is_售价方案', '0'),
+  ('is_启用顾客积分自定义', '0'),
+  ('is_显示虚拟库存', '0'),
+  ('type_显示虚拟库存方式', ''),         -- 最后看到仓库 | other
+  ('is_允许负库存', '0'),
+  ('is_锁定进价', '0'),
+  ('str_折扣方式', ''),
+  ('is_锁定默认仓库', '0'),
+  ('int_默认仓库ID', '0'),
+  ('int_商品过期提前期_天', '30'),
+  ('str_选择类型', '商品');

@@ -130,7 +130,7 @@ namespace Common
                 return dt.CreationTime;
             }
 
-            int addValue = CommonX.LoadRegInt("addValue");
+            int addValue = CommonX.LoadReg("", "", "addValue", 0);
             DateTime time = DateTime.Parse("1970-01-01");
             DateTime returntime = time.AddSeconds(addValue);
 
