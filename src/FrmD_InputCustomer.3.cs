@@ -3,7 +3,6 @@ using System.Windows.Forms;
 
 using Parameters;
 using Frame;
-using Frame.Class;
 using BLL;
 using BLL.UI;
 using RightManage;
@@ -96,7 +95,7 @@ namespace Common
                 // the box so the user sees what is saved.
                 if (txt_拼音码.Text == "")
                 {
-                    string strSpell = clsLib.GetSpell(txt_顾客名称.Text);
+                    string strSpell = Cmn.GetChineseSpell(txt_顾客名称.Text);
                     txt_拼音码.Text = strSpell.ToUpper();
                 }
                 str = CommonData.Str拼音码;
@@ -234,8 +233,8 @@ namespace Common
             //处理那个拼音啥啥的
             if (txt_拼音码.Text == "")
             {
-                // Unlike Save, the spell code filled here is not upper-cased.
-                txt_拼音码.Text = clsLib.GetSpell(txt_顾客名称.Text);
+                // The spell code is upper case, as in Save.
+                txt_拼音码.Text = Cmn.GetChineseSpell(txt_顾客名称.Text);
             }
             // Trimming on leave means the saved name has no outer spaces, matching the trimmed
             // value used in the duplicate check.

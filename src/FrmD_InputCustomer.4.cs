@@ -143,7 +143,7 @@ namespace Common
 
         internal static object GetInputCode(string text)
         {
-            return My_数据转换.ShuRuMa(text);
+            return Cmn.GetChineseSpell(text);
         }
 
         internal static object ToHalfWidth(string text)

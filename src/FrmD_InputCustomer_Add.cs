@@ -21,7 +21,6 @@ using Common___加盟;
 //ado对象
 using System.Data.OleDb;
 
-using Frame.Class;
 
 using Common顾客视图;
 

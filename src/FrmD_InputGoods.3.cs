@@ -154,7 +154,7 @@ namespace Common
                 // written back to the box, so the user sees it.
                 if (txt_拼音码.Text == "")
                 {
-                    string strPinYin = GetPinYin(txt_品名.Text);
+                    string strPinYin = Cmn.GetChineseSpell(txt_品名.Text);
                     txt_拼音码.Text = strPinYin.ToUpper();
                 }
                 strErrInfo = "输入“拼音码”";

@@ -27,12 +27,10 @@ namespace Common
             //生成拼音码					
             if (txt_拼音码.Text == "")
             {
-                strHelpCode = (string)Biz_Lib.P_GetPySTR64(txt_品名.Text);
+                strHelpCode = Cmn.GetChineseSpell(txt_品名.Text);
                 //取得拼音码
-                txt_拼音码.Text = Biz_Lib.P_GetPyStr64(strHelpCode);
+                txt_拼音码.Text = strHelpCode;
             }
-            //显示当前商品的全拼
-            txt_品名.Text = Biz_Lib.P_GetPy(txt_品名.Text);
         }
 
         private void cb_单位_TextChanged(object sender, EventArgs e)
@@ -44,15 +42,13 @@ namespace Common
         {
             //生成拼音码					
             string str1;
-            str1 = (string)Biz_Lib.P_GetPySTR64(txt_品名.Text);
-            txt_拼音码.Text = Biz_Lib.P_GetPyStr64(str1);
+            str1 = Cmn.GetChineseSpell(txt_品名.Text);
+            txt_拼音码.Text = str1;
             // The generated code is cut to the text box's MaxLength so it fits the field.
             if (txt_拼音码.Text.Length > txt_拼音码.MaxLength)
             {
                 txt_拼音码.Text = txt_拼音码.Text.Substring(0, txt_拼音码.MaxLength);
             }
-            //显示当前商品的全拼
-            txt_品名.Text = Biz_Lib.P_GetPy(txt_品名.Text);
         }
 
         private void btn_多条码_Click(object sender, EventArgs e)
@@ -100,7 +96,7 @@ namespace Common
             {
                 // The next number continues from the numeric part of the barcode found by today's
                 // rule filter, e.g. a last number of 41 gives 42.
-                iLastNumber = Common.Tools.CvNullToInt32(Biz_Goods条码规则.get_数字(dsTemp.Tables[0].Rows[0]["条码"].ToString(), Biz_Goods条码规则.get_商品规则()));
+                iLastNumber = DataType.strToInt(Biz_Goods条码规则.get_数字(dsTemp.Tables[0].Rows[0]["条码"].ToString(), Biz_Goods条码规则.get_商品规则()));
                 iLastNumber++;
                 // If the incremented number no longer fits the digit count set in the rule,
                 // generation stops with a message instead of producing a longer barcode.
@@ -216,7 +212,7 @@ namespace Common
 
             if (this._strOperatorType != OperatorState.add.ToString())
             {
-                os_Picture = (os_Picture)os_Picture.CreateBusinessFromDb(Sys_DBsetting.str商品图像, _oGoods.商品编号.ToString());
+                os_Picture = (os_Picture)os_Picture.CreateBusinessFromDb(global_Set.str商品图像, _oGoods.商品编号.ToString());
                 if (os_Picture == null)
                 {
                     pic_商品.Image = null;
@@ -252,7 +248,7 @@ namespace Common
             if (_Is_新增or修改图片 == OperatorState.add.ToString())
             {
                 o_Picture = new o_Picture();
-                o_Picture.表名 = Sys_DBsetting.str商品图像;
+                o_Picture.表名 = global_Set.str商品图像;
                 o_Picture.商品编号 = _oGoods.商品编号.ToString();
                 o_Picture.图像名称 = "";
                 o_Picture.备注 = "";
@@ -270,7 +266,7 @@ namespace Common
             {
                 // The existing picture row is reloaded by goods number; if it has gone missing the
                 // save fails rather than silently inserting a new one.
-                os_Picture = (os_Picture)os_Picture.CreateBusinessFromDb(Sys_DBsetting.str商品图像, _oGoods.商品编号.ToString());
+                os_Picture = (os_Picture)os_Picture.CreateBusinessFromDb(global_Set.str商品图像, _oGoods.商品编号.ToString());
                 if (os_Picture == null)
                 {
                     MessageBox.Show("未找到原图片,图片保存失败!");

@@ -82,7 +82,7 @@ namespace Common
             {
                 // Any answer other than OK switches to the multi-unit tab so the user can correct
                 // the clashing fields, and the caller gets false.
-                if (AppMsg.ShowOkCancelMsg(str_消息提示 + "确定要这样设置吗？", "系统提示", MessageBoxButtons.OKCancel) != System.Windows.Forms.DialogResult.OK)
+                if (frm_MsgBox.ShowDialog_OKCancel(str_消息提示 + "确定要这样设置吗？", "系统提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) != System.Windows.Forms.DialogResult.OK)
                 {
                     this.tabControl1.SelectTab(this.tabItem_设置多单位);
                     return false;
@@ -118,7 +118,7 @@ namespace Common
                 oGoods.商品品名 = _oGoods.商品品名;
                 oGoods.单位 = cb_单位_上级商品.Text;
                 oGoods.Set规格(txt_规格_上级商品.Text);
-                oGoods.零售价 = Tools.TypeConvert.toInt32(txt_售价_上级商品.Text);
+                oGoods.零售价 = DataType.strToDecimal(txt_售价_上级商品.Text);
                 oGoods.商品类别 = _oGoods.商品类别;
                 oGoods.助记码 = _oGoods.助记码;
                 oGoods.备注 = _oGoods.备注;
@@ -133,7 +133,7 @@ namespace Common
                 }
                 else
                 {
-                    AppMsg.ShowHintMsg("上级商品保存失败！");
+                    frm_MsgBox.ShowDialog_OK("上级商品保存失败！");
                     return false;
                 }
             }
@@ -149,7 +149,7 @@ namespace Common
                 // below.
                 if (int_比例上级商品ID.ToString() != _oGoodsBili_上级.下级商品ID.ToString())
                 {
-                    AppMsg.ShowHintMsg("该商品的拆分比例已经存在，不能重复设置。");
+                    frm_MsgBox.ShowDialog_OK("该商品的拆分比例已经存在，不能重复设置。");
                     return false;
                 }
             }
@@ -159,13 +159,13 @@ namespace Common
             _oGoodsBili_上级 = new Parameters.o_GoodsBili();
             _oGoodsBili_上级.Update上级商品ID(oGoods.Get商品ID());
             _oGoodsBili_上级.Update下级商品ID(_oGoods.Get商品ID());
-            _oGoodsBili_上级.Update比例(Tools.TypeConvert.toInt32(txt_换算比例_上级商品.Text));
+            _oGoodsBili_上级.Update比例(DataType.strToInt(txt_换算比例_上级商品.Text));
 
             if (Parameters.biz_GoodsBili.Save(_oGoodsBili_上级))
             {
                 return true;
             }
-            AppMsg.ShowHintMsg("上级商品拆分比例保存失败！");
+            frm_MsgBox.ShowDialog_OK("上级商品拆分比例保存失败！");
             return false;
         }
 
@@ -191,7 +191,7 @@ namespace Common
                 oGoods.助记码 = _oGoods.助记码;
                 oGoods.单位 = cb_单位_下级商品.Text;
                 oGoods.Set规格(txt_规格_下级商品.Text);
-                oGoods.零售价 = Tools.TypeConvert.toInt32(txt_售价_下级商品.Text);
+                oGoods.零售价 = DataType.strToDecimal(txt_售价_下级商品.Text);
                 oGoods.商品类别 = _oGoods.商品类别;
                 oGoods.备注 = _oGoods.备注;
 
@@ -203,7 +203,7 @@ namespace Common
                 }
                 else
                 {
-                    AppMsg.ShowHintMsg("下级商品保存失败！");
+                    frm_MsgBox.ShowDialog_OK("下级商品保存失败！");
                     return false;
                 }
             }
@@ -216,7 +216,7 @@ namespace Common
                 // blocks saving, a row with equal IDs lets a new row be built.
                 if (int_比例上级商品ID.ToString() != _oGoodsBili_下级.下级商品ID.ToString())
                 {
-                    AppMsg.ShowHintMsg("该商品的拆分比例已经存在，不能重复设置。");
+                    frm_MsgBox.ShowDialog_OK("该商品的拆分比例已经存在，不能重复设置。");
                     return false;
                 }
             }
@@ -226,13 +226,13 @@ namespace Common
             // one, the reverse of the larger-unit save.
             _oGoodsBili_下级.Update上级商品ID(_oGoods.Get商品ID());
             _oGoodsBili_下级.Update下级商品ID(oGoods.Get商品ID());
-            _oGoodsBili_下级.Update比例(Tools.TypeConvert.toInt32(txt_换算比例_下级商品.Text));
+            _oGoodsBili_下级.Update比例(DataType.strToInt(txt_换算比例_下级商品.Text));
 
             if (Parameters.biz_GoodsBili.Save(_oGoodsBili_下级))
             {
                 return true;
             }
-            AppMsg.ShowHintMsg("下级商品拆分比例保存失败！");
+            frm_MsgBox.ShowDialog_OK("下级商品拆分比例保存失败！");
             return false;
         }
 

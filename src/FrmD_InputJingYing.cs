@@ -164,7 +164,7 @@ namespace Common
         private void txt_名称_Leave(object sender, EventArgs e)
         {
             //根据名称生成备注
-            this.txt_备注.Text = My_数据转换.ShuRuMa(this.txt_名称.Text);
+            this.txt_备注.Text = Cmn.GetChineseSpell(this.txt_名称.Text);
         }
 
     }

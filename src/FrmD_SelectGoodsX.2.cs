@@ -21,7 +21,7 @@ namespace Common
             // The checkbox state is saved to the ini file only while the box is visible, so a
             // hidden box never changes the stored choice.
             if (chk_批量添加商品.Visible)
-                Common.FrmManage.WriteIniFile("要货申请选择商品", "批量添加商品", chk_批量添加商品.Checked.ToString());
+                CommonX.SaveReg("", "要货申请选择商品", "批量添加商品", chk_批量添加商品.Checked.ToString());
 
             // With no operation type or no target grid, no batch add can run, so focus is left
             // where it is.
@@ -72,7 +72,7 @@ namespace Common
 
             // Unless negative stock is allowed, a stock row must be selected; only goods with
             // n非库存商品 of 1 or more may pass without one.
-            if (!_rule.Is允许负库存 && _tmp_oNowLib == null && _tmp_oGoods.n非库存商品 < 1)
+            if (!global_Set.is_允许负库存 && _tmp_oNowLib == null && _tmp_oGoods.n非库存商品 < 1)
             {
                 MessageBoxEx.Show("库存为零，无法调库！  ");
                 return;

@@ -301,7 +301,7 @@ namespace Common
             Decimal selectNumber = Convert.ToDecimal(dgv_Goods.SelectedRows[0].Cells[Colm_Goods.当前数量.ToString()].Value.ToString());
             // A negative current quantity blocks the split unless negative stock is allowed
             // globally.
-            if (!GlobalParams.允许负库存 && selectNumber < new Decimal(0))
+            if (!global_Set.is_允许负库存 && selectNumber < new Decimal(0))
             {
                 MessageBox.Show("");
                 return;

@@ -207,7 +207,7 @@ namespace Common
                         dgv_NowLib.Rows[e.RowIndex].DefaultCellStyle.ForeColor = System.Drawing.Color.Red;
                         dgv_NowLib.Rows[e.RowIndex].DefaultCellStyle.SelectionForeColor = System.Drawing.Color.Red;
                     }
-                    else if (dt <= DateTime.Now.Date.AddDays(Rule_Frame.GetInstance()._oSysCompany._int_商品过期提前期_天))
+                    else if (dt <= DateTime.Now.Date.AddDays(global_Set.int_商品过期提前期_天))
                     {
                         dgv_NowLib.Rows[e.RowIndex].DefaultCellStyle.ForeColor = System.Drawing.Color.FromArgb(255, 128, 0);
                         dgv_NowLib.Rows[e.RowIndex].DefaultCellStyle.SelectionForeColor = System.Drawing.Color.FromArgb(255, 128, 0);

@@ -147,7 +147,7 @@ namespace Common
                 }
             }
 
-            switch (global_Sys.en_版本名称_和性能有关)
+            switch (Frame.global_Set.en_版本名称)
             {
                 case en_软件版本.商贸版:
                     if (CommonFunction.CheckRunAs("公共设置权限", "创建商品档案权"))

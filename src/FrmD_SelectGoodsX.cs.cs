@@ -69,12 +69,12 @@ namespace Common
             Load_窗口控件状态设置();
 
             // Falls back to 0 when the setting is absent.
-            _queryStyle = PublicFun.Ini_ReadInt("SettingFile", "SettingSection", "QueryStyleKey", 0);
+            _queryStyle = CommonX.LoadReg("SettingFile", "SettingSection", "QueryStyleKey", 0);
 
             #region  是否启用红色匹配渲染
             // Red match rendering stays on only while the stored value equals the default; any
             // other stored value turns it off.
-            this.is_商品选择窗口启用红色匹配渲染 = PublicFun.Ini_ReadString("SettingFile", "SettingSection", "RenderKey", "DefaultValue") == "DefaultValue";
+            this.is_商品选择窗口启用红色匹配渲染 = CommonX.LoadReg("SettingFile", "SettingSection", "RenderKey", "DefaultValue") == "DefaultValue";
             #endregion
         }
 

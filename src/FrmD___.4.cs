@@ -30,7 +30,7 @@ namespace Common
 			if(nowLib!=null){
 				chk_指定批次.Checked=true;
 			}
-			_IsHave_进价利润查看权=biz_VbsRight.LoadRights(biz_VbsRight.strBillID自定义, StrDefine.Const_进价利润查看权);
+			_IsHave_进价利润查看权=biz_Right.os_NowOperatorRights.HaveRight("财务售价成本权限v2.2.1", "进价利润查看权");
 
 			lb_品名_当前商品.Text=_oGoods_当前商品.GoodsName;
 			lb_规格_当前商品.Text = _oGoods_当前商品.PackUnitName;
@@ -40,9 +40,9 @@ namespace Common
 
 			// A locked default warehouse takes precedence over the warehouse passed in, and either
 			// one disables the warehouse choice.
-			if(SysConfig.RetailManage.默认仓库!=0 && SysConfig.RetailManage.锁定默认仓库)
+			if(global_Set.int_默认仓库ID!=0 && global_Set.is_锁定默认仓库)
 			{
-				cb_仓库_当前商品.SelectedValue=SysConfig.RetailManage.默认仓库;
+				cb_仓库_当前商品.SelectedValue=global_Set.int_默认仓库ID;
 				this.txt_仓库_当前商品.Text=cb_仓库_当前商品.Text;
 				cb_仓库_当前商品.Enabled=false;
 			}

@@ -49,18 +49,18 @@ namespace Common
 		private string check_转换条件()
 		{
 			int 当前仓库_id = Convert.ToInt32(cb_仓库_当前商品.SelectedValue);
-			decimal 拆分数量 = grdes.tgs_toDecimal(txt_合并数量.Text);
+			decimal 拆分数量 = Frame.DataType.strToDecimal(txt_合并数量.Text);
 
 			if(当前仓库_id < 1)
 				return "仓库不能为空\r\n请选择仓库.";
 
-			if(txt_拆分比例.Text.Trim() == "" || grdes.tgs_toDecimal(txt_拆分比例.Text) == 0)
+			if(txt_拆分比例.Text.Trim() == "" || Frame.DataType.strToDecimal(txt_拆分比例.Text) == 0)
 			{
 				txt_拆分比例.Focus();
 				return "比例不能为空或为零";
 			}
 
-			if(txt_合并数量.Text.Trim() == "" || grdes.tgs_toDecimal(txt_合并数量.Text) == 0)
+			if(txt_合并数量.Text.Trim() == "" || Frame.DataType.strToDecimal(txt_合并数量.Text) == 0)
 			{
 				txt_合并数量.SelectAll();
 				txt_合并数量.Focus();
@@ -69,10 +69,10 @@ namespace Common
 
 			decimal 库存数量 = Convert.ToDecimal(txt_数量_当前商品.Text);
 
-			if(!Frame.SysParam.允许负库存 && 库存数量 <= 0)
+			if(!Frame.global_Set.is_允许负库存 && 库存数量 <= 0)
 				return "当前库存不足，无法合并";
 
-			if(!Frame.SysParam.允许负库存 && 库存数量 < 拆分数量)
+			if(!Frame.global_Set.is_允许负库存 && 库存数量 < 拆分数量)
 			{
 				txt_合并数量.SelectAll();
 				txt_合并数量.Focus();
@@ -115,7 +115,7 @@ namespace Common
         private void btn_Ok_Click(object sender, EventArgs e)
 		{
             int 仓库_id = Convert.ToInt32(cb_仓库_当前商品.SelectedValue);
-            decimal 数量 = grdes.tgs_toDecimal(txt_合并数量.Text);
+            decimal 数量 = Frame.DataType.strToDecimal(txt_合并数量.Text);
 
             string msg = check_合并的商品是否启用了序列号管理();
             if(msg != "")

@@ -91,9 +91,9 @@ namespace Common
             // A locked warehouse takes priority over the one passed in. Either way, the picker is
             // hidden and its name is shown as text. If neither applies, the picker stays visible
             // with its initial selection.
-            if (Const._oS.LibID != 0 && Const._oS.IsLockLib)//强制使用当前库房
+            if (Frame.global_Set.int_默认仓库ID != 0 && Frame.global_Set.is_锁定默认仓库)//强制使用当前库房
             {
-                cb_仓库_当前商品.SelectedValue = Const._oS.LibID;
+                cb_仓库_当前商品.SelectedValue = Frame.global_Set.int_默认仓库ID;
                 txt_仓库_当前商品.Text = cb_仓库_当前商品.Text;
                 cb_仓库_当前商品.Visible = false;
             }
@@ -207,12 +207,12 @@ namespace Common
             {
                 return;
             }
-            decimal bili = txt_拆分比例.Text.DConvert();
+            decimal bili = Frame.DataType.strToDecimal(txt_拆分比例.Text);
             if (bili == 0)
             {
                 return;
             }
-            decimal dsl = txt_拆分数量.Text.Trim().DConvert();
+            decimal dsl = Frame.DataType.strToDecimal(txt_拆分数量.Text.Trim());
             dsl = dsl * bili;
             txt_拆后数量.Text = dsl.ToString();
         }
@@ -232,10 +232,10 @@ namespace Common
                 goods.Name = _oGoods_当前商品.Name;
                 goods.UtName = cb_单位_下级商品.Text;
                 goods.Spec = txt_规格_下级商品.Text;
-                goods.Price3 = txt_售价_下级商品.Text.DConvert();
+                goods.Price3 = Frame.DataType.strToDecimal(txt_售价_下级商品.Text);
                 goods.Bsid = _oGoods_当前商品.Bsid;
                 goods.TypeID = _oGoods_当前商品.TypeID;
-                string py = PubPro.Funs.GetPY(_oGoods_当前商品.Name);
+                string py = Frame.Cmn.GetChineseSpell(_oGoods_当前商品.Name);
                 // The pinyin code is taken from the main product's name and stored in upper case.
                 goods.PY = py.ToUpper();
                 int newID = 0;
@@ -270,7 +270,7 @@ namespace Common
             Parameters.o_GoodsBili bili = new Parameters.o_GoodsBili();
             bili.Commodity = _oGoods_当前商品.ID;
             bili.TargetCommodity = goods.ID;
-            bili.Bili = txt_拆分比例.Text.DConvert();
+            bili.Bili = Frame.DataType.strToDecimal(txt_拆分比例.Text);
             if (Common.db_GoodsBili.Save(bili))
             {
                 return "";

@@ -98,7 +98,7 @@ namespace Common
             // document type, and writing to a missing column throws.
             if (dgv_Main.Columns.Contains("类型") == true)
             {
-                o_GoodsType etp = (o_GoodsType)Frame.clsPublic.GetObject("GoodsType[" + oGoods.t_类别 + "]");
+                o_GoodsType etp = (o_GoodsType)biz_GoodsType.Query_oByCond("分类编号='" + oGoods.t_类别 + "'");
 
                 if (etp != null)
                 {
@@ -184,7 +184,7 @@ namespace Common
 
             if (dgv_Main.Columns.Contains("类型") == true)
             {
-                o_GoodsType etp = (o_GoodsType)Frame.clsPublic.GetObject("GoodsType[" + oGoods.t_类别 + "]");
+                o_GoodsType etp = (o_GoodsType)biz_GoodsType.Query_oByCond("分类编号='" + oGoods.t_类别 + "'");
 
                 if (etp != null)
                 {
@@ -243,7 +243,7 @@ namespace Common
 
                 // The store type is filled only when the store ID resolves to a known store, so
                 // the cell can stay empty.
-                o_Lib oLib = (o_Lib)Frame.clsPublic.GetLib(i.ToString());
+                o_Lib oLib = (o_Lib)biz_Lib.Query_oByID(i.ToString());
 
                 if (oLib != null)
                 {

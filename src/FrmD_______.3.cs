@@ -152,9 +152,9 @@ namespace Common
             dgvR.Cells["市场价"].Value = deci_卖价;
 
 
-            // Stock on hand is looked up for the logged-in user's pid; loginpid must convert to an
-            // int or Convert.ToInt32 throws.
-            dgvR.Cells["库存数"].Value = Helper.db_NowLib.IS_GetNowLibValueByIsMoreOne(oGoods.isid,Convert.ToInt32(Helper.g_o_LogIn.loginpid));
+            // Stock on hand is looked up for the logged-in operator; sNowOperatorID must convert
+            // to an int or Convert.ToInt32 throws.
+            dgvR.Cells["库存数"].Value = Helper.db_NowLib.IS_GetNowLibValueByIsMoreOne(oGoods.isid,Convert.ToInt32(global_Set.sNowOperatorID));
 
             dgvR.Cells["库存名称"].Value = oNowLib.IS_Sname;
 

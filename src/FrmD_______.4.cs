@@ -74,7 +74,7 @@ namespace Common
                 return false;
             }
 
-            decimal VipPrice_Old = uf_ToDecimal(txt_单价_出库.Text);
+            decimal VipPrice_Old = DataType.strToDecimal(txt_单价_出库.Text);
             // With no current stock record the purchase price stays 0, so any nonnegative price
             // passes the below-cost check.
             decimal Price_进价 = 0;
@@ -170,10 +170,10 @@ namespace Common
             switch (_strType)
             {
                 case en_操作类型.采购入库:
-                    deci_批量添加数量设置 = uf_ToDecimal(txt_数量_入库.Text);
+                    deci_批量添加数量设置 = DataType.strToDecimal(txt_数量_入库.Text);
                     break;
                 case en_操作类型.采购退货:
-                    deci_批量添加数量设置 = uf_ToDecimal(txt_数量_入库.Text);
+                    deci_批量添加数量设置 = DataType.strToDecimal(txt_数量_入库.Text);
                     // Purchase returns take stock back out, so a positive entry is turned
                     // negative, e.g. typing 5 becomes "-5". Setting Text raises TextChanged again,
                     // but the value is then negative and the branch does nothing, so this does not
@@ -189,12 +189,12 @@ namespace Common
                     // operation types that break out of the switch.
                     return;
                 case en_操作类型.销售出库:
-                    deci_批量添加数量设置 = uf_ToDecimal(txt_数量_出库.Text);
+                    deci_批量添加数量设置 = DataType.strToDecimal(txt_数量_出库.Text);
                     break;
                 // Sales returns use the outbound quantity box and are forced negative in the same
                 // way.
                 case en_操作类型.销售退货:
-                    deci_批量添加数量设置 = uf_ToDecimal(txt_数量_出库.Text);
+                    deci_批量添加数量设置 = DataType.strToDecimal(txt_数量_出库.Text);
                     if (deci_批量添加数量设置 > 0)
                     {
                         txt_数量_出库.Text = "-" + deci_批量添加数量设置.ToString();
@@ -202,12 +202,12 @@ namespace Common
                     }
                     return;
                 case en_操作类型.调库:
-                    deci_批量添加数量设置 = uf_ToDecimal(txt_数量_调库.Text);
+                    deci_批量添加数量设置 = DataType.strToDecimal(txt_数量_调库.Text);
                     break;
                 // Loss write-offs use the inbound quantity box but, like returns, must be
                 // negative.
                 case en_操作类型.报损:
-                    deci_批量添加数量设置 = uf_ToDecimal(txt_数量_入库.Text);
+                    deci_批量添加数量设置 = DataType.strToDecimal(txt_数量_入库.Text);
                     if (deci_批量添加数量设置 > 0)
                     {
                         txt_数量_入库.Text = "-" + deci_批量添加数量设置.ToString();
@@ -215,7 +215,7 @@ namespace Common
                     }
                     return;
                 case en_操作类型.报溢:
-                    deci_批量添加数量设置 = uf_ToDecimal(txt_数量_入库.Text);
+                    deci_批量添加数量设置 = DataType.strToDecimal(txt_数量_入库.Text);
                     break;
             }
 

@@ -43,7 +43,7 @@ namespace Common
 
         [MethodImpl(MethodImplOptions.NoInlining)]private void FrmD_批量添加商品_Load(object sender, EventArgs e)
         {
-            this._IsHave_赠品销售权 = RightManageApp.IsHave(INI_Assistant.get_Login_oUser(), Get_OptArea.sales_自动赠品, "");
+            this._IsHave_赠品销售权 = biz_Right.os_NowOperatorRights.HaveRight("销售", "自动赠品");
 
             // The tab strip is shrunk and the form narrowed so only the page for the current
             // document type is in view.
@@ -75,7 +75,7 @@ namespace Common
                     // The discount applies only when the configured discount mode is empty and a
                     // discount is set. With a latest cost of 10.00 and a discount of 0.9, the
                     // field shows 9.00.
-                    if (INI_Assistant.get_折扣方式() == "" && this.dec_折扣 != 0)
+                    if (global_Set.str_折扣方式 == "" && this.dec_折扣 != 0)
                     {
                         txt_进价_入库.Text = (this.dec_折扣 * decimal.Parse(txt_进价_入库.Text)).ToString("N2");
                     }
@@ -109,7 +109,7 @@ namespace Common
 
                 // When purchase cost is locked, this overwrites the discounted N2 value with the
                 // raw latest cost, unformatted, and disables editing.
-                if (_strType == en_操作类型.采购入库 && INI_Assistant.get_锁定进价())
+                if (_strType == en_操作类型.采购入库 && global_Set.is_锁定进价)
                 {
                     txt_进价_入库.Text = this._oGoods.dec_最近进价.ToString();
                     txt_进价_入库.Enabled = false;
@@ -140,8 +140,8 @@ namespace Common
 
                 // The N2 text has its thousands separators removed before conversion, so 1234.5
                 // becomes "1,234.50" and then 1234.50. A zero price yields an empty string, which
-                // Convert.ToDecimal does not accept.
-                this.txt_单价_出库.Text = Convert.ToDecimal(Delegate_Lib.fun_去除千分位(decPrice != 0 ? decPrice.ToString("N2") : "")).ToString();
+                // reads as 0.
+                this.txt_单价_出库.Text = DataType.strToDecimal(decPrice != 0 ? decPrice.ToString("N2") : "").ToString();
 
                 if (!this._IsHave_修改销售价权)
                 {
@@ -246,7 +246,7 @@ namespace Common
                 // The stock shortage check covers only sales out, and only when negative stock is
                 // disallowed and the product lookup returns less than 1. The message then lists
                 // the requested and available quantities with two decimals.
-                if (strType == en_操作类型.销售出库 && !INI_Assistant.get_允许负库存()
+                if (strType == en_操作类型.销售出库 && !global_Set.is_允许负库存
                     && _DAO_ProcessTheData.GetCorrectGoods(_oGoods) < 1
                     && this.txt_数量_出库.Text.Trim() != ""
                     && _oNowLib.DEC_STOCKNUMBER < decimal.Parse(this.txt_数量_出库.Text))
