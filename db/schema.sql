@@ -12,9 +12,9 @@ CREATE TABLE 商品分类 (                       -- o_GoodsType / biz_GoodsType
   是否文件夹  TINYINT      NOT NULL DEFAULT 0,   -- FrmD_GoodType.cs:93 "是否文件夹=0"
   颜色        INT          NOT NULL DEFAULT 0,   -- o_GoodsType.color
   类型        VARCHAR(20)  NOT NULL DEFAULT '',  -- o_GoodsType.t_类型
-  number      VARCHAR(50)  AS (分类编号) VIRTUAL, -- " AND number='..'" (FrmD_SelectGoodsX.4.cs:187)
   UNIQUE KEY uk_商品分类_编号 (分类编号)
 );
+INSERT INTO 商品分类 (上级ID, 分类编号, 名称, 序号, 是否文件夹) VALUES (0, '01', '全部商品', 1, 1);  -- the goods tree's root (Nodes[0])
 
 CREATE TABLE 商品档案 (                       -- o_Goods / biz_Goods / db_Goods (name from Biz_Goods____.cs:144)
   商品ID        INT AUTO_INCREMENT PRIMARY KEY,
@@ -35,7 +35,7 @@ CREATE TABLE 商品档案 (                       -- o_Goods / biz_Goods / db_Go
   品牌          VARCHAR(50)   NOT NULL DEFAULT '',
   厂家          VARCHAR(100)  NOT NULL DEFAULT '',
   产地          VARCHAR(50)   NOT NULL DEFAULT '',
-  默认仓库ID    INT           NOT NULL DEFAULT 0,    -- o_Goods.LibID / 仓库ID
+  默认仓库ID    INT           NOT NULL DEFAULT 0,    -- o_Goods.仓库ID
   零售价        DECIMAL(18,4) NOT NULL DEFAULT 0,
   参考售价      DECIMAL(18,4) NOT NULL DEFAULT 0,
   参考售价2     DECIMAL(18,4) NOT NULL DEFAULT 0,
@@ -66,19 +66,9 @@ CREATE TABLE 商品比例 (                       -- o_GoodsBili (multi-unit / s
   下级商品ID    INT           NOT NULL,        -- smaller unit (FrmD_InputGoods.6.cs:211)
   拆分比例      DECIMAL(18,4) NOT NULL DEFAULT 1,
   ObjectState   VARCHAR(10)   NOT NULL DEFAULT '正常',   -- FrmD___.Designer.cs:11
-  -- read-only aliases so that conditions written with other names run unchanged:
-  i_商品ID       INT           AS (上级商品ID) VIRTUAL,  -- dao_GoodsBili "i_商品ID=n"
-  i_小单位商品ID INT           AS (下级商品ID) VIRTUAL,  -- dao_GoodsBili "i_小单位商品ID=n"
-  i_执行比例     DECIMAL(18,4) AS (拆分比例)   VIRTUAL,
-  上级商品_ID    INT           AS (上级商品ID) VIRTUAL,  -- db_GoodsBili.GetObj family
-  Goods_ID       INT           AS (下级商品ID) VIRTUAL,  -- "ObjectState = '正常' and Goods_ID = n"
   KEY ix_比例_上级 (上级商品ID),
   KEY ix_比例_下级 (下级商品ID)
 );
--- o_GoodsBiliAD family (FrmD___.2.cs:154 " goods_ID=n"): goods_ID would clash with Goods_ID above
--- (column names are case-insensitive), so it gets its own view.
-CREATE VIEW v_商品比例_拆分 AS
-  SELECT 比例ID, 上级商品ID AS goods_ID, 下级商品ID AS int_groupNext, 拆分比例, ObjectState FROM 商品比例;
 
 CREATE TABLE Goods_Text (                     -- FrmD_InputGoods.5.cs:105 "SELECT BitMap FROM Goods_Text WHERE Goods_ID = @Goods_ID"
   Goods_ID INT PRIMARY KEY,
@@ -116,6 +106,7 @@ CREATE TABLE 仓库 (                           -- o_Lib / biz_Lib / db_Lib
   备注      VARCHAR(200) NOT NULL DEFAULT '',
   UNIQUE KEY uk_仓库名称 (仓库名称)
 );
+INSERT INTO 仓库 (仓库名称, 图片编号) VALUES ('主仓库', '1');   -- stock needs a warehouse
 
 CREATE TABLE 库存 (                           -- o_NowLib / os_NowLib / db_NowLib (one row per goods+warehouse+batch)
   库存ID       INT AUTO_INCREMENT PRIMARY KEY,
@@ -187,7 +178,7 @@ CREATE TABLE 供应商 (                         -- o_Supplier / biz_Supplier / 
   期初预付额    DECIMAL(18,2) NOT NULL DEFAULT 0,
   应付额        DECIMAL(18,2) NOT NULL DEFAULT 0,
   预付款        DECIMAL(18,2) NOT NULL DEFAULT 0,
-  默认供应商    TINYINT(1)    NOT NULL DEFAULT 0,    -- o_Supplier.类型 (1 = default); check-box column
+  默认供应商    TINYINT(1)    NOT NULL DEFAULT 0,    -- 1 = the default supplier; check-box column
   停用          TINYINT       NOT NULL DEFAULT 0,
   备注          VARCHAR(200)  NOT NULL DEFAULT ''
 );
@@ -204,7 +195,7 @@ CREATE TABLE 供应商附加信息 (                 -- o_SupplierAppend / biz_S
 CREATE TABLE 顾客类型 (                       -- o_CustomerType / biz_CustomerType / db_CustomerType
   顾客类型ID INT AUTO_INCREMENT PRIMARY KEY,
   类型名称   VARCHAR(50)  NOT NULL,
-  折扣       DECIMAL(9,4) NOT NULL DEFAULT 1,   -- 0.95 = 95 %; o_CustomerType.Rate = 折扣*100
+  折扣       DECIMAL(9,4) NOT NULL DEFAULT 1,   -- 0.95 = 95 %
   备注       VARCHAR(200) NOT NULL DEFAULT ''
 );
 
@@ -220,7 +211,7 @@ CREATE TABLE 顾客分类 (                       -- o_CustomerTree / biz_Custom
 
 CREATE TABLE 顾客 (                           -- o_Customer / os_Customer / biz_Customer / db_Customer
   顾客ID         INT AUTO_INCREMENT PRIMARY KEY,
-  顾客编号       VARCHAR(50)   NOT NULL DEFAULT '',   -- op_Code
+  顾客编号       VARCHAR(50)   NOT NULL DEFAULT '',   -- o_Customer.op_Code
   顾客名称       VARCHAR(100)  NOT NULL,
   拼音码         VARCHAR(50)   NOT NULL DEFAULT '',
   条码           VARCHAR(50)   NOT NULL DEFAULT '',
@@ -240,7 +231,7 @@ CREATE TABLE 顾客 (                           -- o_Customer / os_Customer / bi
   选定价格       VARCHAR(20)   NOT NULL DEFAULT '',
   默认业务员ID   INT           NOT NULL DEFAULT 0,
   默认资产分类ID INT           NOT NULL DEFAULT 0,
-  默认付款方式   VARCHAR(50)   NOT NULL DEFAULT '',   -- 资产.编号 (DefaultPayway / op_DefaultPayType are strings)
+  默认付款方式   VARCHAR(50)   NOT NULL DEFAULT '',   -- 资产.编号
   期初应收额     DECIMAL(18,2) NOT NULL DEFAULT 0,
   期初预收额     DECIMAL(18,2) NOT NULL DEFAULT 0,
   期初欠款额     DECIMAL(18,2) NOT NULL DEFAULT 0,
@@ -266,6 +257,8 @@ CREATE TABLE 顾客附加信息 (                   -- o_CustomerAppend / biz_Cu
   信息    VARCHAR(500) NOT NULL DEFAULT '',
   KEY ix_顾客附加_顾客 (顾客ID)
 );
+INSERT INTO 顾客类型 (顾客类型ID, 类型名称, 折扣) VALUES (1, '默认零售顾客', 1), (2, '会员', 1);  -- 1 and 2 special-cased (FrmD_InputCustomer.2.cs)
+INSERT INTO 顾客分类 (上级ID, 分类编号, 名称, 序号) VALUES (0, '01', '全部顾客', 1);
 
 -- ---------------------------------------------------------------- employees, rights
 CREATE TABLE 员工 (                           -- o_Employee / biz_Employee / db_Employee; sys_TableName.str_Employee = "员工"
@@ -293,6 +286,13 @@ CREATE TABLE 操作员权限 (                     -- os_Right.HaveRight / biz_R
   权限      VARCHAR(100) NOT NULL,             -- e.g. 小资料, <仓库名称>, 新增
   PRIMARY KEY (操作员ID, 模块, 权限)
 );
+INSERT INTO 员工 (员工ID, 姓名, 销售管理权, 库存管理权) VALUES (1, '管理员', 1, 1);   -- the first operator
+INSERT INTO 操作员权限 (操作员ID, 模块, 权限) VALUES                                   -- the rights the code checks
+  ('1', '公告牌通用设置', '小资料'), ('1', '顾客管理', '新增顾客'), ('1', '供应商管理', '新增供应商'),
+  ('1', 'Frame.UserControl_Customer.UserManagerControl', '330'),
+  ('1', '财务售价成本权限v2.2.1', '进价利润查看权'), ('1', '财务售价成本权限v2.2.1', '库存成本查看权'),
+  ('1', '公共设置权限', '创建商品档案权'), ('1', '公共设置权限', '类型批量选择权'),
+  ('1', '销售', '自动赠品'), ('1', '销售', '进价零售');
 
 -- ---------------------------------------------------------------- tickets (documents)
 CREATE TABLE Tz_Piao_Out (                    -- o_Piao_Out / biz_Piao_Out / db_Piao_Out (sales ticket, alias 主表)
@@ -397,11 +397,12 @@ CREATE TABLE 资产 (                           -- o_Finance_ZiChan / biz_Financ
 CREATE TABLE 经营分类 (                       -- o_Finance_JingYing / biz_Finance_JingYing
   经营分类ID      INT AUTO_INCREMENT PRIMARY KEY,
   名称            VARCHAR(50)  NOT NULL,
-  经营内容        VARCHAR(50)  AS (名称) VIRTUAL,   -- "经营内容='销售收入'" (CommonBiz.cs:43)
+  经营内容        VARCHAR(50)  NOT NULL DEFAULT '', -- fixed key of the rows the code looks up (CommonBiz.cs:43), kept when 名称 is edited
   收入或支出      VARCHAR(4)   NOT NULL DEFAULT '支出',
   是否统计为费用  VARCHAR(2)   NOT NULL DEFAULT '否',  -- '是' | '否'
   备注            VARCHAR(200) NOT NULL DEFAULT ''
 );
+INSERT INTO 经营分类 (名称, 经营内容, 收入或支出) VALUES ('销售收入', '销售收入', '收入'), ('采购支出', '采购支出', '支出');  -- CommonBiz.get_经营分类ID
 
 CREATE TABLE 积分兑换 (                       -- o_SetJiFen / biz_SetJiFen
   设置ID    INT AUTO_INCREMENT PRIMARY KEY,
@@ -430,9 +431,8 @@ CREATE TABLE 文件 (                           -- o_Files / biz_Files / db_File
 );
 
 -- ---------------------------------------------------------------- views the code names
-CREATE VIEW V_Goods AS                        -- FrmD___.5.cs:42; also the plain source for biz_Goods queries and the goods grid
+CREATE VIEW V_Goods AS                        -- the source of biz_Goods / db_Goods queries and of the goods grid
 SELECT g.*,
-       g.品名      AS 名称,       -- "order by 名称"
        g.品名      AS 商品名称,   -- "商品名称='..'"  (FrmD_InputGoods.3.cs:85)
        g.单位      AS 计量单位,   -- "计量单位='..'"
        g.商品条码  AS 国际条码,   -- "国际条码 like '%..%'"
@@ -441,20 +441,15 @@ SELECT g.*,
        g.参考售价3 AS 参考价3,
        IFNULL(t.名称, '')            AS 分类名,
        IFNULL(t.名称, '')            AS 分类,
+       IFNULL(t.分类ID, 0)           AS 分类ID,
        IFNULL(s.总数量, 0)           AS 总数量,
        IFNULL(s.虚拟库存数量, 0)     AS 虚拟库存数量,
        IFNULL(s.库存总金额, 0)       AS 库存总金额,
-       g.默认仓库ID                  AS 仓库ID,
-       IFNULL(w.仓库名称, '')        AS 仓库名称,
        ''                            AS 标识
 FROM 商品档案 g
 LEFT JOIN 商品分类 t ON t.分类编号 = g.分类编号
-LEFT JOIN 仓库 w     ON w.仓库ID = g.默认仓库ID
 LEFT JOIN (SELECT 商品ID, SUM(数量) AS 总数量, SUM(虚拟库存数量) AS 虚拟库存数量, SUM(数量 * 进价) AS 库存总金额
            FROM 库存 GROUP BY 商品ID) s ON s.商品ID = g.商品ID;
-
-CREATE VIEW 商品 AS                           -- FrmD___.5.cs:120 "select * from 商品 where dbo.f_GetPingYin(名称)='..'"
-SELECT 商品ID, 品名 AS 名称, 规格, 单位, 零售价, 拼音码, 商品条码 FROM 商品档案;
 
 CREATE VIEW V_office_Stock AS                 -- FrmD_ChooseEmployee.cs:114 (保管员ID); also the stock grid source
 SELECT k.库存ID, k.商品ID, g.商品编码 AS 编码, g.品名, g.规格, g.单位,

@@ -88,13 +88,13 @@ namespace Common
                                 Left Join Sys_Operator T6
                                     On T1.经办人 = T6.员工ID
                                 Where T1.单据日期 Between '", dtp_日期._BeginDate.ToString("yyyy-MM-dd")," 00:00:00' and '",dtp_日期._EndDate.ToString("yyyy-MM-dd"),@" 23:59:59' ",
-                                   " enD "});
+                                   " "});
 
             // The customer clause starts with "and", so it must come after the date range in the
             // WHERE clause. Appending it earlier or into a fresh string would break the statement.
             if (_oCustomer != null)
             {
-                strSql = String.Concat(new String[] { "  and t1.顾客ID = " , _oCustomer.顾客ID.ToString() });
+                strSql = String.Concat(new String[] { "  and T1.顾客ID = " , _oCustomer.顾客ID.ToString() });
                 sql += strSql;
             }
             DataSet dst = null;

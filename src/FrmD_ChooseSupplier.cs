@@ -226,10 +226,10 @@ namespace Common
         {
             // The button needs at least one 供应商管理 right for the current operator, and _Allow_添加供应商
             // can only disable it further, never enable it.
-            DataSet dsRight = new db_Right().SelectOperatorRightByCond(global_Set.sNowOperatorID, "供应商管理");
-            if (dsRight != null && dsRight.Tables[0] != null)
+            bool rt = biz_Right.os_NowOperatorRights.HaveRight("供应商管理", "");
+            if (rt)
             {
-                if (dsRight.Tables[0].Rows.Count >= 1)
+                if (rt)
                 {
                     this.btn_添加供应商.Enabled = true;
                 }

@@ -81,8 +81,8 @@ namespace Common
                 // Single quotes are doubled because the name is spliced into a query condition
                 // string.
                 param[1] = txt_名称.Text.Replace("'", "''");
-                param[2] = "，";
-                param[3] = msg;
+                param[2] = "' and 上级ID=";
+                param[3] = (_ParentType == null ? 0 : _ParentType.分类ID).ToString();
                 param[4] = "";
                 //---------------------------------
                 object objExist = biz_CustomerTree.Query_oByCond(string.Concat(param));

@@ -243,7 +243,7 @@ namespace Common
                 {
                     // Continues after the code found by the rule's where clause: its numeric part
                     // plus 1. When the query returns no data set, numbering starts at 1.
-                    i = 1 + Frame.DataType.strToInt(Biz_Goods条码规则.get_数字(ds.Tables[0].Rows[0]["条码"].ToString(), Biz_Goods条码规则.get_商品规则()));            
+                    i = 1 + Frame.DataType.strToInt(Biz_Goods条码规则.get_数字(ds.Tables[0].Rows[0][0].ToString(), Biz_Goods条码规则.get_商品规则()));            
                 }
                 else
                 {

@@ -26,11 +26,11 @@ namespace Common
             {
                 o_customerType = (Parameters.o_CustomerType)(cb_顾客类型.SelectedItem);
             }
-            if (this._strOperatorType == 新增)
+            if (this._strOperatorType == Parameters.Constant.operatorType_Add)
             {
                 txt_期初应收额.Text = _oCustomer.期初应收额.ToString();
             }
-            if (this._strOperatorType == 新增 || this._strOperatorType == 修改)
+            if (this._strOperatorType == Parameters.Constant.operatorType_Add || this._strOperatorType == Parameters.Constant.operatorType_Modify)
             {
                 this.txt_累计消费金额.Text = this._oCustomer.累计消费金额.ToString();
             }
@@ -77,18 +77,18 @@ namespace Common
             this.txt_分类.Text = this._CustomerTreeText;
             this.txt_条码.Text = _oCustomer.条码.ToString();
             // Keeps the record's ID for later use by the dialog.
-            this._str顾客ID = _oCustomer.EntityID.ToString();
+            this._str顾客ID = _oCustomer.顾客ID.ToString();
             this.txt_顾客名称.Text = _oCustomer.顾客名称.ToString();
             this.txt_证件号码.Text = _oCustomer.证件号码.ToString();
-            this.cb_顾客类型.SelectedItem = _oCustomer.顾客类型;
+            this.cb_顾客类型.SelectedItem = _oCustomer.顾客类型ID;
 
             if (o_customerType != null)
             {
-                // Rate is a whole-number percentage, so a Rate of 95 gives 0.95.
-                dec = decimal.Divide(o_customerType.Rate, 100);
+                // 折扣 is a fraction: 0.95 is 95 %.
+                dec = o_customerType.折扣;
             }
 
-            this.cb_选定价格.Text = _oCustomer.PriceItemCode;
+            this.cb_选定价格.Text = _oCustomer.选定价格;
             this.txt_联系人.Text = _oCustomer.联系人;
             this.txt_联系电话.Text = _oCustomer.联系电话.ToString();
             this.dtp_生日.Value = _oCustomer.生日;
@@ -96,11 +96,11 @@ namespace Common
             this.txt_联系电话2.Text = _oCustomer.联系电话2;
             this.txt_QQ.Text = _oCustomer.QQ;
             this.txt_Email.Text = _oCustomer.Email;
-            this.cb_默认业务员.SelectedItem = _oCustomer.DefaultEmp;
-            this.cb_默认付款方式.SelectedItem = _oCustomer.DefaultPayway;
+            this.cb_默认业务员.SelectedItem = _oCustomer.默认业务员ID;
+            this.cb_默认付款方式.SelectedItem = _oCustomer.默认付款方式;
             this.txt_顾客地址.Text = _oCustomer.顾客地址.ToString();
             this.txt_折扣.Text = o_customerType != null ? String.Format(dec.ToString("p2"), "{0:f2}") : "";
-            this.txt_所属区域.Text = _oCustomer.所属地区.ToString();
+            this.txt_所属区域.Text = _oCustomer.所属区域.ToString();
             this.txt_顾客备注.Text = _oCustomer.顾客备注.ToString();
             this.dtp_开户日期.Text = _oCustomer.开户日期.ToString("d");
             // Only the value 1 counts as set for these flags; any other value leaves the box
@@ -109,7 +109,7 @@ namespace Common
             this.chk_已停用.Checked = (_oCustomer.已停用 == 1 ? true : false);
             this.txt_欠款限额.Text = _oCustomer.欠款限额.ToString();
             // Customer type 1 is labelled as the default retail customer.
-            this.lb_默认顾客.Text = (_oCustomer.顾客类型 == 1) ? "默认零售顾客" : "";
+            this.lb_默认顾客.Text = (_oCustomer.顾客类型ID == 1) ? "默认零售顾客" : "";
             this.chk_是否积分.Checked = (_oCustomer.是否积分 == 1) ? true : false;
             this.txt_累计积分.Text = _oCustomer.累计积分.ToString();
             this.txt_累计消费金额.Text = _oCustomer.累计消费金额.ToString();
@@ -123,12 +123,12 @@ namespace Common
             else
             {
                 this.txt_折扣.Enabled = true;
-                if (this._oCustomer.顾客类型 == 1 || this._oCustomer.顾客类型 == 2)
+                if (this._oCustomer.顾客类型ID == 1 || this._oCustomer.顾客类型ID == 2)
                 {
                     txt_折扣.Enabled = false;
                 }
             }
-            if (this._strOperatorType == 新增 || this._strOperatorType == 修改)
+            if (this._strOperatorType == Parameters.Constant.operatorType_Add || this._strOperatorType == Parameters.Constant.operatorType_Modify)
             {
                 this.txt_预收款.Text = _oCustomer.预收款.ToString();
                 this.txt_期初预收额.Text = _oCustomer.期初预收额.ToString();

@@ -29,7 +29,7 @@ namespace Common
             Parameters.os_Customer oo;
             //判断名称是否已经存在
             string strSql = CommandText.Instance.Sql按名称取顾客表 + txt_顾客名称.Text.Trim().Replace("'", "''") + CommandText.Instance.Sql结束引号;
-            if (_strOperatorType == OperatorType.UPDATE || _strOperatorType == OperatorType.UPDATE_NOT_REFRESH)
+            if (_strOperatorType == Constant.operatorType_Modify)
             {
                 // When editing, the current customer is excluded so its own name does not count as
                 // a duplicate. An empty id is replaced by Int32.MinValue so the appended clause
@@ -51,7 +51,7 @@ namespace Common
             if (txt_条码.Text.Trim() != "")
             {
                 strSql = CommandText.Instance.Sql按条码取顾客表 + txt_条码.Text.Trim().Replace("'", "''") + CommandText.Instance.Sql结束引号;
-                if (_strOperatorType == OperatorType.UPDATE || _strOperatorType == OperatorType.UPDATE_NOT_REFRESH)
+                if (_strOperatorType == Constant.operatorType_Modify)
                 {
                     strSql = strSql + CommandText.Instance.Sql排除顾客ID + ((_str顾客ID == "") ? Int32.MinValue.ToString() : _str顾客ID);
                 }
@@ -83,14 +83,14 @@ namespace Common
                     // changed in place, so fields not set below keep their loaded values.
                     _oCustomer = new o_Customer();
                 }
-                _oCustomer.op_IsCanPoints = (chk_是否积分.Checked) ? 1 : 0;
-                if (_strOperatorType == OperatorType.UPDATE || _strOperatorType == OperatorType.UPDATE_NOT_REFRESH)
+                _oCustomer.是否积分 = (chk_是否积分.Checked) ? 1 : 0;
+                if (_strOperatorType == Constant.operatorType_Modify)
                 {
                     str = CommonData.Str顾客ID;
-                    _oCustomer.op_id = Convert.ToInt32((_str顾客ID == "") ? Int32.MinValue.ToString() : _str顾客ID);
+                    _oCustomer.顾客ID = Convert.ToInt32((_str顾客ID == "") ? Int32.MinValue.ToString() : _str顾客ID);
                 }
                 str = CommonData.Str顾客名称;
-                _oCustomer.op_Name = txt_顾客名称.Text;
+                _oCustomer.顾客名称 = txt_顾客名称.Text;
                 // A blank spell code is filled from the name and upper-cased, and written back to
                 // the box so the user sees what is saved.
                 if (txt_拼音码.Text == "")
@@ -99,82 +99,82 @@ namespace Common
                     txt_拼音码.Text = strSpell.ToUpper();
                 }
                 str = CommonData.Str拼音码;
-                _oCustomer.op_Spell = txt_拼音码.Text;
+                _oCustomer.拼音码 = txt_拼音码.Text;
                 str = CommonData.Str条码;
-                _oCustomer.op_Number = txt_条码.Text;
+                _oCustomer.条码 = txt_条码.Text;
                 str = CommonData.Str证件号码;
-                _oCustomer.op_IdentityCard = txt_证件号码.Text;
+                _oCustomer.证件号码 = txt_证件号码.Text;
                 str = CommonData.Str顾客类型;
-                // With no customer type selected, op_ParameterType keeps its current value.
+                // With no customer type selected, 顾客类型ID keeps its current value.
                 if (cb_顾客类型.SelectedValue != null)
                 {
-                    _oCustomer.op_ParameterType = Convert.ToInt32(cb_顾客类型.SelectedValue.ToString());
+                    _oCustomer.顾客类型ID = Convert.ToInt32(cb_顾客类型.SelectedValue.ToString());
                 }
                 str = CommonData.Str所属区域;
-                _oCustomer.op_所属区域 = this.txt_所属区域.Text;
+                _oCustomer.所属区域 = this.txt_所属区域.Text;
                 str = CommonData.Str生日;
                 // An empty date box is stored as DateTime.MinValue formatted as a day string, so a
                 // blank birthday still converts instead of throwing.
-                _oCustomer.op_Birthday = Convert.ToDateTime((dtp_生日.Text == "") ? DateTime.MinValue.ToString(Frame2.TimesHelper.Str_FormatToDay) : dtp_生日.Text);
+                _oCustomer.生日 = Convert.ToDateTime((dtp_生日.Text == "") ? DateTime.MinValue.ToString(Frame2.TimesHelper.Str_FormatToDay) : dtp_生日.Text);
                 // If a non-empty entry parses to the configured invalid date, the throw sends
                 // control to the catch, which reports this field.
-                if (_oCustomer.op_Birthday == Convert.ToDateTime(CommonData.Str无效日期) && dtp_生日.Text != "")
+                if (_oCustomer.生日 == Convert.ToDateTime(CommonData.Str无效日期) && dtp_生日.Text != "")
                 {
                     throw new Exception();
                 }
                 str = CommonData.Str开户日期;
-                _oCustomer.op_StopDate = Convert.ToDateTime((dtp_开户日期.Text == "") ? DateTime.MinValue.ToString(Frame2.TimesHelper.Str_FormatToDay) : dtp_开户日期.Text);
-                if (_oCustomer.op_StopDate == Convert.ToDateTime(CommonData.Str无效日期) && dtp_开户日期.Text != "")
+                _oCustomer.开户日期 = Convert.ToDateTime((dtp_开户日期.Text == "") ? DateTime.MinValue.ToString(Frame2.TimesHelper.Str_FormatToDay) : dtp_开户日期.Text);
+                if (_oCustomer.开户日期 == Convert.ToDateTime(CommonData.Str无效日期) && dtp_开户日期.Text != "")
                 {
                     throw new Exception();
                 }
                 str = CommonData.Str联系电话;
-                _oCustomer.op_Phone1 = txt_联系电话.Text;
+                _oCustomer.联系电话 = txt_联系电话.Text;
                 str = CommonData.Str顾客地址;
-                _oCustomer.op_Address = txt_顾客地址.Text;
+                _oCustomer.顾客地址 = txt_顾客地址.Text;
                 str = CommonData.Str期初应收额;
-                _oCustomer.op_CurrentDebtsAmountInitialValue = Convert.ToDouble(txt_期初应收额.Text);
+                _oCustomer.期初应收额 = Convert.ToDecimal(txt_期初应收额.Text);
                 str = CommonData.Str期初预收额;
-                _oCustomer.op_StartingAmountOfAdvance = Convert.ToDouble(txt_期初预收额.Text);
+                _oCustomer.期初预收额 = Convert.ToDecimal(txt_期初预收额.Text);
                 str = CommonData.Str预收款;
-                _oCustomer.op_AdvanceReceivedAmount = Convert.ToDouble(txt_预收款.Text);
+                _oCustomer.预收款 = Convert.ToDecimal(txt_预收款.Text);
                 str = CommonData.Str欠款限额;
-                _oCustomer.op_Creditline = Convert.ToDouble(txt_欠款限额.Text);
+                _oCustomer.欠款限额 = Convert.ToDecimal(txt_欠款限额.Text);
                 str = CommonData.Str是否允许欠款;
-                _oCustomer.op_affectInventory = (chk_是否允许欠款.Checked) ? 1 : 0;
+                _oCustomer.是否允许欠款 = (chk_是否允许欠款.Checked) ? 1 : 0;
                 str = CommonData.Str默认顾客;
                 // A non-empty default-customer label only ever sets the flag to 1; this method
                 // never clears it.
                 if (lb_默认顾客.Text != "")
                 {
-                    _oCustomer.op_IsDefautCustomer = 1;
+                    _oCustomer.是否默认顾客 = 1;
                 }
                 str = CommonData.Str顾客备注;
-                _oCustomer.op_Remark = txt_顾客备注.Text;
+                _oCustomer.顾客备注 = txt_顾客备注.Text;
                 str = CommonData.Str已停用;
-                _oCustomer.op_Stop = (chk_已停用.Checked) ? 1 : 0;
+                _oCustomer.已停用 = (chk_已停用.Checked) ? 1 : 0;
                 str = CommonData.Str所属分类;
-                _oCustomer.op_ClassCode = _CustomerTreeNumber;
+                _oCustomer.分类编号 = _CustomerTreeNumber;
 
                 /**增加价格index begin**/
                 str = CommonData.Str选定价格;
                 // The position of the chosen price is saved as text, so -1 is saved when nothing
                 // is selected.
-                _oCustomer.op_priceIndex = cb_选定价格.SelectedIndex.ToString();
+                _oCustomer.选定价格 = cb_选定价格.SelectedIndex.ToString();
                 str = CommonData.Str传真;
-                _oCustomer.op_Fax = txt_传真.Text;
+                _oCustomer.传真 = txt_传真.Text;
                 str = CommonData.StrEmail;
-                _oCustomer.op_Email = txt_Email.Text;
+                _oCustomer.Email = txt_Email.Text;
                 str = CommonData.StrQQ;
-                _oCustomer.op_QQ = txt_QQ.Text;
+                _oCustomer.QQ = txt_QQ.Text;
                 str = CommonData.Str联系电话2;
-                _oCustomer.op_Phone2 = txt_联系电话2.Text;
+                _oCustomer.联系电话2 = txt_联系电话2.Text;
                 str = CommonData.Str默认业务员;
-                _oCustomer.op_DefaultClerk = Convert.ToString(cb_默认业务员.SelectedValue);
+                _oCustomer.默认业务员ID = DataType.strToInt(Convert.ToString(cb_默认业务员.SelectedValue));
                 str = CommonData.Str默认付款方式;
-                _oCustomer.op_DefaultPayType = Convert.ToString(cb_默认付款方式.SelectedValue);
+                _oCustomer.默认付款方式 = Convert.ToString(cb_默认付款方式.SelectedValue);
                 str = CommonData.Str联系人;
-                _oCustomer.op_LinkName = txt_联系人.Text.Trim();
+                _oCustomer.联系人 = txt_联系人.Text.Trim();
             }
             catch
             {
@@ -183,11 +183,10 @@ namespace Common
             }
 
             /*******新增操作*******/
-            if (_strOperatorType == OperatorType.INSERT || _strOperatorType == OperatorType.INSERT_NOT_REFRESH)
+            if (_strOperatorType == Constant.operatorType_Add)
             {
                 // On insert, the code and barcode both take the value typed in the barcode box.
-                _oCustomer.op_Code = _oCustomer.op_Number;
-                _oCustomer.op_BarCode = _oCustomer.op_Number;
+                _oCustomer.op_Code = _oCustomer.条码;
                 Int32 intRowIndex = 0;
                 isOk = Parameters.biz_Customer.Add(_oCustomer, ref intRowIndex);
                 if (!isOk)
@@ -196,13 +195,13 @@ namespace Common
                     return false;
                 }
                 // The new id from Add is needed before the extra fields are written, because each
-                // one is linked to the customer through op_Select_Index.
-                _oCustomer.op_id = intRowIndex;
+                // one is linked to the customer through its 顾客ID.
+                _oCustomer.顾客ID = intRowIndex;
 
                 /* 顾客自定义信息保存*/
                 foreach (Parameters.o_CustomerAppend obj in ListCustomerAppend)
                 {
-                    obj.op_Select_Index = _oCustomer.op_id;
+                    obj.顾客ID = _oCustomer.顾客ID;
                     // The customer row is already saved here, so a failure on an extra field
                     // returns false while leaving that row in place.
                     if (!Parameters.biz_CustomerAppend.Update(obj))
@@ -214,7 +213,7 @@ namespace Common
             }
 
             /******编辑*******/
-            if (_strOperatorType == OperatorType.UPDATE || _strOperatorType == OperatorType.UPDATE_NOT_REFRESH)
+            if (_strOperatorType == Constant.operatorType_Modify)
             {
                 isOk = Parameters.biz_Customer.Update(_oCustomer, CommandText.Instance.Sql更新条件);
                 if (!isOk)

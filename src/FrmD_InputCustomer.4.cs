@@ -13,7 +13,7 @@ namespace Common
         #region 辅助方法
         internal static string GetContact2(o_Customer customer)
         {
-            return customer.联系方式2;
+            return customer.联系电话2;
         }
 
         internal static int GetDefaultSalesmanId(o_Customer customer)
@@ -289,7 +289,7 @@ namespace Common
 
         internal static void SetFax(o_Customer customer, string value)
         {
-            customer.传真号 = value;
+            customer.传真 = value;
         }
 
         internal static void SetEmail(o_Customer customer, string value)
@@ -304,7 +304,7 @@ namespace Common
 
         internal static void SetContact2(o_Customer customer, string value)
         {
-            customer.联系方式2 = value;
+            customer.联系电话2 = value;
         }
 
         internal static int IntFromObject(object value)

@@ -23,8 +23,8 @@ namespace Common
             _CustomerTreeText = "";
             _strObjectName = "顾客";
             _str顾客ID = "";
-            _IsHave_顾客类型编辑权 = SuperMarket_ControlPanel.UserRight
-                .Right_IfHaveRight(SystemAccess.GetUserID(), "330", "Frame.UserControl_Customer.UserManagerControl");
+            _IsHave_顾客类型编辑权 = Parameters.biz_Right.os_NowOperatorRights
+                .HaveRight("Frame.UserControl_Customer.UserManagerControl", "330");
 
             // Runs in the constructor, so the field layout follows the business mode before the
             // form first loads.

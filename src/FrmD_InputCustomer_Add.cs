@@ -652,7 +652,7 @@ namespace Common
 
         internal static object GetFax(object b)
         {
-            return ((Parameters.o_Customer)b).传真号;
+            return ((Parameters.o_Customer)b).传真;
         }
     }
 }

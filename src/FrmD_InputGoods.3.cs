@@ -28,7 +28,7 @@ namespace Common
                 {
                     strUsedBarcodes = "";
                     string[] arrBarcodes = txt_条码.Text.Trim().Split(',');
-                    string strExclude = _strOperatorType == "修改" ? " and 商品ID<>" + _oGoods.ID商品 : "";
+                    string strExclude = _strOperatorType == "修改" ? " and 商品ID<>" + _oGoods.商品ID : "";
                     for (int intI = 0; intI < arrBarcodes.Length; intI++)
                     {
                         string strBarcode = arrBarcodes[intI];
@@ -53,7 +53,7 @@ namespace Common
                     string strWhere = "国际条码='" + txt_条码.Text.Trim().Replace("'", "''") + "'";
                     if (_strOperatorType == "修改")
                     {
-                        strWhere = strWhere + " and 商品ID<>" + _oGoods.ID商品;
+                        strWhere = strWhere + " and 商品ID<>" + _oGoods.商品ID;
                     }
                     // Ordering by ID means the lowest matching item is returned when several share
                     // the barcode.
@@ -92,7 +92,7 @@ namespace Common
             string strSameWhere = string.Concat(arrWhere);
             if (_strOperatorType == "修改")
             {
-                strSameWhere = strSameWhere + " and 商品ID<>" + _oGoods.ID商品;
+                strSameWhere = strSameWhere + " and 商品ID<>" + _oGoods.商品ID;
             }
             Parameters.o_Goods oSame = Parameters.biz_Goods.GetGoods(strSameWhere);
             if (oSame != null)
@@ -128,7 +128,7 @@ namespace Common
                     strErrInfo = "输入“商品ID”";
                     // An empty ID becomes int.MinValue instead of making Convert throw. An item
                     // being added keeps the default ID of the new object.
-                    _oGoods.ID商品 = System.Convert.ToInt32(_ID_商品 != "" ? _ID_商品 : int.MinValue.ToString());
+                    _oGoods.商品ID = System.Convert.ToInt32(_ID_商品 != "" ? _ID_商品 : int.MinValue.ToString());
                 }
 
                 // Changing serial-number tracking is blocked while any stock remains, whether
@@ -137,7 +137,7 @@ namespace Common
                 {
                     // The stock lookup uses the ID set just above, so this check has to come after
                     // the ID assignment and before the rest of the fields.
-                    decimal decStock = new Parameters.db_NowLib().GetStock(_oGoods.ID商品.ToString());
+                    decimal decStock = new Parameters.db_NowLib().GetStock(_oGoods.商品ID.ToString());
                     if (decStock != 0)
                     {
                         MessageBox.Show("该商品还有库存，不能更改序列号管理设置！");
@@ -149,7 +149,7 @@ namespace Common
                 // text failed to parse. Field 积分金额 sets no label, so a bad value there is reported
                 // under 参考售价3.
                 strErrInfo = "输入“种类”";
-                _oGoods.种类 = _GoodsTypeNumber;
+                _oGoods.分类编号 = _GoodsTypeNumber;
                 // When the pinyin code is blank, it is filled from the name in upper case and
                 // written back to the box, so the user sees it.
                 if (txt_拼音码.Text == "")
@@ -160,13 +160,13 @@ namespace Common
                 strErrInfo = "输入“拼音码”";
                 _oGoods.拼音码 = txt_拼音码.Text;
                 strErrInfo = "输入“条码”";
-                _oGoods.国际条码 = txt_条码.Text;
+                _oGoods.条码 = txt_条码.Text;
                 strErrInfo = "输入“品名”";
-                _oGoods.商品名称 = txt_品名.Text;
+                _oGoods.品名 = txt_品名.Text;
                 strErrInfo = "输入“规格”";
                 _oGoods.规格 = txt_规格.Text;
                 strErrInfo = "输入“单位”";
-                _oGoods.计量单位 = cb_单位.Text;
+                _oGoods.单位 = cb_单位.Text;
                 strErrInfo = "输入“副单位”";
                 _oGoods.副单位 = cb_副单位.Text;
                 strErrInfo = "输入“零售价”";
@@ -222,21 +222,21 @@ namespace Common
                 // the save.
                 if (default不计算库存 != _oGoods.不计算库存)//更改了是否计算库存,检查是否已有库存和出入库记录
                 {
-                    Parameters.os_NowLib oNowLib = (Parameters.os_NowLib)Parameters.db_NowLib.GetDB("商品ID=" + _oGoods.ID商品.ToString());
+                    Parameters.os_NowLib oNowLib = (Parameters.os_NowLib)Parameters.db_NowLib.GetDB("商品ID=" + _oGoods.商品ID.ToString());
                     if (oNowLib != null && oNowLib.objs != null && oNowLib.objs.Length > 0)
                     {
                         MessageBox.Show("该商品已有库存记录，不能更改是否计算库存！");
                         return false;
                     }
 
-                    Parameters.os_Zhang_Out oZhangOut = (Parameters.os_Zhang_Out)Parameters.db_Zhang_Out.GetDB("商品ID=" + _oGoods.ID商品.ToString());
+                    Parameters.os_Zhang_Out oZhangOut = (Parameters.os_Zhang_Out)Parameters.db_Zhang_Out.GetDB("商品ID=" + _oGoods.商品ID.ToString());
                     if (oZhangOut != null && oZhangOut.objs != null && oZhangOut.objs.Length > 0)
                     {
                         MessageBox.Show("该商品已有出库记录，不能更改是否计算库存！");
                         return false;
                     }
 
-                    Parameters.os_Zhang_In oZhangIn = (Parameters.os_Zhang_In)Parameters.db_Zhang_In.GetDB("商品ID=" + _oGoods.ID商品.ToString());
+                    Parameters.os_Zhang_In oZhangIn = (Parameters.os_Zhang_In)Parameters.db_Zhang_In.GetDB("商品ID=" + _oGoods.商品ID.ToString());
                     if (oZhangIn != null && oZhangIn.objs != null && oZhangIn.objs.Length > 0)
                     {
                         MessageBox.Show("该商品已有入库记录，不能更改是否计算库存！");
@@ -248,14 +248,14 @@ namespace Common
                 {
                     // The item's own ID is excluded so that keeping its existing code is not
                     // reported as a conflict.
-                    if (Parameters.biz_Goods.GetGoods("商家编码='" + txt_商家编码.Text.Trim().Replace("'", "''") + "' and 商品ID<>" + _oGoods.ID商品.ToString()) != null)
+                    if (Parameters.biz_Goods.GetGoods("商家编码='" + txt_商家编码.Text.Trim().Replace("'", "''") + "' and 商品ID<>" + _oGoods.商品ID.ToString()) != null)
                     {
                         MessageBox.Show("商家编码“" + txt_商家编码.Text + "”已经被使用！");
                         return false;
                     }
                 }
 
-                if (!Parameters.biz_Goods.Update(_oGoods, "ID商品"))
+                if (!Parameters.biz_Goods.Update(_oGoods, "商品ID"))
                 {
                     MessageBox.Show("更改商品资料出错！");
                     return false;
@@ -278,7 +278,7 @@ namespace Common
                 {
                     // The ID issued by Add is copied back so the steps that follow work with the
                     // stored record.
-                    _oGoods.ID商品 = intID商品;
+                    _oGoods.商品ID = intID商品;
                 }
                 else
                 {

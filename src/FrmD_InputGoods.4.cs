@@ -72,8 +72,8 @@ namespace Common
                 o = frm._oGoodsType;
                 // The category name is kept both in the text box and in _GoodsTypeName, with its
                 // code in _GoodsTypeNumber for saving.
-                this.txt_商品分类.Text = (_GoodsTypeName = (string)o.类别名称);
-                this._GoodsTypeNumber = (string)o.类别编码;
+                this.txt_商品分类.Text = (_GoodsTypeName = (string)o.名称);
+                this._GoodsTypeNumber = (string)o.分类编号;
             }
         }
 
@@ -91,12 +91,12 @@ namespace Common
             Biz_Goods条码规则.get_商品规则();
             db_Goods db = new db_Goods();
             string filter = Biz_Goods条码规则.getTodaySqlWhere(Biz_Goods条码规则.get_商品规则());
-            DataSet dsTemp = db.GetOne(filter);
+            DataSet dsTemp = db.SelectByCond(filter);
             if (dsTemp != null)
             {
                 // The next number continues from the numeric part of the barcode found by today's
                 // rule filter, e.g. a last number of 41 gives 42.
-                iLastNumber = DataType.strToInt(Biz_Goods条码规则.get_数字(dsTemp.Tables[0].Rows[0]["条码"].ToString(), Biz_Goods条码规则.get_商品规则()));
+                iLastNumber = DataType.strToInt(Biz_Goods条码规则.get_数字(dsTemp.Tables[0].Rows[0][0].ToString(), Biz_Goods条码规则.get_商品规则()));
                 iLastNumber++;
                 // If the incremented number no longer fits the digit count set in the rule,
                 // generation stops with a message instead of producing a longer barcode.
@@ -177,7 +177,7 @@ namespace Common
             }
             if (_is_切换过_多单位分页)
             {
-                if (!save_多单位设置(this._oGoods.商品编号, (string)this._oGoods.商品名称))
+                if (!save_多单位设置(this._oGoods.商品ID, (string)this._oGoods.品名))
                 {
                     return;
                 }
@@ -188,14 +188,14 @@ namespace Common
             {
                 //做一个更新, 把上级商品名, 改一下
                 string msg;
-                msg = Update_上级商品品名(this._oGoods.商品编号, (string)this._oGoods.商品名称);
+                msg = Update_上级商品品名(this._oGoods.商品ID, (string)this._oGoods.品名);
                 if (msg != "")
                 {
                     MessageBox.Show(msg);
                     return;
                 }
                 //做一个更新, 把下级商品名 改成 固定标志.
-                msg = Update_下级商品品名(this._oGoods.商品编号, (string)this._oGoods.商品名称);
+                msg = Update_下级商品品名(this._oGoods.商品ID, (string)this._oGoods.品名);
                 if (msg != "")
                 {
                     MessageBox.Show(msg);
@@ -210,9 +210,9 @@ namespace Common
         {
             os_Picture os_Picture = null;
 
-            if (this._strOperatorType != OperatorState.add.ToString())
+            if (this._strOperatorType != Constant.operatorType_Add)
             {
-                os_Picture = (os_Picture)os_Picture.CreateBusinessFromDb(global_Set.str商品图像, _oGoods.商品编号.ToString());
+                os_Picture = (os_Picture)os_Picture.CreateBusinessFromDb(global_Set.str商品图像, _oGoods.商品ID.ToString());
                 if (os_Picture == null)
                 {
                     pic_商品.Image = null;
@@ -220,15 +220,15 @@ namespace Common
                 else
                 {
                     pic_商品.Image = ((o_Picture)os_Picture.objs[0]).图像;
-                    _Is_新增or修改图片 = OperatorState.edit.ToString();
+                    _Is_新增or修改图片 = Constant.operatorType_Modify;
                 }
             }
 
             // A copied goods record gets a new number, so any picture loaded from the source goods
             // must be inserted as a new row, not updated.
-            if (this._strOperatorType == OperatorState.copy.ToString())
+            if (this._strOperatorType == Constant.operatorType_Copy)
             {
-                _Is_新增or修改图片 = OperatorState.add.ToString();
+                _Is_新增or修改图片 = Constant.operatorType_Add;
             }
             this.btn_删除图片.Enabled = (this.pic_商品.Image != null);
         }
@@ -245,11 +245,11 @@ namespace Common
 
             // Whether to insert or update depends on ShowPicture: an existing picture in edit mode
             // means update, while copy mode forces an insert for the new goods number.
-            if (_Is_新增or修改图片 == OperatorState.add.ToString())
+            if (_Is_新增or修改图片 == Constant.operatorType_Add)
             {
                 o_Picture = new o_Picture();
                 o_Picture.表名 = global_Set.str商品图像;
-                o_Picture.商品编号 = _oGoods.商品编号.ToString();
+                o_Picture.商品编号 = _oGoods.商品ID.ToString();
                 o_Picture.图像名称 = "";
                 o_Picture.备注 = "";
                 o_Picture.图像 = (Bitmap)pic_商品.Image;
@@ -262,11 +262,11 @@ namespace Common
                 return false;
             }
 
-            if (_Is_新增or修改图片 == OperatorState.edit.ToString())
+            if (_Is_新增or修改图片 == Constant.operatorType_Modify)
             {
                 // The existing picture row is reloaded by goods number; if it has gone missing the
                 // save fails rather than silently inserting a new one.
-                os_Picture = (os_Picture)os_Picture.CreateBusinessFromDb(global_Set.str商品图像, _oGoods.商品编号.ToString());
+                os_Picture = (os_Picture)os_Picture.CreateBusinessFromDb(global_Set.str商品图像, _oGoods.商品ID.ToString());
                 if (os_Picture == null)
                 {
                     MessageBox.Show("未找到原图片,图片保存失败!");

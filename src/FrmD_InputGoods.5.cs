@@ -102,7 +102,7 @@ namespace Common
                 }
                 // A stored picture is looked up by the goods ID. Its first value is taken as the
                 // picture ID that Check_图片 acts on.
-                Parameters.os_Picture s1 = (Parameters.os_Picture)soft_sql.Get_一个值("SELECT BitMap FROM Goods_Text WHERE Goods_ID = @Goods_ID", _oGoods.idGoods.ToString());
+                Parameters.os_Picture s1 = (Parameters.os_Picture)soft_sql.Get_一个值("SELECT BitMap FROM Goods_Text WHERE Goods_ID = @Goods_ID", _oGoods.商品ID.ToString());
                 if (s1 == null)
                 {
                     Frame.frm_MsgBox.ShowDialog_OK("这个商品没有图片了");
@@ -189,17 +189,17 @@ namespace Common
             // and the price is formatted with two decimals, e.g. 1234.5 becomes "1,234.50". If the
             // product cannot be loaded, the labels keep their old text.
             int iID_одного_товара = Convert.ToInt32(cb_选择上级商品.SelectedValue);
-            Parameters.o_Goods o_Goods_одного_товара = (Parameters.o_Goods)soft_sql.GetObject_Goods(iID_одного_товара.ToString());
+            Parameters.o_Goods o_Goods_одного_товара = (Parameters.o_Goods)Parameters.biz_Goods.Query_oByID(iID_одного_товара.ToString());
             if (o_Goods_одного_товара == null)
             {
                 return;
             }
-            lb_规格_上级商品.Text = o_Goods_одного_товара.sSpec;
-            lb_单位_上级商品.Text = o_Goods_одного_товара.sUnit;
-            lb_售价_上级商品.Text = o_Goods_одного_товара._lPrice.ToString("N2");
+            lb_规格_上级商品.Text = o_Goods_одного_товара.规格;
+            lb_单位_上级商品.Text = o_Goods_одного_товара.单位;
+            lb_售价_上级商品.Text = o_Goods_одного_товара.零售价.ToString("N2");
             // For the larger unit, the conversion text starts from that unit, e.g. "1 箱 = ".
-            lb_换算说明_上级商品.Text = "1 " + o_Goods_одного_товара.sUnit + " = ";
-            this.cb_单位_上级商品.Text = o_Goods_одного_товара.sUnit;
+            lb_换算说明_上级商品.Text = "1 " + o_Goods_одного_товара.单位 + " = ";
+            this.cb_单位_上级商品.Text = o_Goods_одного_товара.单位;
         }
 
 
@@ -227,18 +227,18 @@ namespace Common
                 return;
             }
             int iID_одного_товара = Convert.ToInt32(cb_选择下级商品.SelectedValue);
-            Parameters.o_Goods o_Goods_одного_товара = (Parameters.o_Goods)soft_sql.GetObject_Goods(iID_одного_товара.ToString());
+            Parameters.o_Goods o_Goods_одного_товара = (Parameters.o_Goods)Parameters.biz_Goods.Query_oByID(iID_одного_товара.ToString());
             if (o_Goods_одного_товара == null)
             {
                 return;
             }
-            lb_规格_下级商品.Text = o_Goods_одного_товара.sSpec;
-            lb_单位_下级商品.Text = o_Goods_одного_товара.sUnit;
-            lb_售价_下级商品.Text = o_Goods_одного_товара._lPrice.ToString("N2");
+            lb_规格_下级商品.Text = o_Goods_одного_товара.规格;
+            lb_单位_下级商品.Text = o_Goods_одного_товара.单位;
+            lb_售价_下级商品.Text = o_Goods_одного_товара.零售价.ToString("N2");
             // For the smaller unit, the conversion text starts from the current product's unit, so
             // it reads as one current unit equals some number of the smaller unit.
             lb_换算说明_下级商品.Text = "1 " + this.lb_单位_当前商品.Text + " = ";
-            this.cb_单位_下级商品.Text = o_Goods_одного_товара.sUnit;
+            this.cb_单位_下级商品.Text = o_Goods_одного_товара.单位;
         }
 
         private void cb_单位_上级商品_SelectedIndexChanged(object sender, EventArgs e)
@@ -287,7 +287,7 @@ namespace Common
             // excluded from the list.
             if (_oGoods != null)
             {
-                iID_上级商品 = _oGoods.idGoods;
+                iID_上级商品 = _oGoods.商品ID;
             }
             else
             {
@@ -322,7 +322,7 @@ namespace Common
             int iID_下级商品;
             if (_oGoods != null)
             {
-                iID_下级商品 = _oGoods.idGoods;
+                iID_下级商品 = _oGoods.商品ID;
             }
             else
             {

@@ -106,7 +106,7 @@ namespace Common
             // Convert.ToInt32 turns a null SelectedValue into 0, so with nothing selected the
             // lookup uses ID 0; when that finds no product a new one is created.
             RowID = Convert.ToInt32(cb_选择上级商品.SelectedValue);
-            oGoods = (Parameters.o_Goods)Parameters.biz_Goods.GetObject(RowID.ToString());
+            oGoods = (Parameters.o_Goods)Parameters.biz_Goods.Query_oByID(RowID.ToString());
             if (oGoods == null)
             {
                 // The new larger-unit product takes its code, name, category, mnemonic code and
@@ -115,13 +115,13 @@ namespace Common
                 oGoods = new Parameters.o_Goods();
 
                 oGoods.商品编码 = _oGoods.商品编码;
-                oGoods.商品品名 = _oGoods.商品品名;
+                oGoods.品名 = _oGoods.品名;
                 oGoods.单位 = cb_单位_上级商品.Text;
-                oGoods.Set规格(txt_规格_上级商品.Text);
+                oGoods.规格 = txt_规格_上级商品.Text;
                 oGoods.零售价 = DataType.strToDecimal(txt_售价_上级商品.Text);
-                oGoods.商品类别 = _oGoods.商品类别;
-                oGoods.助记码 = _oGoods.助记码;
-                oGoods.备注 = _oGoods.备注;
+                oGoods.分类编号 = _oGoods.分类编号;
+                oGoods.拼音码 = _oGoods.拼音码;
+                oGoods.商品备注 = _oGoods.商品备注;
 
                 int_商品上级ID = 0;
                 // The new row's ID only comes back through the ref argument, so it must be stored
@@ -129,7 +129,7 @@ namespace Common
                 if (Parameters.biz_Goods.Add(oGoods, ref int_商品上级ID))
                 {
                     //商品上级ID
-                    oGoods.Update商品ID(int_商品上级ID);
+                    oGoods.商品ID = int_商品上级ID;
                 }
                 else
                 {
@@ -140,7 +140,7 @@ namespace Common
 
             // A ratio row with the current product as the smaller unit means a larger unit has
             // already been linked to it.
-            _oGoodsBili_上级 = (Parameters.o_GoodsBili)Parameters.biz_GoodsBili.GetObjectBySql("SELECT * FROM 商品比例 WHERE 下级商品ID = " + _oGoods.Get商品ID());
+            _oGoodsBili_上级 = (Parameters.o_GoodsBili)Parameters.biz_GoodsBili.Query_oByCond("下级商品ID = " + _oGoods.商品ID);
             if (_oGoodsBili_上级 != null)
             {
                 int_比例上级商品ID = _oGoodsBili_上级.上级商品ID;
@@ -157,9 +157,9 @@ namespace Common
             // The ratio row links the selected larger product above the current one, and the ratio
             // is read from the text box as an integer.
             _oGoodsBili_上级 = new Parameters.o_GoodsBili();
-            _oGoodsBili_上级.Update上级商品ID(oGoods.Get商品ID());
-            _oGoodsBili_上级.Update下级商品ID(_oGoods.Get商品ID());
-            _oGoodsBili_上级.Update比例(DataType.strToInt(txt_换算比例_上级商品.Text));
+            _oGoodsBili_上级.上级商品ID = oGoods.商品ID;
+            _oGoodsBili_上级.下级商品ID = _oGoods.商品ID;
+            _oGoodsBili_上级.拆分比例 = DataType.strToInt(txt_换算比例_上级商品.Text);
 
             if (Parameters.biz_GoodsBili.Save(_oGoodsBili_上级))
             {
@@ -182,24 +182,24 @@ namespace Common
             int int_比例上级商品ID = 0;
             //处理商品下级
             int_商品ID = Convert.ToInt32(cb_选择下级商品.SelectedValue);
-            oGoods = (Parameters.o_Goods)Parameters.biz_Goods.GetObject(int_商品ID.ToString());
+            oGoods = (Parameters.o_Goods)Parameters.biz_Goods.Query_oByID(int_商品ID.ToString());
             if (oGoods == null)
             {
                 oGoods = new Parameters.o_Goods();
                 oGoods.商品编码 = _oGoods.商品编码;
-                oGoods.商品品名 = _oGoods.商品品名;
-                oGoods.助记码 = _oGoods.助记码;
+                oGoods.品名 = _oGoods.品名;
+                oGoods.拼音码 = _oGoods.拼音码;
                 oGoods.单位 = cb_单位_下级商品.Text;
-                oGoods.Set规格(txt_规格_下级商品.Text);
+                oGoods.规格 = txt_规格_下级商品.Text;
                 oGoods.零售价 = DataType.strToDecimal(txt_售价_下级商品.Text);
-                oGoods.商品类别 = _oGoods.商品类别;
-                oGoods.备注 = _oGoods.备注;
+                oGoods.分类编号 = _oGoods.分类编号;
+                oGoods.商品备注 = _oGoods.商品备注;
 
                 int_商品下级ID = 0;
                 if (Parameters.biz_Goods.Add(oGoods, ref int_商品下级ID))
                 {
                     //商品下级ID
-                    oGoods.Update商品ID(int_商品下级ID);
+                    oGoods.商品ID = int_商品下级ID;
                 }
                 else
                 {
@@ -208,7 +208,7 @@ namespace Common
                 }
             }
             //处理比例表
-            _oGoodsBili_下级 = (Parameters.o_GoodsBili)Parameters.biz_GoodsBili.GetObjectBySql("SELECT * FROM 商品比例 WHERE 上级商品ID = " + _oGoods.Get商品ID());
+            _oGoodsBili_下级 = (Parameters.o_GoodsBili)Parameters.biz_GoodsBili.Query_oByCond("上级商品ID = " + _oGoods.商品ID);
             if (_oGoodsBili_下级 != null)
             {
                 int_比例上级商品ID = _oGoodsBili_下级.上级商品ID;
@@ -224,9 +224,9 @@ namespace Common
             _oGoodsBili_下级 = new Parameters.o_GoodsBili();
             // The current product is the larger unit here and the selected product is the smaller
             // one, the reverse of the larger-unit save.
-            _oGoodsBili_下级.Update上级商品ID(_oGoods.Get商品ID());
-            _oGoodsBili_下级.Update下级商品ID(oGoods.Get商品ID());
-            _oGoodsBili_下级.Update比例(DataType.strToInt(txt_换算比例_下级商品.Text));
+            _oGoodsBili_下级.上级商品ID = _oGoods.商品ID;
+            _oGoodsBili_下级.下级商品ID = oGoods.商品ID;
+            _oGoodsBili_下级.拆分比例 = DataType.strToInt(txt_换算比例_下级商品.Text);
 
             if (Parameters.biz_GoodsBili.Save(_oGoodsBili_下级))
             {
@@ -268,7 +268,7 @@ namespace Common
 
             cb_选择上级商品.DataSource = oSortGoodsArr;
             cb_选择上级商品.DisplayMember = "商品全称";
-            cb_选择上级商品.ValueMember = "ID";
+            cb_选择上级商品.ValueMember = "商品ID";
 
             //将原有的选择内容给重新恢复选择
             if (nCurSel > 0)
@@ -302,7 +302,7 @@ namespace Common
 
             cb_选择下级商品.DataSource = oSortGoodsArr;
             cb_选择下级商品.DisplayMember = "商品全称";
-            cb_选择下级商品.ValueMember = "ID";
+            cb_选择下级商品.ValueMember = "商品ID";
 
             //将原有的选择内容给重新恢复选择
             if (nCurSel > 0)

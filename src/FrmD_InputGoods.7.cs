@@ -46,7 +46,7 @@ namespace Common
             // This upper ID becomes both the item renamed here and the starting point of the next
             // call, so the chain climbs by exactly one level per call.
             int int_上级商品ID = GetUpperGoodsID(o_GoodsBili);
-            Parameters.o_Goods o_Goods = (Parameters.o_Goods)LoadGoods(int_上级商品ID.ToString());
+            Parameters.o_Goods o_Goods = (Parameters.o_Goods)Parameters.biz_Goods.Query_oByID(int_上级商品ID.ToString());
             // The same name is passed unchanged to every level, so all items along the chain end
             // up with one identical name.
             SetGoodsName(o_Goods, str_当前商品品名);
@@ -98,7 +98,7 @@ namespace Common
             }
             // This child ID is both the item renamed now and the starting point of the next call.
             int int_子级商品ID = GetLowerGoodsID(o_GoodsBili);
-            Parameters.o_Goods o_Goods = (Parameters.o_Goods)LoadGoods(int_子级商品ID.ToString());
+            Parameters.o_Goods o_Goods = (Parameters.o_Goods)Parameters.biz_Goods.Query_oByID(int_子级商品ID.ToString());
             SetGoodsName(o_Goods, str_当前商品品名);
             // Each child is saved before the walk goes deeper. A failure leaves higher levels
             // already renamed.

@@ -41,7 +41,7 @@ namespace Common
 
         internal static int GetParentId(object goodsBili)
         {
-            return ((Parameters.o_GoodsBili)goodsBili).上级ID;
+            return ((Parameters.o_GoodsBili)goodsBili).上级商品ID;
         }
 
         internal static void SetSelectedValue(object control, object value)
@@ -56,7 +56,7 @@ namespace Common
 
         internal static int GetChildId(object goodsBili)
         {
-            return ((Parameters.o_GoodsBili)goodsBili).下级ID;
+            return ((Parameters.o_GoodsBili)goodsBili).下级商品ID;
         }
 
         internal static bool DecimalEquals(decimal left, decimal right)
@@ -90,12 +90,12 @@ namespace Common
 
         internal static void SetParentId(object goodsBili, int id)
         {
-            ((Parameters.o_GoodsBili)goodsBili).上级ID = id;
+            ((Parameters.o_GoodsBili)goodsBili).上级商品ID = id;
         }
 
         internal static void SetChildId(object goodsBili, int id)
         {
-            ((Parameters.o_GoodsBili)goodsBili).下级ID = id;
+            ((Parameters.o_GoodsBili)goodsBili).下级商品ID = id;
         }
 
         internal static void SetSplitRatio(object goodsBili, decimal ratio)

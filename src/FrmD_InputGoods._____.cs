@@ -14,7 +14,7 @@ namespace Common
         {
             // Only the modify, non-delivery and delivery modes show stored multi-unit links; other
             // modes leave the tab as it is.
-            if (_strOperatorType != Constant.cst_strOperatorType_修改
+            if (_strOperatorType != Constant.operatorType_Modify
                 && _strOperatorType != Constant.cst_strOperatorType_非配送
                 && _strOperatorType != Constant.cst_strOperatorType_配送)
             {
@@ -31,33 +31,33 @@ namespace Common
             #region        //上级商品的信息，比如 规格、单位、售价、换算比例。
 
             // Looks for a ratio record in which the current goods is the smaller unit; that
-            // record's i_商品ID is the upper (larger) goods.
-            _oGoodsBili_上级 = dao_GoodsBili.GetModel("i_小单位商品ID=" + _oGoods.i_商品ID);
+            // record's 上级商品ID is the upper (larger) goods.
+            _oGoodsBili_上级 = biz_GoodsBili.Query_oByCond("下级商品ID=" + _oGoods.商品ID);
             if (_oGoodsBili_上级 != null)
             {
                 chk_设置上级商品.Checked = true;//显示上级商品设置。
-                refresh_上级品名列表(oGoods.str_品名, oGoods.i_商品ID);
-                cb_选择上级商品.SelectedItem = _oGoodsBili_上级.i_商品ID;
+                refresh_上级品名列表(oGoods.品名, oGoods.商品ID);
+                cb_选择上级商品.SelectedItem = _oGoodsBili_上级.上级商品ID;
 
                 //根据上级商品选中值查询商品的名称、规格、单位、
-                int int_上级商品ID = _oGoodsBili_上级.i_商品ID;
-                o_Goods goods_上级 = dao_Goods.GetModel_By_GoodsID(int_上级商品ID.ToString());
+                int int_上级商品ID = _oGoodsBili_上级.上级商品ID;
+                o_Goods goods_上级 = biz_Goods.Query_oByID(int_上级商品ID.ToString());
                 if (goods_上级 != null)
                 {
                     //显示 上级商品的单位、规格、售价名称
 
-                    lb_规格_上级商品.Text = goods_上级.i_规格.ToString();
-                    lb_单位_上级商品.Text = goods_上级.str_单位;
-                    lb_售价_上级商品.Text = goods_上级.d_售价_剂型.ToString("0.00");
+                    lb_规格_上级商品.Text = goods_上级.规格.ToString();
+                    lb_单位_上级商品.Text = goods_上级.单位;
+                    lb_售价_上级商品.Text = goods_上级.零售价.ToString("0.00");
 
                     //显示 换算比例
                     ///eg:大包/小包：商品1（上级）=换算比例（商品1）个商品2（下级,小包）
-                    lb_换算说明_上级商品.Text = "商品1（上级）=换算比例（商品1）个商品2（下级," + goods_上级.str_单位 + "）";
+                    lb_换算说明_上级商品.Text = "商品1（上级）=换算比例（商品1）个商品2（下级," + goods_上级.单位 + "）";
 
                     // The ratio is shown with two decimals, so a stored ratio of 12 shows as
                     // "12.00".
-                    txt_换算比例_上级商品.Text = _oGoodsBili_上级.i_执行比例.ToString("0.00");
-                    cb_单位_上级商品.Text = goods_上级.str_单位;
+                    txt_换算比例_上级商品.Text = _oGoodsBili_上级.拆分比例.ToString("0.00");
+                    cb_单位_上级商品.Text = goods_上级.单位;
                 }
 
                 ///目的是为了只读状态。
@@ -73,34 +73,34 @@ namespace Common
             #region    //下级商品信息显示
 
             // Looks for a ratio record in which the current goods is the larger unit; that
-            // record's i_小单位商品ID is the lower (smaller) goods.
-            _oGoodsBili_下级 = dao_GoodsBili.GetModel("i_商品ID=" + oGoods.i_商品ID.ToString());
+            // record's 下级商品ID is the lower (smaller) goods.
+            _oGoodsBili_下级 = biz_GoodsBili.Query_oByCond("上级商品ID=" + oGoods.商品ID.ToString());
 
             if (_oGoodsBili_下级 != null)
             {
                 chk_设置下级商品.Checked = true;//显示下级商品设置。
-                refresh_下级品名列表(oGoods.str_品名, oGoods.i_商品ID);
-                cb_选择下级商品.SelectedItem = _oGoodsBili_下级.i_小单位商品ID;
+                refresh_下级品名列表(oGoods.品名, oGoods.商品ID);
+                cb_选择下级商品.SelectedItem = _oGoodsBili_下级.下级商品ID;
 
-                int int_下级商品id = _oGoodsBili_下级.i_小单位商品ID;
+                int int_下级商品id = _oGoodsBili_下级.下级商品ID;
 
-                o_Goods goods_下级 = dao_Goods.GetModel_By_GoodsID(int_下级商品id.ToString());
+                o_Goods goods_下级 = biz_Goods.Query_oByID(int_下级商品id.ToString());
 
                 if (goods_下级 != null)
                 {
                     //显示 下级商品的单位、规格、售价名称
 
-                    lb_规格_下级商品.Text = goods_下级.i_规格.ToString();
-                    lb_单位_下级商品.Text = goods_下级.str_单位;
-                    lb_售价_下级商品.Text = goods_下级.d_售价_剂型.ToString("0.00");
+                    lb_规格_下级商品.Text = goods_下级.规格.ToString();
+                    lb_单位_下级商品.Text = goods_下级.单位;
+                    lb_售价_下级商品.Text = goods_下级.零售价.ToString("0.00");
 
                     //显示 换算比例
                     ///eg:大包/小包：商品1（上级）=换算比例（商品1）个商品2（下级,小包）
 
-                    lb_换算说明_下级商品.Text = "商品1（上级）=换算比例（商品1）个商品2（下级," + goods_下级.str_单位 + "）";
+                    lb_换算说明_下级商品.Text = "商品1（上级）=换算比例（商品1）个商品2（下级," + goods_下级.单位 + "）";
 
-                    txt_换算比例_下级商品.Text = _oGoodsBili_下级.i_执行比例.ToString("0.00");
-                    cb_单位_下级商品.Text = goods_下级.str_单位;
+                    txt_换算比例_下级商品.Text = _oGoodsBili_下级.拆分比例.ToString("0.00");
+                    cb_单位_下级商品.Text = goods_下级.单位;
                 }
 
                 (cb_单位_下级商品 as Control).Enabled = false;
@@ -151,12 +151,12 @@ namespace Common
                 {
                     // Finds links where the chosen upper goods is already the larger unit of some
                     // goods.
-                    os_GoodsBili os_上级商品 = dao_GoodsBili.GetList("i_商品ID=" + code_上级商品.ToString());
+                    os_GoodsBili os_上级商品 = biz_GoodsBili.Query_osByCond("上级商品ID=" + code_上级商品.ToString());
                     if (os_上级商品 != null)
                     {
                         // In the modify and retail-out modes, any existing link on the chosen
                         // upper goods rejects it.
-                        if (_strOperatorType == Constant.cst_strOperatorType_修改 || _strOperatorType == Constant.cst_strOperatorType_零售出库)
+                        if (_strOperatorType == Constant.operatorType_Modify || _strOperatorType == Constant.cst_strOperatorType_零售出库)
                         {
                             MessageBox.Show("当前商品不能作为 冲转的 上级 商品。");
                             tabControl1.SelectedTab = tabItem_设置多单位;
@@ -168,7 +168,7 @@ namespace Common
                         // link points back to the current goods as its smaller unit.
                         foreach (o_GoodsBili bili in os_上级商品.objs)
                         {
-                            if (bili.i_小单位商品ID != _oGoods.i_商品ID)
+                            if (bili.下级商品ID != _oGoods.商品ID)
                             {
                                 MessageBox.Show("当前商品不能作为 冲转的 上级 商品。");
                                 tabControl1.SelectedTab = tabItem_设置多单位;
@@ -204,10 +204,10 @@ namespace Common
                 {
                     // Mirror of the upper check: finds links where the chosen lower goods is
                     // already the smaller unit of some goods.
-                    os_GoodsBili os_下级商品 = dao_GoodsBili.GetList("i_小单位商品ID=" + code_下级商品.ToString());
+                    os_GoodsBili os_下级商品 = biz_GoodsBili.Query_osByCond("下级商品ID=" + code_下级商品.ToString());
                     if (os_下级商品 != null)
                     {
-                        if (_strOperatorType == Constant.cst_strOperatorType_修改 || _strOperatorType == Constant.cst_strOperatorType_零售出库)
+                        if (_strOperatorType == Constant.operatorType_Modify || _strOperatorType == Constant.cst_strOperatorType_零售出库)
                         {
                             MessageBox.Show("当前商品不能作为 冲转的 下级 商品。\r\n如果需要，可继续销售当前商品，\r\n到下次进行进货出货设置后，\r\n使用下级商品冲转。");
                             tabControl1.SelectedTab = tabItem_设置多单位;
@@ -219,7 +219,7 @@ namespace Common
                         // current goods as its larger unit.
                         foreach (o_GoodsBili bili in os_下级商品.objs)
                         {
-                            if (bili.i_商品ID != _oGoods.i_商品ID)
+                            if (bili.上级商品ID != _oGoods.商品ID)
                             {
                                 MessageBox.Show("当前商品不能作为 冲转的 下级 商品。\r\n如果需要，可继续销售当前商品，\r\n到下次进行进货出货设置后，\r\n使用下级商品冲转。");
                                 tabControl1.SelectedTab = tabItem_设置多单位;
@@ -250,14 +250,14 @@ namespace Common
             // IDs are equal.
             if (chk_设置上级商品.Checked == false && _oGoodsBili_上级 != null)
             {
-                int i上级商品ID = _oGoodsBili_上级.i_商品ID;
-                if (i上级商品ID.ToString() != _oGoodsBili_上级.i_小单位商品ID.ToString())
+                int i上级商品ID = _oGoodsBili_上级.上级商品ID;
+                if (i上级商品ID.ToString() != _oGoodsBili_上级.下级商品ID.ToString())
                 {
                     MessageBox.Show("设置无效！" + 
                         "当前商品不能设置为 自己的上级商品或下级商品。" +
                     "如果需要，可到对应的上级或下级商品中，进行多单位设置" +
                     "\r\n商品ID=" + 
-                    _oGoodsBili_上级.i_商品ID.ToString());
+                    _oGoodsBili_上级.上级商品ID.ToString());
                     return false;
                 }
             }
@@ -265,14 +265,14 @@ namespace Common
             // The same rule applies to an existing lower link that is unchecked.
             if (chk_设置下级商品.Checked == false && _oGoodsBili_下级 != null)
             {
-                int i下级商品ID = _oGoodsBili_下级.i_商品ID;
-                if (i下级商品ID.ToString() != _oGoodsBili_下级.i_小单位商品ID.ToString())
+                int i下级商品ID = _oGoodsBili_下级.上级商品ID;
+                if (i下级商品ID.ToString() != _oGoodsBili_下级.下级商品ID.ToString())
                 {
                     MessageBox.Show("设置无效！" + 
                         "当前商品不能设置为 自己的上级商品或下级商品。" +
                     "如果需要，可到对应的上级或下级商品中，进行多单位设置" +
                     "\r\n商品ID=" + 
-                    _oGoodsBili_下级.i_商品ID.ToString());
+                    _oGoodsBili_下级.上级商品ID.ToString());
                     return false;
                 }
             }

@@ -176,10 +176,10 @@ namespace Common
             // 
             // txt_拼音码
             // 
-            this.txt_拼音码.Decimal = 0;
+            this.txt_拼音码.DecimalPlaces = 0;
             this.txt_拼音码.CanInputHZ = true;
             this.txt_拼音码.ImeMode = System.Windows.Forms.ImeMode.Off;
-            this.txt_拼音码.LenControl = Frame.TextNumBox.enum_字符输入控制.小写英文和数字;
+            this.txt_拼音码.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.小写英文和数字;
             this.txt_拼音码.InputType = Frame.TextNumBox.enumInputType.Default;
             this.txt_拼音码.Location = new System.Drawing.Point(105, 42);
             this.txt_拼音码.MaxTextLength = 80;
@@ -209,9 +209,9 @@ namespace Common
             // 
             // txt_名称
             // 
-            this.txt_名称.Decimal = 0;
+            this.txt_名称.DecimalPlaces = 0;
             this.txt_名称.CanInputHZ = true;
-            this.txt_名称.LenControl = Frame.TextNumBox.enum_字符输入控制.小写英文和数字;
+            this.txt_名称.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.小写英文和数字;
             this.txt_名称.InputType = Frame.TextNumBox.enumInputType.Default;
             this.txt_名称.Location = new System.Drawing.Point(105, 14);
             this.txt_名称.MaxTextLength = 80;
@@ -240,9 +240,9 @@ namespace Common
             this.txt_地址.Border.BorderRightWidth = 1;
             this.txt_地址.Border.BorderTop = DevComponents.DotNetBar.eStyleBorderType.Solid;
             this.txt_地址.Border.BorderTopWidth = 1;
-            this.txt_地址.Decimal = 0;
+            this.txt_地址.DecimalPlaces = 0;
             this.txt_地址.CanInputHZ = true;
-            this.txt_地址.LenControl = Frame.TextNumBox.enum_字符输入控制.小写英文和数字;
+            this.txt_地址.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.小写英文和数字;
             this.txt_地址.InputType = Frame.TextNumBox.enumInputType.Default;
             this.txt_地址.Location = new System.Drawing.Point(105, 359);
             this.txt_地址.MaxTextLength = 30;
@@ -262,9 +262,9 @@ namespace Common
             // 
             // txt_联系人
             // 
-            this.txt_联系人.Decimal = 0;
+            this.txt_联系人.DecimalPlaces = 0;
             this.txt_联系人.CanInputHZ = true;
-            this.txt_联系人.LenControl = Frame.TextNumBox.enum_字符输入控制.小写英文和数字;
+            this.txt_联系人.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.小写英文和数字;
             this.txt_联系人.InputType = Frame.TextNumBox.enumInputType.Default;
             this.txt_联系人.Location = new System.Drawing.Point(105, 100);
             this.txt_联系人.MaxTextLength = 10;
@@ -284,10 +284,10 @@ namespace Common
             // 
             // txt_联系电话
             // 
-            this.txt_联系电话.Decimal = 0;
+            this.txt_联系电话.DecimalPlaces = 0;
             this.txt_联系电话.CanInputHZ = true;
             this.txt_联系电话.ImeMode = System.Windows.Forms.ImeMode.Off;
-            this.txt_联系电话.LenControl = Frame.TextNumBox.enum_字符输入控制.小写英文和数字;
+            this.txt_联系电话.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.小写英文和数字;
             this.txt_联系电话.InputType = Frame.TextNumBox.enumInputType.Default;
             this.txt_联系电话.Location = new System.Drawing.Point(105, 129);
             this.txt_联系电话.MaxTextLength = 20;
@@ -297,9 +297,9 @@ namespace Common
             // 
             // txt_供应商备注
             // 
-            this.txt_供应商备注.Decimal = 0;
+            this.txt_供应商备注.DecimalPlaces = 0;
             this.txt_供应商备注.CanInputHZ = true;
-            this.txt_供应商备注.LenControl = Frame.TextNumBox.enum_字符输入控制.小写英文和数字;
+            this.txt_供应商备注.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.小写英文和数字;
             this.txt_供应商备注.InputType = Frame.TextNumBox.enumInputType.Default;
             this.txt_供应商备注.Location = new System.Drawing.Point(105, 387);
             this.txt_供应商备注.MaxTextLength = 100;
@@ -327,10 +327,10 @@ namespace Common
             this.txt_期初应付额.Border.BorderRightWidth = 1;
             this.txt_期初应付额.Border.BorderTop = DevComponents.DotNetBar.eStyleBorderType.Solid;
             this.txt_期初应付额.Border.BorderTopWidth = 1;
-            this.txt_期初应付额.Decimal = 2;
+            this.txt_期初应付额.DecimalPlaces = 2;
             this.txt_期初应付额.CanInputHZ = true;
             this.txt_期初应付额.ImeMode = System.Windows.Forms.ImeMode.Disable;
-            this.txt_期初应付额.LenControl = Frame.TextNumBox.enum_字符输入控制.小写英文和数字;
+            this.txt_期初应付额.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.小写英文和数字;
             this.txt_期初应付额.InputType = Frame.TextNumBox.enumInputType.Double;
             this.txt_期初应付额.Location = new System.Drawing.Point(105, 244);
             this.txt_期初应付额.MaxTextLength = 14;
@@ -350,9 +350,9 @@ namespace Common
             // 
             // txt_应付额
             // 
-            this.txt_应付额.Decimal = 0;
+            this.txt_应付额.DecimalPlaces = 0;
             this.txt_应付额.ImeMode = System.Windows.Forms.ImeMode.Disable;
-            this.txt_应付额.LenControl = Frame.TextNumBox.enum_字符输入控制.小写英文和数字;
+            this.txt_应付额.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.小写英文和数字;
             this.txt_应付额.InputType = Frame.TextNumBox.enumInputType.Double;
             this.txt_应付额.Location = new System.Drawing.Point(105, 272);
             this.txt_应付额.Name = "txt_应付额";
@@ -431,10 +431,10 @@ namespace Common
             // 
             // txt_帐号
             // 
-            this.txt_帐号.Decimal = 0;
+            this.txt_帐号.DecimalPlaces = 0;
             this.txt_帐号.CanInputHZ = true;
             this.txt_帐号.ImeMode = System.Windows.Forms.ImeMode.Off;
-            this.txt_帐号.LenControl = Frame.TextNumBox.enum_字符输入控制.小写英文和数字;
+            this.txt_帐号.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.小写英文和数字;
             this.txt_帐号.InputType = Frame.TextNumBox.enumInputType.Default;
             this.txt_帐号.Location = new System.Drawing.Point(105, 158);
             this.txt_帐号.MaxTextLength = 30;
@@ -452,10 +452,10 @@ namespace Common
             this.txt_税号.Border.BorderRightWidth = 1;
             this.txt_税号.Border.BorderTop = DevComponents.DotNetBar.eStyleBorderType.Solid;
             this.txt_税号.Border.BorderTopWidth = 1;
-            this.txt_税号.Decimal = 2;
+            this.txt_税号.DecimalPlaces = 2;
             this.txt_税号.CanInputHZ = true;
             this.txt_税号.ImeMode = System.Windows.Forms.ImeMode.Off;
-            this.txt_税号.LenControl = Frame.TextNumBox.enum_字符输入控制.小写英文和数字;
+            this.txt_税号.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.小写英文和数字;
             this.txt_税号.InputType = Frame.TextNumBox.enumInputType.Default;
             this.txt_税号.Location = new System.Drawing.Point(105, 187);
             this.txt_税号.MaxTextLength = 30;
@@ -583,10 +583,10 @@ namespace Common
             this.txt_采购折扣.Border.BorderRightWidth = 1;
             this.txt_采购折扣.Border.BorderTop = DevComponents.DotNetBar.eStyleBorderType.Solid;
             this.txt_采购折扣.Border.BorderTopWidth = 1;
-            this.txt_采购折扣.Decimal = 2;
+            this.txt_采购折扣.DecimalPlaces = 2;
             this.txt_采购折扣.CanInputHZ = true;
             this.txt_采购折扣.ImeMode = System.Windows.Forms.ImeMode.Disable;
-            this.txt_采购折扣.LenControl = Frame.TextNumBox.enum_字符输入控制.小写英文和数字;
+            this.txt_采购折扣.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.小写英文和数字;
             this.txt_采购折扣.InputType = Frame.TextNumBox.enumInputType.Double;
             this.txt_采购折扣.Location = new System.Drawing.Point(322, 214);
             this.txt_采购折扣.MaxTextLength = 14;
@@ -627,10 +627,10 @@ namespace Common
             // 
             // txt_联系电话2
             // 
-            this.txt_联系电话2.Decimal = 0;
+            this.txt_联系电话2.DecimalPlaces = 0;
             this.txt_联系电话2.CanInputHZ = true;
             this.txt_联系电话2.ImeMode = System.Windows.Forms.ImeMode.Off;
-            this.txt_联系电话2.LenControl = Frame.TextNumBox.enum_字符输入控制.小写英文和数字;
+            this.txt_联系电话2.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.小写英文和数字;
             this.txt_联系电话2.InputType = Frame.TextNumBox.enumInputType.Default;
             this.txt_联系电话2.Location = new System.Drawing.Point(256, 128);
             this.txt_联系电话2.MaxTextLength = 20;
@@ -661,9 +661,9 @@ namespace Common
             // 
             // txt_预付款
             // 
-            this.txt_预付款.Decimal = 0;
+            this.txt_预付款.DecimalPlaces = 0;
             this.txt_预付款.ImeMode = System.Windows.Forms.ImeMode.Disable;
-            this.txt_预付款.LenControl = Frame.TextNumBox.enum_字符输入控制.小写英文和数字;
+            this.txt_预付款.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.小写英文和数字;
             this.txt_预付款.InputType = Frame.TextNumBox.enumInputType.Double;
             this.txt_预付款.Location = new System.Drawing.Point(105, 330);
             this.txt_预付款.Name = "txt_预付款";
@@ -855,10 +855,10 @@ namespace Common
             this.txt_期初预付额.Border.BorderRightWidth = 1;
             this.txt_期初预付额.Border.BorderTop = DevComponents.DotNetBar.eStyleBorderType.Solid;
             this.txt_期初预付额.Border.BorderTopWidth = 1;
-            this.txt_期初预付额.Decimal = 2;
+            this.txt_期初预付额.DecimalPlaces = 2;
             this.txt_期初预付额.CanInputHZ = true;
             this.txt_期初预付额.ImeMode = System.Windows.Forms.ImeMode.Disable;
-            this.txt_期初预付额.LenControl = Frame.TextNumBox.enum_字符输入控制.小写英文和数字;
+            this.txt_期初预付额.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.小写英文和数字;
             this.txt_期初预付额.InputType = Frame.TextNumBox.enumInputType.Double;
             this.txt_期初预付额.Location = new System.Drawing.Point(105, 301);
             this.txt_期初预付额.MaxTextLength = 14;

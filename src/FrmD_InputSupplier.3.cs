@@ -61,7 +61,7 @@ namespace Common
         {
             // Extra details are loaded only for an existing supplier; a new one has nothing to
             // show yet.
-            if (_strOperatorType == str_DataOperatorType.修改 || _strOperatorType == str_DataOperatorType.查看)
+            if (_strOperatorType == Constant.operatorType_Modify || _strOperatorType == Constant.operatorType_View)
             {
                 refresh_Dgv详细信息();
             }
@@ -71,7 +71,7 @@ namespace Common
         {
             // View mode hides the save panel and locks each control on both tabs by its runtime
             // type name.
-            if (_strOperatorType == str_DataOperatorType.查看)
+            if (_strOperatorType == Constant.operatorType_View)
             {
                 panel_Bottom.Visible = false;
                 btn_Close.Visible = true;
@@ -146,7 +146,7 @@ namespace Common
 
             this.lb_Caption.Text = _strOperatorType + _strObjectName + " 资料";
 
-            if (_strOperatorType == str_DataOperatorType.修改 || _strOperatorType == str_DataOperatorType.查看)
+            if (_strOperatorType == Constant.operatorType_Modify || _strOperatorType == Constant.operatorType_View)
             {
                 // Edit and view need a supplier object; without one the form is disabled before
                 // any field is read from it.
@@ -172,7 +172,7 @@ namespace Common
 
             if (_oSupplier != null)
             {
-                this.ID_供应商 = _oSupplier.ID.ToString();
+                this.ID_供应商 = _oSupplier.供应商ID.ToString();
 
                 if (_strOperatorType == "")
                 {
@@ -195,22 +195,22 @@ namespace Common
 
                 // Balance fields are filled only for edit or view, so a new record started from an
                 // existing supplier does not carry its balances over.
-                if (_strOperatorType == str_DataOperatorType.修改 || _strOperatorType == str_DataOperatorType.查看)
+                if (_strOperatorType == Constant.operatorType_Modify || _strOperatorType == Constant.operatorType_View)
                 {
                     this.txt_期初应付额.Text = _oSupplier.期初应付额.ToString();
                 }
 
-                if (_strOperatorType == str_DataOperatorType.修改 || _strOperatorType == str_DataOperatorType.查看)
+                if (_strOperatorType == Constant.operatorType_Modify || _strOperatorType == Constant.operatorType_View)
                 {
                     this.txt_期初预付额.Text = _oSupplier.期初预付额.ToString();
                 }
 
-                if (_strOperatorType == str_DataOperatorType.修改 || _strOperatorType == str_DataOperatorType.查看)
+                if (_strOperatorType == Constant.operatorType_Modify || _strOperatorType == Constant.operatorType_View)
                 {
                     this.txt_应付额.Text = _oSupplier.应付额.ToString();
                 }
 
-                if (_strOperatorType == str_DataOperatorType.修改 || _strOperatorType == str_DataOperatorType.查看)
+                if (_strOperatorType == Constant.operatorType_Modify || _strOperatorType == Constant.operatorType_View)
                 {
                     this.txt_预付款.Text = _oSupplier.预付款.ToString();
                 }
@@ -221,7 +221,7 @@ namespace Common
                 // unticked.
                 this.chk_已停用.Checked = _oSupplier.停用 == 1 ? true : false;
 
-                this.chk_默认供应商.Checked = _oSupplier.类型 == 1 ? true : false;
+                this.chk_默认供应商.Checked = _oSupplier.默认供应商 == 1 ? true : false;
 
                 this.txt_供应商分类.Text = _oSupplier.供应商分类.ToString();
 

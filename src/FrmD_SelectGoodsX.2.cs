@@ -56,7 +56,7 @@ namespace Common
 
             // The selected goods row is resolved through the shared selection data; a null result
             // means no goods record, and nothing opens.
-            _tmp_oGoods = (Parameters.o_Goods)Common.FrmManage.SelectedGoodsData.setCurrentValue_Goods(int_GoodsID.ToString());
+            _tmp_oGoods = (Parameters.o_Goods)Parameters.biz_Goods.Query_oByID(int_GoodsID.ToString());
 
             if (_tmp_oGoods == null)
                 return;
@@ -71,8 +71,8 @@ namespace Common
             }
 
             // Unless negative stock is allowed, a stock row must be selected; only goods with
-            // n非库存商品 of 1 or more may pass without one.
-            if (!global_Set.is_允许负库存 && _tmp_oNowLib == null && _tmp_oGoods.n非库存商品 < 1)
+            // 不计算库存 of 1 or more may pass without one.
+            if (!global_Set.is_允许负库存 && _tmp_oNowLib == null && _tmp_oGoods.不计算库存 < 1)
             {
                 MessageBoxEx.Show("库存为零，无法调库！  ");
                 return;

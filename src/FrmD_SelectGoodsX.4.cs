@@ -145,7 +145,7 @@ namespace Common
 
         /// <summary>
         /// Opens the input dialog in "add_copy" mode, prefilled from the selected goods. Requires
-        /// the right checked through RightHelper.
+        /// the right checked through biz_Right.
         /// </summary>
         void MenuItem_复制新增商品_Click(Object sender, EventArgs e)
         {
@@ -153,7 +153,7 @@ namespace Common
             o_Goods _oGoods;
             FrmD_InputGoods frm;
             o_GoodsType goodsType;
-            if (!RightHelper.HaveRight(UserInfo.GetCurrentUser(), "", ""))
+            if (!biz_Right.os_NowOperatorRights.HaveRight("", ""))
             {
                 MessageBox.Show("");
                 return;
@@ -169,22 +169,22 @@ namespace Common
             strGoodsId = dgv_Goods.SelectedRows[0].Cells[Colm_Goods.ID.ToString()].Value.ToString();
             // int.Parse throws if the ID cell does not hold an integer.
             _商品ID = int.Parse(strGoodsId);
-            _oGoods = (o_Goods)dalType.GetGoodsFromID(strGoodsId);
+            _oGoods = (o_Goods)biz_Goods.Query_oByID(strGoodsId);
             if (_oGoods == null)
             {
                 MessageBox.Show("");
                 return;
             }
             // The code is cleared so the copy is not saved with the source goods' code.
-            _oGoods.编码 = "";
+            _oGoods.商品编码 = "";
 
             frm = new FrmD_InputGoods();
             frm._oGoods = _oGoods;
             frm._strOperatorType = "add_copy";
-            frm._GoodsTypeNumber = _oGoods.商品属性类别;
-            // A null 商品属性类别 is treated as an empty string, and quotes are doubled before it goes
+            frm._GoodsTypeNumber = _oGoods.分类编号;
+            // A null 分类编号 is treated as an empty string, and quotes are doubled before it goes
             // into the SQL condition.
-            goodsType = (o_GoodsType)dalType.Select_商品属性表(" AND number='" + (_oGoods.商品属性类别 ?? "").Replace("'", "''") + "'");
+            goodsType = (o_GoodsType)dalType.Select_商品属性表(" AND 分类编号='" + (_oGoods.分类编号 ?? "").Replace("'", "''") + "'");
             if (goodsType != null)
             {
                 frm._GoodsTypeName = goodsType.名称;
@@ -207,7 +207,7 @@ namespace Common
             o_Goods _oGoods;
             FrmD_InputGoods frm;
             o_GoodsType goodsType;
-            if (!RightHelper.HaveRight(UserInfo.GetCurrentUser(), "", ""))
+            if (!biz_Right.os_NowOperatorRights.HaveRight("", ""))
             {
                 MessageBox.Show("");
                 return;
@@ -222,7 +222,7 @@ namespace Common
             }
             strGoodsId = dgv_Goods.SelectedRows[0].Cells[Colm_Goods.ID.ToString()].Value.ToString();
             _商品ID = int.Parse(strGoodsId);
-            _oGoods = (o_Goods)dalType.GetGoodsFromID(strGoodsId);
+            _oGoods = (o_Goods)biz_Goods.Query_oByID(strGoodsId);
             if (_oGoods == null)
             {
                 MessageBox.Show("");
@@ -231,8 +231,8 @@ namespace Common
             frm = new FrmD_InputGoods();
             frm._oGoods = _oGoods;
             frm._strOperatorType = "edit";
-            frm._GoodsTypeNumber = _oGoods.商品属性类别;
-            goodsType = (o_GoodsType)dalType.Select_商品属性表(" AND number='" + (_oGoods.商品属性类别 ?? "").Replace("'", "''") + "'");
+            frm._GoodsTypeNumber = _oGoods.分类编号;
+            goodsType = (o_GoodsType)dalType.Select_商品属性表(" AND 分类编号='" + (_oGoods.分类编号 ?? "").Replace("'", "''") + "'");
             if (goodsType != null)
             {
                 frm._GoodsTypeName = goodsType.名称;
@@ -307,7 +307,7 @@ namespace Common
                 return;
             }
 
-            o_Goods _oGoods = (o_Goods)dalType.GetGoodsFromID(selOperID.ToString());
+            o_Goods _oGoods = (o_Goods)biz_Goods.Query_oByID(selOperID.ToString());
             if (_oGoods == null)
             {
                 MessageBox.Show("" + selOperID.ToString());

@@ -44,12 +44,12 @@ namespace Common
                 // for it.
                 if (sl == 0)
                 {
-                    ShowMsg("该商品库存为0，不可合并");
+                    frm_MsgBox.ShowDialog_OK("该商品库存为0，不可合并");
                     return;
                 }
 
-                o = F_获取指定ID的商品(gid.ToString(), false);
-                if (o == null) { ShowMsg("找不到商品" + gid.ToString()); return; }
+                o = biz_Goods.Query_oByID(gid.ToString());
+                if (o == null) { frm_MsgBox.ShowDialog_OK("找不到商品" + gid.ToString()); return; }
 
                 //
                 form = new FrmD_合并();
@@ -62,7 +62,7 @@ namespace Common
                     nLib = dgv_NowLib.CurrentRow.Tag as o_NowLib;
                     if (nLib == null)
                     {
-                        ShowMsg("该库存不可合并");
+                        frm_MsgBox.ShowDialog_OK("该库存不可合并");
                         return;
                     }
                     form.nowLib = nLib;
@@ -76,7 +76,7 @@ namespace Common
             }
             catch (Exception ex)
             {
-                ShowErr(ex);
+                frm_MsgBox.ShowDialog_OK(ex.Message);
             }
         }
 
@@ -115,11 +115,11 @@ namespace Common
                 //累加上本库存
                 sl = sl + isl;
 
-                ShowMsg(sl.ToString("查询前N件商品"));
+                frm_MsgBox.ShowDialog_OK(sl.ToString("查询前N件商品"));
             }
             catch (Exception ex)
             {
-                ShowErr(ex);
+                frm_MsgBox.ShowDialog_OK(ex.Message);
             }
         }
 
@@ -234,7 +234,7 @@ namespace Common
                 // The message appears only when the chosen display type differs from the saved
                 // default, because the choice lasts only for this window.
                 if ((int)F_获取默认设置("Common.FrmD_BaseSelectGoods.cb_数量显示类型.SelectedIndexChanged") != (int)cb_数量显示类型.SelectedItem)
-                { ShowMsg("注意：设置数量显示类型，仅在此界面有效"); }
+                { frm_MsgBox.ShowDialog_OK("注意：设置数量显示类型，仅在此界面有效"); }
             }
             Refresh_商品资料列表();
         }

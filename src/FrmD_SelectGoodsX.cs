@@ -25,7 +25,7 @@ namespace Common
             dgv_Goods.Font = CommonFunction.GetSaveLoadFontSize(DGVContant.Instance.Name_DB, dgv_Goods, this.Font);
             dgv_NowLib.Font = CommonFunction.GetSaveLoadFontSize(DGVContant.Instance.Name_DB, dgv_NowLib, this.Font);
 
-            _IsHave_进价利润查看权 = CommonFunction.CheckRunAs("财务售价成本权限v2.2.1", "进价利润查看权");
+            _IsHave_进价利润查看权 = biz_Right.os_NowOperatorRights.HaveRight("财务售价成本权限v2.2.1", "进价利润查看权");
             if (!Frame.global_Set.is_显示虚拟库存)
             {
                 dgv_NowLib.SetDgvColumeVisible(Field_DgvNowLib.虚拟库存.ToString(), false);
@@ -43,7 +43,7 @@ namespace Common
 
             if (_rule!=null)
             {
-                if (!CommonFunction.CheckRunAs("财务售价成本权限v2.2.1", "库存成本查看权"))
+                if (!biz_Right.os_NowOperatorRights.HaveRight("财务售价成本权限v2.2.1", "库存成本查看权"))
                 {
                     dgv_NowLib.SetDgvColumeVisible(Field_DgvNowLib.进价.ToString(), false);
                     dgv_NowLib.SetDgvColumeVisible(Field_DgvNowLib.库存金额.ToString(), false);
@@ -78,7 +78,7 @@ namespace Common
             MenuItem_拆分商品.Visible = MenuItem_合并商品.Visible = false;
             if (_rule!=null) 
             {
-                if (_rule.Get类型批量选择权())
+                if (biz_Right.os_NowOperatorRights.HaveRight("公共设置权限", "类型批量选择权"))
                 {
                     chk_批量添加商品.Visible = true;
                     chk_批量添加商品.Checked = true;
@@ -100,7 +100,7 @@ namespace Common
             }
             else
             {
-                if (CommonFunction.CheckRunAs("财务售价成本权限v2.2.1", "库存成本查看权"))
+                if (biz_Right.os_NowOperatorRights.HaveRight("财务售价成本权限v2.2.1", "库存成本查看权"))
                 {
                     dgv_NowLib.SetDgvColumeVisible(Field_DgvNowLib.进价.ToString(), _IsHave_进价利润查看权);
                     dgv_NowLib.SetDgvColumeVisible(Field_DgvNowLib.库存金额.ToString(), _IsHave_进价利润查看权);
@@ -150,7 +150,7 @@ namespace Common
             switch (Frame.global_Set.en_版本名称)
             {
                 case en_软件版本.商贸版:
-                    if (CommonFunction.CheckRunAs("公共设置权限", "创建商品档案权"))
+                    if (biz_Right.os_NowOperatorRights.HaveRight("公共设置权限", "创建商品档案权"))
                     {
                         MenuItem_拆分商品.Visible = MenuItem_合并商品.Visible = true;
                     }

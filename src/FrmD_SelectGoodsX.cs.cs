@@ -154,7 +154,7 @@ namespace Common
             // was, including any warehouse from an earlier call.
             if (_rule.uf_get_CurrentLibID() > 0)
             {
-                _oLib = (o_Lib)Data_Lib.Get_Data_Lib_byID(_rule.uf_get_CurrentLibID().ToString());
+                _oLib = (o_Lib)biz_Lib.Query_oByID(_rule.uf_get_CurrentLibID().ToString());
             }
         }
         public void set_顾客ID(int int_顾客ID)

@@ -88,7 +88,7 @@ namespace Common
             }
             // Only reached after every check, the confirmation and a saved ratio; a stock_id of 0
             // means no batch was chosen in the batch dialog.
-            wait_result = fromWarehouseIn(store_ID, _oGoods_当前商品.int_序号, sum, stock_id);
+            wait_result = fromWarehouseIn(store_ID, _oGoods_当前商品.商品ID, sum, stock_id);
             if (wait_result != "")
             {
                 MessageBox.Show(wait_result);
@@ -110,7 +110,7 @@ namespace Common
             store_ID = Convert.ToInt32(cb_仓库_当前商品.SelectedValue);
             // Refreshes the stock shown for the chosen warehouse; check_转换条件 compares the split
             // quantity against this text.
-            count = new db_NowLib().getNumberWithDetailOrder(_oGoods_当前商品.int_序号, store_ID);
+            count = new db_NowLib().当前库数量(_oGoods_当前商品.商品ID, store_ID);
             txt_数量_当前商品.Text  = count.ToString("F4");
         }
 
@@ -151,11 +151,11 @@ namespace Common
             // Looks up the existing ratio record of the current product; if one exists, its
             // lower-level product is compared too. Without a record only the on-screen values are
             // checked.
-            b = o_GoodsBiliAD.getModel(" goods_ID=" + _oGoods_当前商品.int_序号.ToString());
+            b = biz_GoodsBili.Query_oByCond("上级商品ID=" + _oGoods_当前商品.商品ID.ToString());
             if (b != null)
             {
-                goodsID = b.int_groupNext;
-                o = o_GoodsAD.getModelKey(goodsID.ToString());
+                goodsID = b.下级商品ID;
+                o = biz_Goods.Query_oByID(goodsID.ToString());
             }
             s = "";
             // Equal specs or units are only a warning: they count only when the lower-level value
@@ -189,14 +189,14 @@ namespace Common
             {
                 return true;
             }
-            if (o.str_规格.Trim() == lb_规格_下级商品.Text.ToString().Trim())
+            if (o.规格.Trim() == lb_规格_下级商品.Text.ToString().Trim())
             {
                 if (lb_规格_下级商品.Text.ToString() != "")
                 {
                     s += "--下级商品与当前商品的规格相同\r\n";
                 }
             }
-            if (o.str_单位.Trim() == lb_单位_下级商品.Text.ToString().Trim())
+            if (o.单位.Trim() == lb_单位_下级商品.Text.ToString().Trim())
             {
                 if (lb_单位_下级商品.Text.ToString() != "")
                 {
@@ -265,7 +265,7 @@ namespace Common
             // is skipped.
             if (goodsID > 0)
             {
-                oB = o_GoodsBiliAD.getModels(" goods_ID=" + goodsID.ToString());
+                oB = biz_GoodsBili.Query_osByCond("下级商品ID=" + goodsID.ToString());
                 if (oB != null)
                 {
                     cs = oB.objs;
@@ -274,7 +274,7 @@ namespace Common
                         bili = cs[i];
                         // Every ratio record of the chosen product must point back to the current
                         // product; a single record pointing elsewhere rejects the split.
-                        if (bili.int_groupNext != this._oGoods_当前商品.int_序号)
+                        if (bili.上级商品ID != this._oGoods_当前商品.商品ID)
                         {
                             cb_选择下级商品.Focus();
                             return "指定拆分的比例关系出错,当前的转换比例与所选择的下级商品没有对应的关系.";
@@ -293,15 +293,15 @@ namespace Common
         {
             o_Goods g;
             int goodsID = 0;
-            goodsID = _oGoods_当前商品.int_序号;
-            g = o_GoodsAD.getModelKey(goodsID.ToString());
+            goodsID = _oGoods_当前商品.商品ID;
+            g = biz_Goods.Query_oByID(goodsID.ToString());
             if (g == null)
             {
                 return "找不到当前商品的资料";
             }
             // Only the value 1 blocks the split; any other value is treated as not managed by
             // serial number.
-            if (g.int_序列号管理 == 1)
+            if (g.是否启用序列号 == 1)
             {
                 return "此商品已经启用了序列号管理，不能进行拆分";
             }

@@ -139,7 +139,7 @@ namespace Common
             this.txt_售价_下级商品.DecimalPlaces = 4;
             this.txt_售价_下级商品.FocusHighlightEnabled = true;
             this.txt_售价_下级商品.ImeMode = System.Windows.Forms.ImeMode.Off;
-            this.txt_售价_下级商品.InputCharControl = Frame.TextNumBox.enum_字符输入控制.半角;
+            this.txt_售价_下级商品.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.半角;
             this.txt_售价_下级商品.InputType = Frame.TextNumBox.enumInputType.Decimal;
             this.txt_售价_下级商品.Location = new System.Drawing.Point(60, 103);
             this.txt_售价_下级商品.MaxLength = 40;
@@ -160,7 +160,7 @@ namespace Common
             this.txt_规格_下级商品.DecimalPlaces = 4;
             this.txt_规格_下级商品.FocusHighlightEnabled = true;
             this.txt_规格_下级商品.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            this.txt_规格_下级商品.InputCharControl = Frame.TextNumBox.enum_字符输入控制.半角;
+            this.txt_规格_下级商品.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.半角;
             this.txt_规格_下级商品.InputType = Frame.TextNumBox.enumInputType.Text;
             this.txt_规格_下级商品.Location = new System.Drawing.Point(60, 47);
             this.txt_规格_下级商品.MaxLength = 40;
@@ -533,7 +533,7 @@ namespace Common
             this.txt_拆分数量.DecimalPlaces = 4;
             this.txt_拆分数量.FocusHighlightEnabled = true;
             this.txt_拆分数量.ImeMode = System.Windows.Forms.ImeMode.Off;
-            this.txt_拆分数量.InputCharControl = Frame.TextNumBox.enum_字符输入控制.半角;
+            this.txt_拆分数量.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.半角;
             this.txt_拆分数量.InputType = Frame.TextNumBox.enumInputType.Decimal;
             this.txt_拆分数量.Location = new System.Drawing.Point(95, 246);
             this.txt_拆分数量.MaxLength = 40;
@@ -671,7 +671,7 @@ namespace Common
             // 
             this.txt_拆分比例.Border.Class = "TextBoxBorder";
             this.txt_拆分比例.DecimalPlaces = 4;
-            this.txt_拆分比例.InputCharControl = Frame.TextNumBox.enum_字符输入控制.半角;
+            this.txt_拆分比例.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.半角;
             this.txt_拆分比例.InputType = Frame.TextNumBox.enumInputType.Decimal;
             this.txt_拆分比例.Location = new System.Drawing.Point(60, 148);
             this.txt_拆分比例.Name = "txt_拆分比例";

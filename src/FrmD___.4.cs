@@ -24,7 +24,7 @@ namespace Common
 		{
 			if(_oGoods_当前商品==null)
 			{
-				ErrMsg("未指定要拆分的商品");
+				frm_MsgBox.ShowDialog_OK("未指定要拆分的商品");
 				return;
 			}
 			if(nowLib!=null){
@@ -32,11 +32,11 @@ namespace Common
 			}
 			_IsHave_进价利润查看权=biz_Right.os_NowOperatorRights.HaveRight("财务售价成本权限v2.2.1", "进价利润查看权");
 
-			lb_品名_当前商品.Text=_oGoods_当前商品.GoodsName;
-			lb_规格_当前商品.Text = _oGoods_当前商品.PackUnitName;
-			lb_单位_当前商品.Text = _oGoods_当前商品.UnitName;
+			lb_品名_当前商品.Text=_oGoods_当前商品.品名;
+			lb_规格_当前商品.Text = _oGoods_当前商品.规格;
+			lb_单位_当前商品.Text = _oGoods_当前商品.单位;
 			
-			lb_售价_当前商品.Text=_oGoods_当前商品.SalePrice.ToString("0.00");
+			lb_售价_当前商品.Text=_oGoods_当前商品.零售价.ToString("0.00");
 
 			// A locked default warehouse takes precedence over the warehouse passed in, and either
 			// one disables the warehouse choice.
@@ -48,21 +48,21 @@ namespace Common
 			}
 			else if(_oLib!=null)
 			{
-				cb_仓库_当前商品.SelectedValue=_oLib.LibID;
+				cb_仓库_当前商品.SelectedValue=_oLib.仓库ID;
 				this.txt_仓库_当前商品.Text=cb_仓库_当前商品.Text;
 				cb_仓库_当前商品.Enabled=false;
 			}
 			//查找库存
 			int LibID=Convert.ToInt32(cb_仓库_当前商品.SelectedValue);
 			
-			decimal 库存数量 = new db_NowLib().GetCountByCode(_oGoods_当前商品.GoodsCode,LibID);
+			decimal 库存数量 = new db_NowLib().当前库数量(_oGoods_当前商品.商品ID,LibID);
 			
 			this.txt_数量_当前商品.Text=库存数量.ToString("0.00");
 
-			o_Goods[] gs= biz_Goods.QueryByCodeSearch_含上级商品(_oGoods_当前商品.GoodsName,_oGoods_当前商品.GoodsCode);
+			o_Goods[] gs= biz_Goods.QueryByCodeSearch_含上级商品(_oGoods_当前商品.品名,_oGoods_当前商品.商品ID);
 			cb_选择上级商品.DataSource=gs;
-			cb_选择上级商品.DisplayMember="GoodsName";
-			cb_选择上级商品.ValueMember="GoodsCode";
+			cb_选择上级商品.DisplayMember="品名";
+			cb_选择上级商品.ValueMember="商品ID";
 			// The last matching product is selected by default.
 			cb_选择上级商品.SelectedIndex=cb_选择上级商品.Items.Count-1;
 
@@ -71,11 +71,11 @@ namespace Common
 			
 			// An existing ratio locks the parent selection and the ratio until the edit button
 			// unlocks them.
-			_oGoodsBili = (o_GoodsBili)biz_GoodsBili.LoadSSinst(new t_GoodsBili().TableName,_oGoods_当前商品.GoodsCode.ToString());
+			_oGoodsBili = (o_GoodsBili)biz_GoodsBili.Query_oByCond("下级商品ID = " + _oGoods_当前商品.商品ID);
 			if(_oGoodsBili!=null)
 			{
-				txt_拆分比例.Text = _oGoodsBili.SmallNumber.ToString("0.00");
-				cb_选择上级商品.SelectedValue=_oGoodsBili.BiliGoodsCode;
+				txt_拆分比例.Text = _oGoodsBili.拆分比例.ToString("0.00");
+				cb_选择上级商品.SelectedValue=_oGoodsBili.上级商品ID;
 				cb_选择上级商品.Enabled=lb_说明_选择上级商品.Enabled=txt_拆分比例.Enabled=false;
 				btn_编辑上级商品.Enabled=true;
 			}
@@ -113,17 +113,17 @@ namespace Common
 			bool 可编辑=ID==0;
 			if(!可编辑)
 			{
-				_oGoods_上级商品 = (o_Goods)biz_Goods.LoadInfoByID(ID.ToString());
+				_oGoods_上级商品 = (o_Goods)biz_Goods.Query_oByID(ID.ToString());
 				if(_oGoods_上级商品!=null)
 				{
-					lb_规格_上级商品.Text=_oGoods_上级商品.PackUnitName;
-					lb_单位_上级商品.Text=_oGoods_上级商品.UnitName;
-					lb_售价_上级商品.Text=_oGoods_上级商品.SalePrice.ToString("0.00");
-					cb_选择上级商品.SelectedValue=_oGoods_上级商品.GoodsCode;
-					cb_单位_上级商品.Text=_oGoods_上级商品.UnitName;
+					lb_规格_上级商品.Text=_oGoods_上级商品.规格;
+					lb_单位_上级商品.Text=_oGoods_上级商品.单位;
+					lb_售价_上级商品.Text=_oGoods_上级商品.零售价.ToString("0.00");
+					cb_选择上级商品.SelectedValue=_oGoods_上级商品.商品ID;
+					cb_单位_上级商品.Text=_oGoods_上级商品.单位;
 					//换算说明
-					lb_换算说明_上级商品.Text="1"+_oGoods_上级商品.UnitName+"拆分为 ";
-					lb_当前商品_单位.Text=_oGoods_当前商品.UnitName;
+					lb_换算说明_上级商品.Text="1"+_oGoods_上级商品.单位+"拆分为 ";
+					lb_当前商品_单位.Text=_oGoods_当前商品.单位;
 				}
 			}
 			btn_编辑单位_下级商品.Enabled=cb_单位_上级商品.Enabled=txt_规格_上级商品.Enabled=txt_售价_上级商品.Enabled=可编辑;
@@ -191,31 +191,31 @@ namespace Common
 		string save_合并比例()
 		{
 			int ID=Convert.ToInt32(cb_选择上级商品.SelectedValue);
-			o_Goods 上级商品=(o_Goods)biz_Goods.LoadInfoByID(ID.ToString());
+			o_Goods 上级商品=(o_Goods)biz_Goods.Query_oByID(ID.ToString());
 			// When no parent product is found for the selected value, a new one is built from the
 			// current product's name, class and warehouse plus the unit, spec and price typed in
 			// the dialog.
 			if(上级商品==null){
 				上级商品=new o_Goods();
-				上级商品.GoodsName=_oGoods_当前商品.GoodsName;
-				上级商品.UnitName=this.cb_单位_上级商品.Text;
-				上级商品.PackUnitName=txt_规格_上级商品.Text;
-				上级商品.SalePrice=Convert.ToDecimal(txt_售价_上级商品.Text);
-				上级商品.ClassID=_oGoods_当前商品.ClassID;
-				上级商品.LibID=_oGoods_当前商品.LibID;
-				string 拼音=Cmn.GetChineseSpell(_oGoods_当前商品.GoodsName);
-				上级商品.PYCode=拼音.ToUpper();
+				上级商品.品名=_oGoods_当前商品.品名;
+				上级商品.单位=this.cb_单位_上级商品.Text;
+				上级商品.规格=txt_规格_上级商品.Text;
+				上级商品.零售价=Convert.ToDecimal(txt_售价_上级商品.Text);
+				上级商品.分类编号=_oGoods_当前商品.分类编号;
+				上级商品.仓库ID=_oGoods_当前商品.仓库ID;
+				string 拼音=Cmn.GetChineseSpell(_oGoods_当前商品.品名);
+				上级商品.拼音码=拼音.ToUpper();
 
 				int 明细ID=0;
 				// The parent product is created first because the ratio record below needs the
 				// parent's code.
 				if(biz_Goods.Add(上级商品,ref 明细ID))
-					上级商品.GoodsID=明细ID;
+					上级商品.商品ID=明细ID;
 				else
 					return "保存上级商品失败";
 			}
 			
-			os_GoodsBili 比例列表=(os_GoodsBili)biz_GoodsBili.LoadMsSSByCode(new t_GoodsBili().TableName,_oGoods_当前商品.GoodsCode.ToString());
+			os_GoodsBili 比例列表=(os_GoodsBili)biz_GoodsBili.Query_osByCond("下级商品ID = " + _oGoods_当前商品.商品ID);
 			if(比例列表!=null)
 			{
 			    o_GoodsBili[] bs =比例列表.objs;
@@ -225,15 +225,15 @@ namespace Common
 					b=bs[i];
 					// Saving stops with a message if any stored ratio for this product has the
 					// same parent code as its own code.
-					if(b.BiliGoodsCode.ToString().Equals(b.GoodsCode.ToString()))
+					if(b.上级商品ID.ToString().Equals(b.下级商品ID.ToString()))
 					{return "无需拆分";}
 				}
 			}
 
 			o_GoodsBili 比例=new o_GoodsBili();
-			比例.BiliGoodsCode=上级商品.GoodsCode;
-			比例.GoodsCode=_oGoods_当前商品.GoodsCode;
-			比例.SmallNumber=Convert.ToDecimal(txt_拆分比例.Text);
+			比例.上级商品ID=上级商品.商品ID;
+			比例.下级商品ID=_oGoods_当前商品.商品ID;
+			比例.拆分比例=Convert.ToDecimal(txt_拆分比例.Text);
 			
 			if(biz_GoodsBili.Add(比例))
 			{

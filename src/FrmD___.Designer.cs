@@ -8,11 +8,11 @@ namespace Common
 		private bool is_通过单位规格检查()
 		{
 			Parameters.o_Goods goods = null;
-			Parameters.o_GoodsBili bili = Parameters.db_GoodsBili.GetObj("ObjectState = '正常' and Goods_ID = " + _oGoods_当前商品.Goods_ID.ToString());
+			Parameters.o_GoodsBili bili = Parameters.biz_GoodsBili.Query_oByCond("ObjectState = '正常' and 下级商品ID = " + _oGoods_当前商品.商品ID.ToString());
 			if(bili != null)
 			{
-				int goods_id = bili.上级商品_ID;
-				goods = Parameters.db_Goods.GetObj(goods_id.ToString());
+				int goods_id = bili.上级商品ID;
+				goods = Parameters.biz_Goods.Query_oByID(goods_id.ToString());
 			}
 
 			string extra = "";
@@ -34,7 +34,7 @@ namespace Common
 
 			if(goods.规格.ToLower() == lb_规格_上级商品.Text.Trim().ToLower() && lb_规格_上级商品.Text.Trim() != "")
 				extra += "规格相同；";
-			if(goods.小单位.ToLower() == lb_单位_上级商品.Text.Trim().ToLower() && lb_单位_上级商品.Text.Trim() != "")
+			if(goods.单位.ToLower() == lb_单位_上级商品.Text.Trim().ToLower() && lb_单位_上级商品.Text.Trim() != "")
 				extra += "单位相同；";
 
 			if(extra != "")
@@ -83,13 +83,13 @@ namespace Common
 			if(goods_id <= 0)
 				return "";
 
-			Parameters.os_GoodsBili bili = Parameters.db_GoodsBili.GetObjs("ObjectState = '正常' and Goods_ID = " + goods_id.ToString());
+			Parameters.os_GoodsBili bili = Parameters.biz_GoodsBili.Query_osByCond("ObjectState = '正常' and 上级商品ID = " + goods_id.ToString());
 			if(bili == null)
 				return "";
 
 			foreach(Parameters.o_GoodsBili go in bili.objs)
 			{
-				if(go.Goods_ID != _oGoods_当前商品.Goods_ID)
+				if(go.下级商品ID != _oGoods_当前商品.商品ID)
 				{
 					cb_选择上级商品.Focus();
 					return "所选上级商品的换算式不包含当前商品，请重新选择上级商品。";
@@ -100,13 +100,13 @@ namespace Common
 		
 		private string check_合并的商品是否启用了序列号管理()
 		{
-			int goodsid = _oGoods_当前商品.Goods_ID;
-			Parameters.o_Goods 这个商品 = Parameters.db_Goods.GetObj(goodsid.ToString());
+			int goodsid = _oGoods_当前商品.商品ID;
+			Parameters.o_Goods 这个商品 = Parameters.biz_Goods.Query_oByID(goodsid.ToString());
 
 			if(这个商品==null)
 				return "数据库里没发现你要合并的商品,无法查看序列号是否启用！请处理。";
 				
-			if(这个商品.是否序列号管理==1)
+			if(这个商品.是否启用序列号==1)
 				return "您要合并的商品含有序列号管理.在序列号管理下无法进行合并. \r\n因为这两种方式产生了概念冲突，序列号管理不支持合并，合并会造成数据混乱。";
 			
 			return "";
@@ -167,7 +167,7 @@ namespace Common
                 return;
             }
 
-            msg = Parameters.db_NowLib.合并(仓库_id, _oGoods_当前商品.Goods_ID, 数量, 库存_id);
+            msg = Parameters.db_NowLib.合并(仓库_id, _oGoods_当前商品.商品ID, 数量, 库存_id);
             if( msg != "")
             {
                 MessageBox.Show(msg);
@@ -181,7 +181,7 @@ namespace Common
 		private void cb_仓库_当前商品_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			int 仓库ID = Convert.ToInt32(cb_仓库_当前商品.SelectedValue);
-			decimal 库存数量 = new Parameters.db_NowLib().当前库数量(_oGoods_当前商品.Goods_ID, 仓库ID);
+			decimal 库存数量 = new Parameters.db_NowLib().当前库数量(_oGoods_当前商品.商品ID, 仓库ID);
 			txt_数量_当前商品.Text = 库存数量.ToString("0.00");
 		}
 		
@@ -199,7 +199,7 @@ namespace Common
 		{
 			lb_单位_上级商品.Text = cb_单位_上级商品.Text;
 			lb_换算说明_上级商品.Text = "1 个" + lb_单位_上级商品.Text + "，其它换算将在数据库中查询。";
-			lb_当前商品_单位.Text = this._oGoods_当前商品.小单位;
+			lb_当前商品_单位.Text = this._oGoods_当前商品.单位;
 		}
 	}
 }

@@ -79,14 +79,14 @@ namespace Common
                 chk_指定批次.Checked = true;
             }
 
-            _IsHave_进价利润查看权 = PubPro.Funs.TBB.IsHasCompetence(Const._oS.TbbInfo.权限数据, "销售", "进价零售");
+            _IsHave_进价利润查看权 = Parameters.biz_Right.os_NowOperatorRights.HaveRight("销售", "进价零售");
 
-            lb_品名_当前商品.Text = _oGoods_当前商品.Name;
-            lb_规格_当前商品.Text = _oGoods_当前商品.Spec;
-            lb_单位_当前商品.Text = _oGoods_当前商品.UtName;
+            lb_品名_当前商品.Text = _oGoods_当前商品.品名;
+            lb_规格_当前商品.Text = _oGoods_当前商品.规格;
+            lb_单位_当前商品.Text = _oGoods_当前商品.单位;
 
-            lb_售价_当前商品.Text = _oGoods_当前商品.Price3.ToString();
-            lb_换算说明_下级商品.Text = "（1 " + _oGoods_当前商品.UtName + " = ";
+            lb_售价_当前商品.Text = _oGoods_当前商品.零售价.ToString();
+            lb_换算说明_下级商品.Text = "（1 " + _oGoods_当前商品.单位 + " = ";
 
             // A locked warehouse takes priority over the one passed in. Either way, the picker is
             // hidden and its name is shown as text. If neither applies, the picker stays visible
@@ -99,7 +99,7 @@ namespace Common
             }
             else if (_oLib != null)
             {
-                cb_仓库_当前商品.SelectedValue = _oLib.ID;
+                cb_仓库_当前商品.SelectedValue = _oLib.仓库ID;
                 txt_仓库_当前商品.Text = cb_仓库_当前商品.Text;
                 cb_仓库_当前商品.Visible = false;
             }
@@ -107,14 +107,14 @@ namespace Common
             // Stock is read only for the warehouse chosen above, and only once at load; changing
             // the picker later does not refresh it.
             int libID = Convert.ToInt32(cb_仓库_当前商品.SelectedValue);
-            decimal nowKc = new Parameters.db_NowLib().db_GetLibGoodsKc(_oGoods_当前商品.ID, libID);
+            decimal nowKc = new Parameters.db_NowLib().当前库数量(_oGoods_当前商品.商品ID, libID);
 
             txt_数量_当前商品.Text = nowKc.ToString();
 
-            Parameters.o_Goods[] goodsList = (Parameters.o_Goods[])Parameters.biz_Goods.GetSameNameGoods(_oGoods_当前商品.Name, _oGoods_当前商品.ID);
+            Parameters.o_Goods[] goodsList = (Parameters.o_Goods[])Parameters.biz_Goods.GetObjectsBy品名(_oGoods_当前商品.品名, _oGoods_当前商品.商品ID);
             cb_选择下级商品.DataSource = goodsList;
-            cb_选择下级商品.DisplayMember = "Name";
-            cb_选择下级商品.ValueMember = "ID";
+            cb_选择下级商品.DisplayMember = "品名";
+            cb_选择下级商品.ValueMember = "商品ID";
             // Defaults to the last same-name product. This runs before the saved ratio is read, so
             // a stored target replaces this choice.
             cb_选择下级商品.SelectedIndex = cb_选择下级商品.Items.Count - 1;
@@ -125,11 +125,11 @@ namespace Common
 
             // A saved ratio overrides the default pick above: it fills in the ratio, selects its
             // target and hides the picker, so the user must press the edit button to change it.
-            _oGoodsBili_下级 = (Parameters.o_GoodsBili)Common.db_GoodsBili.GetBili("_Bili" + _oGoods_当前商品.ID.ToString());
+            _oGoodsBili_下级 = (Parameters.o_GoodsBili)Parameters.biz_GoodsBili.Query_oByCond("上级商品ID = " + _oGoods_当前商品.商品ID);
             if (_oGoodsBili_下级 != null)
             {
-                txt_拆分比例.Text = _oGoodsBili_下级.Bili.ToString();
-                cb_选择下级商品.SelectedValue = _oGoodsBili_下级.TargetCommodity;
+                txt_拆分比例.Text = _oGoodsBili_下级.拆分比例.ToString();
+                cb_选择下级商品.SelectedValue = _oGoodsBili_下级.下级商品ID;
                 lb_说明_选择下级商品.Visible = cb_选择下级商品.Visible = txt_拆分比例.Visible = false;
                 btn_编辑下级商品.Visible = true;
             }
@@ -149,7 +149,7 @@ namespace Common
         {
             // Puts the cursor in the quantity box, since that is usually the only input needed
             // once a ratio is stored.
-            FrmEx.ControlFocus(txt_拆分数量);
+            Frame.FocusHelper.Focus(txt_拆分数量);
         }
 
         /// <summary>
@@ -162,18 +162,18 @@ namespace Common
             if (!isvisible)
             {
                 int gid = Convert.ToInt32(cb_选择下级商品.SelectedValue);
-                _oGoods_下级商品 = (Parameters.o_Goods)Parameters.biz_Goods.GetGoods(gid.ToString());
+                _oGoods_下级商品 = (Parameters.o_Goods)Parameters.biz_Goods.Query_oByID(gid.ToString());
                 if (_oGoods_下级商品 != null)
                 {
-                    lb_规格_下级商品.Text = _oGoods_下级商品.Spec;
-                    string dw = _oGoods_下级商品.UtName;
+                    lb_规格_下级商品.Text = _oGoods_下级商品.规格;
+                    string dw = _oGoods_下级商品.单位;
                     lb_单位_下级商品.Text = dw;
                     lb_换算说明_下级单位.Text = dw;
-                    lb_售价_下级商品.Text = _oGoods_下级商品.Price3.ToString();
+                    lb_售价_下级商品.Text = _oGoods_下级商品.零售价.ToString();
 
                     // Re-selects the same ID and sets the unit text to match the loaded product.
-                    cb_选择下级商品.SelectedValue = _oGoods_下级商品.ID;
-                    cb_单位_下级商品.Text = _oGoods_下级商品.UtName;
+                    cb_选择下级商品.SelectedValue = _oGoods_下级商品.商品ID;
+                    cb_单位_下级商品.Text = _oGoods_下级商品.单位;
                 }
             }
             cb_单位_下级商品.Visible = txt_规格_下级商品.Visible = txt_售价_下级商品.Visible = btn_编辑单位_下级商品.Visible = isvisible;
@@ -220,44 +220,44 @@ namespace Common
         /// <summary>
         /// Returns an empty string on success, otherwise a message for the user. If the picked ID
         /// finds no product, a new target is first created with the current product's name, Bsid
-        /// and TypeID plus the unit, spec and price typed in.
+        /// and 分类编号 plus the unit, spec and price typed in.
         /// </summary>
         string save_拆分比例()
         {
             int gid = Convert.ToInt32(cb_选择下级商品.SelectedValue);//商品是否已经选择
-            Parameters.o_Goods goods = (Parameters.o_Goods)Parameters.biz_Goods.GetGoods(gid.ToString());
+            Parameters.o_Goods goods = (Parameters.o_Goods)Parameters.biz_Goods.Query_oByID(gid.ToString());
             if (goods == null)
             {
                 goods = new Parameters.o_Goods();
-                goods.Name = _oGoods_当前商品.Name;
-                goods.UtName = cb_单位_下级商品.Text;
-                goods.Spec = txt_规格_下级商品.Text;
-                goods.Price3 = Frame.DataType.strToDecimal(txt_售价_下级商品.Text);
+                goods.品名 = _oGoods_当前商品.品名;
+                goods.单位 = cb_单位_下级商品.Text;
+                goods.规格 = txt_规格_下级商品.Text;
+                goods.零售价 = Frame.DataType.strToDecimal(txt_售价_下级商品.Text);
                 goods.Bsid = _oGoods_当前商品.Bsid;
-                goods.TypeID = _oGoods_当前商品.TypeID;
-                string py = Frame.Cmn.GetChineseSpell(_oGoods_当前商品.Name);
+                goods.分类编号 = _oGoods_当前商品.分类编号;
+                string py = Frame.Cmn.GetChineseSpell(_oGoods_当前商品.品名);
                 // The pinyin code is taken from the main product's name and stored in upper case.
-                goods.PY = py.ToUpper();
+                goods.拼音码 = py.ToUpper();
                 int newID = 0;
                 if (!Parameters.biz_Goods.Add(goods, ref newID))
                 {
                     return "新增拆分目标商品失败。";
                 }
-                goods.ID = newID;
+                goods.商品ID = newID;
             }
 
-            // Ratios are stored under "_Bili" plus the main product's ID. An entry whose Commodity
-            // equals its TargetCommodity is skipped; any other entry means a target is already
+            // The main product's ratios are its links as 上级商品ID. An entry whose 上级商品ID
+            // equals its 下级商品ID is skipped; any other entry means a target is already
             // set, and saving stops.
-            Parameters.os_GoodsBili bilis = (Parameters.os_GoodsBili)Common.db_GoodsBili.GetBilis("_Bili" + _oGoods_当前商品.ID.ToString());
+            Parameters.os_GoodsBili bilis = (Parameters.os_GoodsBili)Parameters.biz_GoodsBili.Query_osByCond("上级商品ID = " + _oGoods_当前商品.商品ID);
             if (bilis != null)
             {
                 Parameters.o_GoodsBili[] objs = bilis.objs;
                 for (int i = 0; i < objs.Length; i++)
                 {
                     Parameters.o_GoodsBili item = objs[i];
-                    int commodity = item.Commodity;
-                    if (commodity.ToString() == item.TargetCommodity.ToString())
+                    int commodity = item.上级商品ID;
+                    if (commodity.ToString() == item.下级商品ID.ToString())
                     {
                         continue;
                     }
@@ -268,10 +268,10 @@ namespace Common
             // Only a ratio that passed the check above is saved. The ratio is read from the text
             // box as typed.
             Parameters.o_GoodsBili bili = new Parameters.o_GoodsBili();
-            bili.Commodity = _oGoods_当前商品.ID;
-            bili.TargetCommodity = goods.ID;
-            bili.Bili = Frame.DataType.strToDecimal(txt_拆分比例.Text);
-            if (Common.db_GoodsBili.Save(bili))
+            bili.上级商品ID = _oGoods_当前商品.商品ID;
+            bili.下级商品ID = goods.商品ID;
+            bili.拆分比例 = Frame.DataType.strToDecimal(txt_拆分比例.Text);
+            if (Parameters.biz_GoodsBili.Save(bili))
             {
                 return "";
             }

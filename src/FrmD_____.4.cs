@@ -60,12 +60,12 @@ namespace Common
             if (_Current商品ID != "")
             {
                 Parameters.os_Picture oC =
-                    (Parameters.os_Picture)Parameters.biz_Picture.Query_osByGroupAndName("商品库", _Current商品ID);
+                    (Parameters.os_Picture)Parameters.os_Picture.CreateBusinessFromDb("商品库", _Current商品ID);
 
                 if (oC != null)
                 {
                     // Only the first picture in the record is shown.
-                    this.BackgroundImage = oC.objs[0].数据;
+                    this.BackgroundImage = oC.objs[0].图像;
                     lb_无图.Visible = false;
                 }
                 else

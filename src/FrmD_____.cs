@@ -48,7 +48,7 @@ namespace Common
         /// </summary>
         private o_Goods _oGoods_上级商品;
         //是否有看历史进价、利润的权限 20200615
-        private bool _IsHave_进价利润查看权 = UclsPublicLogic.Get进价利润查看权();
+        private bool _IsHave_进价利润查看权 = biz_Right.os_NowOperatorRights.HaveRight("财务售价成本权限v2.2.1", "进价利润查看权");
         #endregion
 
     }

@@ -14,17 +14,17 @@ namespace Common
             {
                 // Convert.ToDecimal throws on text that is not a number and returns 0 for null, so
                 // an empty box adds a row with 0.
-                decimal deci_进价 = Convert.ToDecimal(txt_进价_入库.value);
-                decimal deci_数量 = Convert.ToDecimal(txt_数量_入库.value);
-                string deci_批号 = (string)txt_批号_入库.value;
+                decimal deci_进价 = Convert.ToDecimal(txt_进价_入库.Value);
+                decimal deci_数量 = Convert.ToDecimal(txt_数量_入库.Value);
+                string deci_批号 = txt_批号_入库.Text;
 
                 Add_NewRow_采购_报损报溢(ref _dgv_Main, _oGoods, deci_进价, deci_数量, deci_批号, _oNowLib);
             }
             else if (_strType == en_操作类型.销售出库 || _strType == en_操作类型.销售退货)
             {
                 //出入库数据
-                decimal deci_卖价 = Convert.ToDecimal(txt_单价_出库.value);
-                decimal decinum_出 = Convert.ToDecimal(txt_数量_出库.value);
+                decimal deci_卖价 = Convert.ToDecimal(txt_单价_出库.Value);
+                decimal decinum_出 = Convert.ToDecimal(txt_数量_出库.Value);
 
                 Add_NewRow_销售(ref _dgv_Main, _oGoods, _oNowLib, deci_卖价, decinum_出, rb_赠品销售.Checked);
 
@@ -38,29 +38,29 @@ namespace Common
             else if (_strType == en_操作类型.调库)
             {
                 //调库数据
-                decimal decinum_调 = Convert.ToDecimal(txt_数量_调库.value);
+                decimal decinum_调 = Convert.ToDecimal(txt_数量_调库.Value);
 
                 Add_NewRow_调库(ref _dgv_Main, _oGoods, _oNowLib, decinum_调);
             }
             else if (_strType == en_操作类型.加工模板)
             {
                 //加工模板
-                decimal decinum_加工模板 = Convert.ToDecimal(txt_数量_调库.value);
+                decimal decinum_加工模板 = Convert.ToDecimal(txt_数量_调库.Value);
 
                 Add_NewRow_加工模板(ref _dgv_Main, _oGoods, _oNowLib, decinum_加工模板);
             }
             else if (_strType == en_操作类型.销售订单)
             {
                 //订单数据
-                decimal decm_价格_业务订单 = Convert.ToDecimal(txt_价格_订单.value);
-                decimal decinum_数量_业务订单 = Convert.ToDecimal(txt_数量_订单.value);
+                decimal decm_价格_业务订单 = Convert.ToDecimal(txt_价格_订单.Value);
+                decimal decinum_数量_业务订单 = Convert.ToDecimal(txt_数量_订单.Value);
 
                 Add_NewRow_销售订单(ref _dgv_Main, _oGoods, _oNowLib, decm_价格_业务订单, decinum_数量_业务订单);
             }
             else if (_strType == en_操作类型.采购订单)
             {
-                decimal decm_价格_采购订单 = Convert.ToDecimal(txt_价格_订单.value);
-                decimal decinum_数量_采购订单 = Convert.ToDecimal(txt_数量_订单.value);
+                decimal decm_价格_采购订单 = Convert.ToDecimal(txt_价格_订单.Value);
+                decimal decinum_数量_采购订单 = Convert.ToDecimal(txt_数量_订单.Value);
 
                 // Purchase orders pass no stock lot, so the new row carries no store or batch data
                 // from this dialog.
@@ -98,7 +98,7 @@ namespace Common
             // document type, and writing to a missing column throws.
             if (dgv_Main.Columns.Contains("类型") == true)
             {
-                o_GoodsType etp = (o_GoodsType)biz_GoodsType.Query_oByCond("分类编号='" + oGoods.t_类别 + "'");
+                o_GoodsType etp = (o_GoodsType)biz_GoodsType.Query_oByCond("分类编号='" + oGoods.分类编号 + "'");
 
                 if (etp != null)
                 {
@@ -106,7 +106,7 @@ namespace Common
                 }
             }
 
-            dgr_采购.Cells["商品ID"].Value = oGoods.t_ID;
+            dgr_采购.Cells["商品ID"].Value = oGoods.商品ID;
 
             if (dgv_Main.Columns.Contains("货号") == true)
             {
@@ -115,17 +115,17 @@ namespace Common
 
             if (dgv_Main.Columns.Contains("类别编号") == true)
             {
-                dgr_采购.Cells["类别编号"].Value = oGoods.t_类别;
+                dgr_采购.Cells["类别编号"].Value = oGoods.分类编号;
             }
 
-            dgr_采购.Cells["编号"].Value = oGoods.t_编码;
+            dgr_采购.Cells["编号"].Value = oGoods.商品编码;
             dgr_采购.Cells["类别"].Value = oGoods.t_类别名称;
 
-            dgr_采购.Cells["品名"].Value = oGoods.t_品名;
+            dgr_采购.Cells["品名"].Value = oGoods.品名;
 
-            dgr_采购.Cells["属性"].Value = oGoods.t_规格;
+            dgr_采购.Cells["属性"].Value = oGoods.规格;
 
-            dgr_采购.Cells["单位"].Value = oGoods.t_主单位;
+            dgr_采购.Cells["单位"].Value = oGoods.单位;
 
             dgr_采购.Cells["内码"].Value = oGoods.t_二次编码;
 
@@ -184,7 +184,7 @@ namespace Common
 
             if (dgv_Main.Columns.Contains("类型") == true)
             {
-                o_GoodsType etp = (o_GoodsType)biz_GoodsType.Query_oByCond("分类编号='" + oGoods.t_类别 + "'");
+                o_GoodsType etp = (o_GoodsType)biz_GoodsType.Query_oByCond("分类编号='" + oGoods.分类编号 + "'");
 
                 if (etp != null)
                 {
@@ -192,25 +192,25 @@ namespace Common
                 }
             }
 
-            dgr.Cells["商品ID"].Value = oGoods.t_ID;
+            dgr.Cells["商品ID"].Value = oGoods.商品ID;
             dgr.Cells["货号"].Value = oGoods.t_货号;
 
-            dgr.Cells["编号"].Value = oGoods.t_编码;
+            dgr.Cells["编号"].Value = oGoods.商品编码;
             dgr.Cells["类别"].Value = oGoods.t_类别名称;
-            dgr.Cells["品名"].Value = oGoods.t_品名;
-            dgr.Cells["属性"].Value = oGoods.t_规格;
-            dgr.Cells["单位"].Value = oGoods.t_主单位;
+            dgr.Cells["品名"].Value = oGoods.品名;
+            dgr.Cells["属性"].Value = oGoods.规格;
+            dgr.Cells["单位"].Value = oGoods.单位;
 
             dgr.Cells["内码"].Value = oGoods.t_二次编码;
             dgr.Cells["箱装数"].Value = oGoods.t_主单位数量;
 
-            dgr.Cells["单价"].Value = oGoods.t_零售价_管理;
-            dgr.Cells["最近进价"].Value = oGoods.t_进价_最近;
-            dgr.Cells["默认折扣"].Value = oGoods.t_默认折扣;
+            dgr.Cells["单价"].Value = oGoods.零售价;
+            dgr.Cells["最近进价"].Value = oGoods.dec_最近进价;
+            dgr.Cells["默认折扣"].Value = oGoods.商品折扣;
 
             // Discount is the sale price over the managed retail price, e.g. 8 / 10 gives 0.8. A
             // retail price of 0 would divide by zero, so the discount is set to 1 instead.
-            dgr.Cells["折扣"].Value = oGoods.t_零售价_管理 == 0 ? 1 : Convert.ToDecimal(deci_卖价 / oGoods.t_零售价_管理);
+            dgr.Cells["折扣"].Value = oGoods.零售价 == 0 ? 1 : Convert.ToDecimal(deci_卖价 / oGoods.零售价);
 
             dgr.Cells["价格"].Value = deci_卖价;
 
@@ -221,7 +221,7 @@ namespace Common
             // Goods of type 1 carry no lot, so batch, cost price, store ID and cost amount are
             // blanked. Every other type reads the stock lot, which must then be non-null or the
             // access throws.
-            if (oGoods.t_类型 != 1)
+            if (oGoods.不计算库存 != 1)
             {
                 dgr.Cells["成本金额"].Value = oNowLib.t_进价 * deci_数量;
                 dgr.Cells["批号"].Value = oNowLib.t_批号;

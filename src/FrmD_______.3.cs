@@ -22,12 +22,12 @@ namespace Common
             DataGridViewRow dgvR = (DataGridViewRow)dgv_Main.Rows[dgv_Main.Rows.Count - 2];
 
             dgvR.Cells["商品名称"].Value = Helper.CS_获得商品全称(oGoods);
-            dgvR.Cells["库存名称"].Value = oNowLib.IS_Sname;
-            dgvR.Cells["商品编号"].Value = oGoods.isid;
+            dgvR.Cells["库存名称"].Value = oNowLib.t_库房名称;
+            dgvR.Cells["商品编号"].Value = oGoods.商品ID;
             dgvR.Cells["库存编号"].Value = oNowLib.IS_Sid;
             dgvR.Cells["产地"].Value = oGoods.isareaid;
-            dgvR.Cells["条码"].Value = oGoods.istmcode;
-            dgvR.Cells["价格"].Value = Helper.db_Goods.IS_Price(oGoods.isbprice);
+            dgvR.Cells["条码"].Value = oGoods.条码;
+            dgvR.Cells["价格"].Value = Helper.db_Goods.IS_Price(oGoods.默认进价);
 
 
             // Goods whose type check returns 1 do not use the chosen quantity: here the quantity
@@ -41,7 +41,7 @@ namespace Common
                 dgvR.Cells["数量"].Value = deci_数量;
             }
 
-            o_GoodsType oGT = (o_GoodsType)Helper.db_GoodsType.LstGoodsType.Find(delegate(o_GoodsType body) { return body.isid == oGoods.istypeid; });
+            o_GoodsType oGT = (o_GoodsType)Helper.db_GoodsType.LstGoodsType.Find(delegate(o_GoodsType body) { return body.分类ID == oGoods.istypeid; });
 
             // Without a matching goods type the row keeps the default colour; every other field
             // has already been filled.
@@ -70,7 +70,7 @@ namespace Common
             DataGridViewRow dgvR = (DataGridViewRow)dgv_Main.Rows[dgv_Main.Rows.Count - 2];
 
             dgvR.Cells["商品名称"].Value = Helper.CS_获得商品全称(oGoods);
-            dgvR.Cells["条码"].Value = oGoods.istmcode;
+            dgvR.Cells["条码"].Value = oGoods.条码;
             dgvR.Cells["产地"].Value = oGoods.isareaid;
 
             // For goods whose type check returns 1, the row quantity is fixed at 1, but the amount
@@ -91,11 +91,11 @@ namespace Common
             // example 2.50 × 4 gives 10.00.
             dgvR.Cells["金额"].Value = Helper.ConvertToDecimalAndRoundOff(deci_进价, deci_数量);
 
-            dgvR.Cells["价格"].Value = oGoods.isbprice;
+            dgvR.Cells["价格"].Value = oGoods.默认进价;
 
-            dgvR.Cells["市场价"].Value = oGoods.issaleprice;
+            dgvR.Cells["市场价"].Value = oGoods.零售价;
 
-            o_GoodsType oGT = (o_GoodsType)Helper.db_GoodsType.LstGoodsType.Find(delegate(o_GoodsType body) { return body.isid == oGoods.istypeid; });
+            o_GoodsType oGT = (o_GoodsType)Helper.db_GoodsType.LstGoodsType.Find(delegate(o_GoodsType body) { return body.分类ID == oGoods.istypeid; });
 
             if (oGT == null)
             {
@@ -126,7 +126,7 @@ namespace Common
             DataGridViewRow dgvR = (DataGridViewRow)dgv_Main.Rows[dgv_Main.Rows.Count - 2];
 
             dgvR.Cells["商品名称"].Value = Helper.CS_获得商品全称(oGoods);
-            dgvR.Cells["条码"].Value = oGoods.istmcode;
+            dgvR.Cells["条码"].Value = oGoods.条码;
             dgvR.Cells["产地"].Value = oGoods.isareaid;
 
             if (Helper.db_Goods.IS_商品类型再设(oGoods) == 1)
@@ -144,22 +144,22 @@ namespace Common
 
             // Discount is derived from the market price and the chosen selling price, so it
             // reflects any price the caller passes in.
-            dgvR.Cells["折扣"].Value = Helper.Get_折扣(oGoods.issaleprice, deci_卖价);
+            dgvR.Cells["折扣"].Value = Helper.Get_折扣(oGoods.零售价, deci_卖价);
             dgvR.Cells["金额"].Value = Helper.ConvertToDecimalAndRoundOff(deci_卖价, deci_数量);
 
-            dgvR.Cells["价格"].Value = Helper.db_Goods.IS_Price(oGoods.isbprice);
+            dgvR.Cells["价格"].Value = Helper.db_Goods.IS_Price(oGoods.默认进价);
 
             dgvR.Cells["市场价"].Value = deci_卖价;
 
 
             // Stock on hand is looked up for the logged-in operator; sNowOperatorID must convert
             // to an int or Convert.ToInt32 throws.
-            dgvR.Cells["库存数"].Value = Helper.db_NowLib.IS_GetNowLibValueByIsMoreOne(oGoods.isid,Convert.ToInt32(global_Set.sNowOperatorID));
+            dgvR.Cells["库存数"].Value = Helper.db_NowLib.IS_GetNowLibValueByIsMoreOne(oGoods.商品ID,Convert.ToInt32(global_Set.sNowOperatorID));
 
-            dgvR.Cells["库存名称"].Value = oNowLib.IS_Sname;
+            dgvR.Cells["库存名称"].Value = oNowLib.t_库房名称;
 
 
-            o_GoodsType oGT = (o_GoodsType)Helper.db_GoodsType.LstGoodsType.Find(delegate(o_GoodsType body) { return body.isid == oGoods.istypeid; });
+            o_GoodsType oGT = (o_GoodsType)Helper.db_GoodsType.LstGoodsType.Find(delegate(o_GoodsType body) { return body.分类ID == oGoods.istypeid; });
 
             if (oGT == null)
             {
@@ -204,9 +204,9 @@ namespace Common
             {
                 // Both sides are compared as strings, so empty or null cells never match a real
                 // goods id.
-                if (Convert.ToString(dgvR.Cells["商品编号" + "_" + str_原料或产品].Value).Equals(Convert.ToString(oGoods.isid)))
+                if (Convert.ToString(dgvR.Cells["商品编号" + "_" + str_原料或产品].Value).Equals(Convert.ToString(oGoods.商品ID)))
                 {
-                    MessageBoxES.ShowMessage(oGoods.isname + "已选定为" + str_原料或产品 + "1！", MessageBoxButtonsES.OK, FormStartPosition.CenterScreen);
+                    frm_MsgBox.ShowDialog_OK(oGoods.品名 + "已选定为" + str_原料或产品 + "1！");
 
                     return true;
                 }

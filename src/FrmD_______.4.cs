@@ -13,10 +13,10 @@ namespace Common
     {
         private void Add_新行(DataGridViewRow row, o_Goods oGoods, string str_原料或产品, o_NowLib oNowLib, decimal deci_原料数量)
         {
-            row.Cells[这一行_商品编号 + str_原料或产品].Value = oGoods.int_GoodsID;
-            row.Cells[这一行_商品编码 + str_原料或产品].Value = oGoods.str编码;
-            row.Cells[这一行_品名 + str_原料或产品].Value = oGoods.str名称;
-            row.Cells[这一行_规格 + str_原料或产品].Value = oGoods.str规格;
+            row.Cells[这一行_商品编号 + str_原料或产品].Value = oGoods.商品ID;
+            row.Cells[这一行_商品编码 + str_原料或产品].Value = oGoods.商品编码;
+            row.Cells[这一行_品名 + str_原料或产品].Value = oGoods.品名;
+            row.Cells[这一行_规格 + str_原料或产品].Value = oGoods.规格;
 
             // Stock quantity, barcode and raw-material quantity are filled only for raw-material
             // rows; product rows get only the shared columns.
@@ -26,8 +26,8 @@ namespace Common
                 string str = "";
                 if (oNowLib != null)
                 {
-                    int_期初 = oNowLib.int_库存数量;
-                    o_Lib _o = (o_Lib)GetLib_base_by_int_GoodsID(oNowLib.int_库存数量.ToString());
+                    int_期初 = (int)oNowLib.DEC_STOCKNUMBER;
+                    o_Lib _o = (o_Lib)biz_Lib.Query_oByID(oNowLib.t_库房ID.ToString());
                     if (_o != null)
                     {
                         str = _o.str条码;
@@ -50,7 +50,7 @@ namespace Common
                 row.Cells[这一行_原料数量].Value = deci_原料数量;
             }
 
-            row.Cells[这一行_单位 + str_原料或产品].Value = oGoods.str单位名称;
+            row.Cells[这一行_单位 + str_原料或产品].Value = oGoods.单位;
             row.Cells[这一行_备注 + str_原料或产品].Value = "";
         }
 
@@ -80,7 +80,7 @@ namespace Common
             decimal Price_进价 = 0;
             if (_oNowLib != null)
             {
-                Price_进价 = _oNowLib.deci_进价;
+                Price_进价 = _oNowLib.t_进价;
             }
 
             // The zero-price check runs first, so the below-cost check only ever sees a nonzero

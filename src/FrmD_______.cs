@@ -63,7 +63,7 @@ namespace Common
             {
                 if (_strType != en_操作类型.采购入库)
                 {
-                    txt_批号_入库.Text = _oNowLib != null ? this._oNowLib.str_批号 : "";
+                    txt_批号_入库.Text = _oNowLib != null ? this._oNowLib.t_批号 : "";
                 }
 
                 if (_strType == en_操作类型.采购入库)
@@ -82,7 +82,7 @@ namespace Common
                 }
                 else if (_oNowLib != null)
                 {
-                    txt_进价_入库.Text = this._oNowLib.dec_NowPrice.ToString("N2");
+                    txt_进价_入库.Text = this._oNowLib.t_进价.ToString("N2");
                 }
 
                 if (_strType == en_操作类型.报损)
@@ -123,7 +123,7 @@ namespace Common
                 // automatic gift sales right.
                 this.rb_正常销售.Visible = this.rb_赠品销售.Visible = this._IsHave_赠品销售权;
 
-                string strGoodsID = _oGoods != null ? this._oGoods.int_商品ID.ToString() : "";
+                string strGoodsID = _oGoods != null ? this._oGoods.商品ID.ToString() : "";
                 decimal decPrice = 0;
 
                 // A customer's last price for this product takes precedence over the product's
@@ -167,7 +167,7 @@ namespace Common
 
                 if (_strType == en_操作类型.销售订单)
                 {
-                    string strGoodsID = _oGoods != null ? this._oGoods.int_商品ID.ToString() : "";
+                    string strGoodsID = _oGoods != null ? this._oGoods.商品ID.ToString() : "";
                     decimal dec = 0;
 
                     if (_sCustomerID != "" && strGoodsID != "")
@@ -195,7 +195,7 @@ namespace Common
             // A product must be present before any field is validated.
             if (_oGoods == null)
             {
-                MessageDialog.ShowPromptMessage(@"警告:无此商品的库存信息,请选择有库存信息的商品,重试添加");
+                frm_MsgBox.ShowDialog_OK(@"警告:无此商品的库存信息,请选择有库存信息的商品,重试添加");
                 return false;
             }
 
@@ -237,7 +237,7 @@ namespace Common
                 // the price is empty.
                 if (!_IsHave_低于进价销售权 && _oNowLib != null && !this.rb_赠品销售.Checked
                     && this.txt_单价_出库.Text.Trim() != ""
-                    && _oNowLib.dec_NowPrice > decimal.Parse(this.txt_单价_出库.Text))
+                    && _oNowLib.t_进价 > decimal.Parse(this.txt_单价_出库.Text))
                 {
                     strError += "\n售价小于进价";
                     this.txt_单价_出库.Focus();
@@ -276,7 +276,7 @@ namespace Common
             // last field that failed.
             if (!string.IsNullOrEmpty(strError))
             {
-                MessageDialog.ShowPromptMessage(@"操作失败:原因:" + strError);
+                frm_MsgBox.ShowDialog_OK(@"操作失败:原因:" + strError);
                 return false;
             }
 
