@@ -41,6 +41,19 @@ namespace Frame
             Init();
         }
 
+        internal bool _结果已设;
+
+        /// <summary>
+        /// Form.DialogResult, noting that it was set, so that a click of btn_Ok or btn_Cancel gives
+        /// the button's own result only when none of its Click handlers set one (Mono closes a modal
+        /// form as soon as its DialogResult is set, before a handler could set it back to None).
+        /// </summary>
+        public new DialogResult DialogResult
+        {
+            get { return base.DialogResult; }
+            set { _结果已设 = true; base.DialogResult = value; }
+        }
+
         /// <summary>Window defaults; touches no control of the derived designers.</summary>
         protected void Init()
         {

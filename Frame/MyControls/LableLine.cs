@@ -10,8 +10,6 @@ namespace Frame.MyControls
     {
         private Color _lineColor = Color.Blue;
 
-        public LableLine() { }
-
         public LableLine(IContainer container)
         {
             container.Add(this);
