@@ -19,6 +19,12 @@ namespace DevComponents.DotNetBar
         public SubItemsCollection SubItems { get; } = new SubItemsCollection();
         public eButtonTextAlignment TextAlignment { get; set; }
 
+        /// <summary>Raises Click, also when the button is hidden (dialogs click their hidden OK).</summary>
+        public new void PerformClick()
+        {
+            OnClick(System.EventArgs.Empty);
+        }
+
         /// <summary>Text shown when the mouse rests on the button.</summary>
         public string Tooltip
         {
