@@ -70,6 +70,14 @@ namespace Example
             {
                 ((Common.Frm_帐套)form)._conMsg = global_Set.Get_ConnectMsg();
             }
+            if (form is Common.FrmD_InputGoods)
+            {
+                ((Common.FrmD_InputGoods)form)._strOperatorType = Parameters.Constant.operatorType_Add;
+            }
+            if (form is Common.FrmD_Goods条码批量生成)
+            {
+                ((Common.FrmD_Goods条码批量生成)form).list_goods = new System.Collections.Generic.List<Parameters.o_Goods>(Parameters.Dal.Many<Parameters.o_Goods>("V_Goods", "") ?? new Parameters.o_Goods[0]);
+            }
             Console.WriteLine(form.ShowDialog());
             return 0;
         }

@@ -177,6 +177,12 @@ namespace Common
             return "select 商品条码 from 商品档案 where 商品条码 like '" + str_sql.Replace("'", "''") + "' order by 商品条码 desc";
         }
 
+        /// <summary>A set rule means new goods get their barcode from it.</summary>
+        public static bool is自动生成条码() { return global_Set.str_商品条码生成规则 != ""; }
+
+        /// <summary>No setting holds a barcode format, so codes stay plain (format 1 wraps them in '*').</summary>
+        public static int get_条码格式() { return 0; }
+
         public Biz_Goods条码规则()
         {
         }

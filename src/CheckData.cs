@@ -65,7 +65,7 @@ namespace Common
                 {
                     return false;
                 }
-                if (deci_ > DataType.strToDecimal(Pub_Class.Pub_Msg.MsgBox_0014))
+                if (deci_ > DataType.strToDecimal(Pub_Msg.MsgBox_0014))
                 {
                     return false;
                 }

@@ -216,6 +216,7 @@ namespace Common
             }
             FrmD_InputCustomer fd = new FrmD_InputCustomer();
             fd._oCustomer = oCustomer;
+            fd._CustomerTreeNumber = oCustomer.分类编号;
             fd._strOperatorType = Parameters.Constant.operatorType_Modify;
             fd.ShowDialog();
         }

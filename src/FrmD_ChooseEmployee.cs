@@ -468,6 +468,8 @@ namespace Common
             this.dgv_Main.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dgv_Main.Size = new System.Drawing.Size(635, 276);
             this.dgv_Main.TabIndex = 7;
+            this.dgv_Main.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgv_Main_CellDoubleClick);
+            this.dgv_Main.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dgv_Main_KeyDown);
             // 
             // btn_设为默认业务员
             // 

@@ -4,9 +4,7 @@ using System.Windows.Forms;
 using System.Drawing;
 using Frame;
 using DevComponents.DotNetBar;
-using DevComponents.AdvTree;
 using Microsoft.Win32;
-using RightManage;
 using DevComponents.DotNetBar.Controls;
 
 namespace Common

@@ -755,7 +755,7 @@ namespace Common
                 MessageBox.Show("没有找到销售单票" + this._strPiaoID);
                 return;
             }
-            if (piao.票状态 == "草稿" && !_is_允许选中已审核的票)
+            if (piao.票状态 != "草稿" && !_is_允许选中已审核的票)
             {
                 MessageBox.Show("没有找到销售单票");
                 return;

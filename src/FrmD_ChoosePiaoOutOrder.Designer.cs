@@ -266,6 +266,7 @@ namespace Common
             this.dgv_票.Size = new System.Drawing.Size(834, 408);
             this.dgv_票.TabIndex = 6;
             this.dgv_票.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.dgv_票_MouseDoubleClick);
+            this.dgv_票.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dgv_票_KeyDown);
             // 
             // 订单票ID
             // 

@@ -55,8 +55,6 @@ namespace Common
                 // Columns.Remove by name throws if no column has that name. Keep these names in
                 // step with the designer's column names.
                 dgv_票.Columns.Remove("操作员");
-                dgv_票.Columns.Remove("仓库");
-                dgv_票.Columns.Remove("订单票ID");
                 panel_已收款.Visible = false;
             }
             RefreshData_Piao();
@@ -74,7 +72,7 @@ namespace Common
             string strSql = "";
             string sql = "";
 
-            sql += String.Concat(new String[] {@" Select T1.订单票ID,T1.票据号码 As 票号,T2.单据号,T1.单据日期,T3.顾客名称 As 顾客,T1.品种数,
+            sql += String.Concat(new String[] {@" Select T1.订单票ID,T1.票据号码 As 票号,T2.单据号,T1.单据日期,T3.顾客名称 As 顾客,T1.品种数,T1.订单金额,
                                     T5.姓名 As 操作员,T4.生效时间 As 审核时间,T6.姓名 As 经办人,T1.备注
                                 From Tz_Piao_Out_Order T1 Inner Join Tz_Out_Order T2
                                     On T1.订单票ID = T2.票ID 

@@ -209,7 +209,7 @@ namespace Common
 
             FrmD_InputSupplier of = new FrmD_InputSupplier();
             of._oSupplier = poSupplier;
-            of._strOperatorType = "新增";
+            of._strOperatorType = Constant.operatorType_Add;
 
             // Any result other than Cancel reloads the list so that a newly added supplier
             // appears.
@@ -266,7 +266,7 @@ namespace Common
             {
                 FrmD_InputSupplier of = new FrmD_InputSupplier();
                 of._oSupplier = this.oSupplier;
-                of._strOperatorType = "附加";
+                of._strOperatorType = Constant.operatorType_Modify;
                 of.ShowDialog();
             }
             else

@@ -114,14 +114,14 @@ namespace Common
             //编辑对象
             else
             {
-                object objExist = biz_CustomerTree.Query_oByCond("名称 = '" + txt_名称.Text.Replace("'", "''") + "' and 上级ID=" + _EditTypeID.ToString());
+                _oCustomerTree = (o_CustomerTree)biz_CustomerTree.Query_oByID(_EditTypeID.ToString());
+                object objExist = biz_CustomerTree.Query_oByCond("名称 = '" + txt_名称.Text.Replace("'", "''") + "' and 上级ID=" + _oCustomerTree.上级ID + " and 分类ID<>" + _EditTypeID.ToString());
                 if (objExist != null)
                 {
                     MessageBox.Show("已经存在该分类！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     txt_名称.Focus();
                     return;
                 }
-                _oCustomerTree = (o_CustomerTree)biz_CustomerTree.Query_oByID(_EditTypeID.ToString());
             }
             // The name is saved untrimmed; the empty check above only trims for the test.
             _oCustomerTree.名称 = txt_名称.Text;

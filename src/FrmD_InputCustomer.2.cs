@@ -19,18 +19,11 @@ namespace Common
         {
             Parameters.o_CustomerType o_customerType = null;
             decimal dec = 0;
-            // The type is read from the combo box before the record's own type is assigned below,
-            // so the discount shown comes from whatever item was selected when this method
-            // started.
-            if (cb_顾客类型.SelectedItem != null)
-            {
-                o_customerType = (Parameters.o_CustomerType)(cb_顾客类型.SelectedItem);
-            }
-            if (this._strOperatorType == Parameters.Constant.operatorType_Add)
+            if (this._strOperatorType == Parameters.Constant.operatorType_Add && _oCustomer != null)
             {
                 txt_期初应收额.Text = _oCustomer.期初应收额.ToString();
             }
-            if (this._strOperatorType == Parameters.Constant.operatorType_Add || this._strOperatorType == Parameters.Constant.operatorType_Modify)
+            if (_oCustomer != null && (this._strOperatorType == Parameters.Constant.operatorType_Add || this._strOperatorType == Parameters.Constant.operatorType_Modify))
             {
                 this.txt_累计消费金额.Text = this._oCustomer.累计消费金额.ToString();
             }
@@ -80,7 +73,11 @@ namespace Common
             this._str顾客ID = _oCustomer.顾客ID.ToString();
             this.txt_顾客名称.Text = _oCustomer.顾客名称.ToString();
             this.txt_证件号码.Text = _oCustomer.证件号码.ToString();
-            this.cb_顾客类型.SelectedItem = _oCustomer.顾客类型ID;
+            this.cb_顾客类型.SelectedValue = _oCustomer.顾客类型ID;
+            if (cb_顾客类型.SelectedItem != null)
+            {
+                o_customerType = (Parameters.o_CustomerType)Parameters.biz_CustomerType.Query_oByID(cb_顾客类型.SelectedValue.ToString());
+            }
 
             if (o_customerType != null)
             {
@@ -96,8 +93,8 @@ namespace Common
             this.txt_联系电话2.Text = _oCustomer.联系电话2;
             this.txt_QQ.Text = _oCustomer.QQ;
             this.txt_Email.Text = _oCustomer.Email;
-            this.cb_默认业务员.SelectedItem = _oCustomer.默认业务员ID;
-            this.cb_默认付款方式.SelectedItem = _oCustomer.默认付款方式;
+            this.cb_默认业务员.SelectedValue = _oCustomer.默认业务员ID;
+            this.cb_默认付款方式.SelectedValue = _oCustomer.默认付款方式;
             this.txt_顾客地址.Text = _oCustomer.顾客地址.ToString();
             this.txt_折扣.Text = o_customerType != null ? String.Format(dec.ToString("p2"), "{0:f2}") : "";
             this.txt_所属区域.Text = _oCustomer.所属区域.ToString();

@@ -81,19 +81,17 @@ namespace Common
             // The default is set by display text after the data source is bound, so it only takes
             // effect if the loaded finance rows contain that name.
             cb_默认付款方式.Text = "微信";
+            ListCustomerAppend = new List<Parameters.o_CustomerAppend>();
             this.ShowTexts();
             set_附加信息();
             this.set_只读状态();
-            // The append list is created after the fields are filled, so it starts empty on every
-            // load.
-            ListCustomerAppend = new List<Parameters.o_CustomerAppend>();
         }
 
         private void set_只读状态()
         {
-            // Only the "修改顾客" operator type turns the dialog read-only; any other value, including
+            // Only the view operator type turns the dialog read-only; any other value, including
             // the empty default, leaves it editable.
-            if (_strOperatorType != "修改顾客")
+            if (_strOperatorType != Parameters.Constant.operatorType_View)
             {
                 return;
             }
@@ -109,9 +107,7 @@ namespace Common
             foreach (object ob in this.tabControlPanel_顾客资料.Controls)
             {
                 string str = ob.GetType().ToString();
-                // GetType().ToString() returns the namespace-qualified name, so this check only
-                // matches a MyComboBox type that has no namespace.
-                if (str == "MyComboBox")
+                if (str == "Common.MyComboBox")
                 {
                     ((MyComboBox)ob).Enabled = false;
                     ((MyComboBox)ob).EnabledForReading(false);

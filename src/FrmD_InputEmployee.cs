@@ -219,10 +219,10 @@ namespace Common
                 return false;
             }
 
-            // "方式3" is the default and leaves the stock-count records alone. The user is asked to
+            // "不处理" is the default and leaves the stock-count records alone. The user is asked to
             // choose only when the name changed and at least one record still carries the old
             // name. Cancelling that choice aborts the whole save.
-            string str_票名称处理方式 = "方式3";
+            string str_票名称处理方式 = "不处理";
             if (op.姓名 != this._oEmployee.姓名)
             {
                 Parameters.o_Piao_Out op_ = (Parameters.o_Piao_Out)Parameters.biz_Piao_Out.Query_oByCond("select * from 数据库全表表名 where 盘点人 = '" + Sql_转义(op.姓名) + "'");
@@ -242,12 +242,12 @@ namespace Common
                 // transaction. A failed Modify throws, so the rollback also undoes the rename.
                 _dbConnect.BeginTransaction();
 
-                if (str_票名称处理方式 != "方式3")
+                if (str_票名称处理方式 != "不处理")
                 {
                     string ss_sql = " update 数据库全表表名 set 盘点人 = '" + Sql_转义(this._oEmployee.姓名) + "' where 盘点人 = '" +
                         Sql_转义(op.姓名) + "'";
-                    // "方式2" limits the rename to records created up to the current moment.
-                    if (str_票名称处理方式 == "方式2")
+                    // "仅处理本月" limits the rename to records created up to the current moment.
+                    if (str_票名称处理方式 == "仅处理本月")
                         ss_sql = ss_sql + " and 创建时间 <= '" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "'";
                     _dbConnect.ExecuteSQL(ss_sql);
                 }
@@ -298,7 +298,6 @@ namespace Common
                 this.txt_折扣.Text = "0";
             if (this.txt_折扣.Text.Contains("."))
             {
-                dec = -dec;
                 this.txt_折扣.Text = dec.ToString("N2");
             }
         }

@@ -24,7 +24,7 @@ namespace Common
                 string strUsedBarcodes = "";
                 // In mode 1 the field holds a comma-separated list, for example "111,222", and
                 // each entry is checked on its own. Empty entries from ",," are skipped.
-                if (GetBarcodeMode() == 1)
+                if (global_Set.UseMultiCode == 1)
                 {
                     strUsedBarcodes = "";
                     string[] arrBarcodes = txt_条码.Text.Trim().Split(',');
@@ -107,7 +107,7 @@ namespace Common
 
             // The range is enforced only in discount mode "1"; for example 0.85 passes and 1.2 is
             // rejected. An empty box skips this check.
-            if (GetDiscountMode() == "1" && txt_商品折扣.Text.Length != 0)
+            if (global_Set.str_折扣方式 == "1" && txt_商品折扣.Text.Length != 0)
             {
                 decimal decDiscount = Convert.ToDecimal(txt_商品折扣.Text);
                 if (decDiscount < 0 || decDiscount > 1)
@@ -261,7 +261,7 @@ namespace Common
                     return false;
                 }
             }
-            else if (_strOperatorType == "增加")//如果是增加商品,那么检查商家编码是否已经被使用
+            else if (_strOperatorType == "增加" || _strOperatorType == Constant.operatorType_Copy)//如果是增加商品,那么检查商家编码是否已经被使用
             {
                 if (txt_商家编码.Text.Trim() != "")
                 {

@@ -5,7 +5,6 @@ namespace Common
 {
     using Common;
     using DevComponents.DotNetBar;
-    using FilesFloder;
     using Frame;
     using Frame.MyControls;
     using MyFilesFloder;
@@ -31,29 +30,28 @@ namespace Common
             ImageFormat f1 ;
             MemoryStream stream;
             byte[] bytes;
-            // _sPicType is compared case-sensitively with a leading dot, so ".jpg" in lower case
-            // or ".JPEG" falls through to the JPEG default.
-            if (_sPicType == ".JPG")
+            // _sPicType holds the file's extension in lower case without the dot (btn_选择图片_Click).
+            if (_sPicType == "jpg")
             {
                 f1 = ImageFormat.Jpeg;
             }
-            else if (_sPicType == ".GIF")
+            else if (_sPicType == "gif")
             {
                 f1 = ImageFormat.Gif;
             }
-            else if (_sPicType == ".ICO")
+            else if (_sPicType == "ico")
             {
                 f1 = ImageFormat.Icon;
             }
-            else if (_sPicType == ".BMP")
+            else if (_sPicType == "bmp")
             {
                 f1 = ImageFormat.Bmp;
             }
-            else if (_sPicType == ".PNG")
+            else if (_sPicType == "png")
             {
                 f1 = ImageFormat.Png;
             }
-            else if (_sPicType == ".TIF")
+            else if (_sPicType == "tif")
             {
                 f1 = ImageFormat.Tiff;
             }
@@ -84,32 +82,31 @@ namespace Common
             {
                 return;
             }
-            else if (_Is_新增or修改图片 == "新增图片")
+            else if (_Is_新增or修改图片 == Constant.operatorType_Add)
             {
                 // A picture that is only being added has not been stored yet, so clearing the box
                 // is enough and the user is not asked to confirm.
                 this.pic_商品.Image = null;
-                _Is_新增or修改图片 = "新增图片";
+                _Is_新增or修改图片 = Constant.operatorType_Add;
                 _Is_保存图片 = false;
                 return;
             }
-            else if (_Is_新增or修改图片 == "修改图片")
+            else if (_Is_新增or修改图片 == Constant.operatorType_Modify)
             {
                 System.Windows.Forms.DialogResult r1 = Frame.frm_MsgBox.ShowDialog_OKCancel("这个操作将会删除这个图片，在保存的时候生效.", "删除图片", System.Windows.Forms.MessageBoxButtons.OKCancel, System.Windows.Forms.MessageBoxIcon.Asterisk);
                 if (r1 != System.Windows.Forms.DialogResult.OK)
                 {
                     return;
                 }
-                // A stored picture is looked up by the goods ID. Its first value is taken as the
-                // picture ID that Check_图片 acts on.
-                Parameters.os_Picture s1 = (Parameters.os_Picture)soft_sql.Get_一个值("SELECT BitMap FROM Goods_Text WHERE Goods_ID = @Goods_ID", _oGoods.商品ID.ToString());
+                // The goods' stored picture (as ShowPicture reads it) is saved without its image.
+                Parameters.os_Picture s1 = Parameters.os_Picture.CreateBusinessFromDb(global_Set.str商品图像, _oGoods.商品ID.ToString());
                 if (s1 == null)
                 {
                     Frame.frm_MsgBox.ShowDialog_OK("这个商品没有图片了");
                     return;
                 }
-                int iPicID = Convert.ToInt32(s1.objs[0]);
-                if (!soft_sql.Check_图片(iPicID.ToString()))
+                s1.objs[0].图像 = null;
+                if (!s1.objs[0].Save())
                 {
                     Frame.frm_MsgBox.ShowDialog_OK("删除图片失败。");
                     return;
@@ -117,7 +114,7 @@ namespace Common
                 // After a stored picture is removed, the dialog switches back to the add state, so
                 // a new picture dropped later is treated as new.
                 pic_商品.Image = null;
-                _Is_新增or修改图片 = "新增图片";
+                _Is_新增or修改图片 = Constant.operatorType_Add;
                 _Is_保存图片 = false;
                 return;
             }

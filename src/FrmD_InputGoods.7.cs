@@ -38,29 +38,29 @@ namespace Common
             int_递归循环次数++;
             // The link record is found by a text key made from a fixed prefix and the item ID. A
             // null result means there is no level above, which ends the walk without error.
-            Parameters.o_GoodsBili o_GoodsBili = (Parameters.o_GoodsBili)LoadGoodsBili(ConcatText(GetString(43162), int_下级商品ID.ToString()));
+            Parameters.o_GoodsBili o_GoodsBili = (Parameters.o_GoodsBili)QueryGoodsBiliByCond(string.Concat(GetString(43162), int_下级商品ID.ToString()));
             if (o_GoodsBili == null)
             {
                 return "";
             }
             // This upper ID becomes both the item renamed here and the starting point of the next
             // call, so the chain climbs by exactly one level per call.
-            int int_上级商品ID = GetUpperGoodsID(o_GoodsBili);
+            int int_上级商品ID = GetParentId(o_GoodsBili);
             Parameters.o_Goods o_Goods = (Parameters.o_Goods)Parameters.biz_Goods.Query_oByID(int_上级商品ID.ToString());
             // The same name is passed unchanged to every level, so all items along the chain end
             // up with one identical name.
-            SetGoodsName(o_Goods, str_当前商品品名);
+            o_Goods.品名 = str_当前商品品名;
             // Each level is saved on its own before the next level is loaded. A failure partway
             // leaves the levels already saved with the new name, because nothing here undoes them.
-            if (SaveGoods(o_Goods, GetString(3482)))
+            if (Parameters.biz_Goods.Update(o_Goods, (string)GetString(3482)))
             {
                 // The deeper call's result is returned as is, so the first failed save anywhere up
                 // the chain is the text the original caller receives.
-                return Do_递归更新_上级商品品名(GetUpperGoodsID(o_GoodsBili), str_当前商品品名);
+                return Do_递归更新_上级商品品名(GetParentId(o_GoodsBili), str_当前商品品名);
             }
             // The walk stops at the first failed save. The error names the upper item that could
             // not be saved, not the item the step started from.
-            return (string)ConcatText(GetString(67888), GetUpperGoodsID(o_GoodsBili).ToString());
+            return string.Concat(GetString(67888), GetParentId(o_GoodsBili).ToString());
         }
         /// <summary>
         /// Entry point for carrying a name downward. It resets the shared depth counter so this
@@ -91,26 +91,26 @@ namespace Common
             // A different fixed prefix is used here than in the upward lookup, so the two walks
             // read the link from opposite sides. A null result means the item has no child and
             // ends the walk cleanly.
-            Parameters.o_GoodsBili o_GoodsBili = (Parameters.o_GoodsBili)LoadGoodsBili(ConcatText(GetString(43068), int_下级商品ID.ToString()));
+            Parameters.o_GoodsBili o_GoodsBili = (Parameters.o_GoodsBili)QueryGoodsBiliByCond(string.Concat(GetString(43068), int_下级商品ID.ToString()));
             if (o_GoodsBili == null)
             {
                 return "";
             }
             // This child ID is both the item renamed now and the starting point of the next call.
-            int int_子级商品ID = GetLowerGoodsID(o_GoodsBili);
+            int int_子级商品ID = GetChildId(o_GoodsBili);
             Parameters.o_Goods o_Goods = (Parameters.o_Goods)Parameters.biz_Goods.Query_oByID(int_子级商品ID.ToString());
-            SetGoodsName(o_Goods, str_当前商品品名);
+            o_Goods.品名 = str_当前商品品名;
             // Each child is saved before the walk goes deeper. A failure leaves higher levels
             // already renamed.
-            if (SaveGoods(o_Goods, GetString(3482)))
+            if (Parameters.biz_Goods.Update(o_Goods, (string)GetString(3482)))
             {
                 // The result of the deeper levels passes straight back, so the first failure below
                 // becomes the caller's error text.
-                return Do_递归更新_下级商品品名(GetLowerGoodsID(o_GoodsBili), str_当前商品品名);
+                return Do_递归更新_下级商品品名(GetChildId(o_GoodsBili), str_当前商品品名);
             }
             // The error text ends with the child ID that failed to save, which lets the user find
             // the exact item.
-            return (string)ConcatText(GetString(67928), GetLowerGoodsID(o_GoodsBili).ToString());
+            return string.Concat(GetString(67928), GetChildId(o_GoodsBili).ToString());
         }
         /// <summary>
         /// The argument must implement IDisposable. Any other type throws InvalidCastException

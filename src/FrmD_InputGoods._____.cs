@@ -37,7 +37,7 @@ namespace Common
             {
                 chk_设置上级商品.Checked = true;//显示上级商品设置。
                 refresh_上级品名列表(oGoods.品名, oGoods.商品ID);
-                cb_选择上级商品.SelectedItem = _oGoodsBili_上级.上级商品ID;
+                cb_选择上级商品.SelectedValue = _oGoodsBili_上级.上级商品ID;
 
                 //根据上级商品选中值查询商品的名称、规格、单位、
                 int int_上级商品ID = _oGoodsBili_上级.上级商品ID;
@@ -80,7 +80,7 @@ namespace Common
             {
                 chk_设置下级商品.Checked = true;//显示下级商品设置。
                 refresh_下级品名列表(oGoods.品名, oGoods.商品ID);
-                cb_选择下级商品.SelectedItem = _oGoodsBili_下级.下级商品ID;
+                cb_选择下级商品.SelectedValue = _oGoodsBili_下级.下级商品ID;
 
                 int int_下级商品id = _oGoodsBili_下级.下级商品ID;
 
@@ -135,10 +135,10 @@ namespace Common
                     return false;
                 }
 
-                // Convert.ToInt32 turns a null SelectedItem into 0, so 0 means no goods chosen and
+                // Convert.ToInt32 turns a null SelectedValue into 0, so 0 means no goods chosen and
                 // the later "> 0" checks skip it.
-                code_上级商品 = Convert.ToInt32(cb_选择上级商品.SelectedItem);
-                code_下级商品 = Convert.ToInt32(cb_选择下级商品.SelectedItem);
+                code_上级商品 = Convert.ToInt32(cb_选择上级商品.SelectedValue);
+                code_下级商品 = Convert.ToInt32(cb_选择下级商品.SelectedValue);
 
                 //检查上级商品不能和下级商品相同
                 if (chk_设置上级商品.Checked == chk_设置下级商品.Checked && code_上级商品 > 0 && code_上级商品 == code_下级商品)
@@ -190,8 +190,8 @@ namespace Common
                     return false;
                 }
 
-                code_上级商品 = Convert.ToInt32(cb_选择上级商品.SelectedItem);
-                code_下级商品 = Convert.ToInt32(cb_选择下级商品.SelectedItem);
+                code_上级商品 = Convert.ToInt32(cb_选择上级商品.SelectedValue);
+                code_下级商品 = Convert.ToInt32(cb_选择下级商品.SelectedValue);
 
                 //检查上级商品不能和下级商品相同
                 if (chk_设置上级商品.Checked == chk_设置下级商品.Checked && code_上级商品 > 0 && code_上级商品 == code_下级商品)

@@ -48,7 +48,7 @@ namespace Common
         /// <summary>
         ///  判断是修改图片还是新增
         /// </summary>
-        private string _Is_新增or修改图片;
+        private string _Is_新增or修改图片 = Constant.operatorType_Add;
 
         private string _sPicType;
         /// <summary>

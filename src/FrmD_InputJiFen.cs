@@ -147,8 +147,6 @@ namespace Common
             decimal d = Frame.DataType.decimal_from_obj(this.txt_消耗积分.Text);
             if (this.txt_消耗积分.Text.Contains(".") == true)
             {
-                d = -d;
-
                 this.txt_消耗积分.Text = d.ToString("0");
             }
         }

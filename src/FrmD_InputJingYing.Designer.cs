@@ -145,6 +145,7 @@ namespace Common
             this.txt_名称.Name = "txt_名称";
             this.txt_名称.Size = new System.Drawing.Size(187, 23);
             this.txt_名称.TabIndex = 1;
+            this.txt_名称.Leave += new System.EventHandler(this.txt_名称_Leave);
             // 
             // lb_备注
             // 

@@ -194,6 +194,7 @@ namespace Common
             this.txt_仓库名称.Name = "txt_仓库名称";
             this.txt_仓库名称.Size = new System.Drawing.Size(280, 23);
             this.txt_仓库名称.TabIndex = 0;
+            this.txt_仓库名称.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txt_仓库名称_KeyDown);
             // 
             // lb_备注
             // 

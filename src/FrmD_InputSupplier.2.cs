@@ -897,8 +897,8 @@ namespace Common
             this.btn_小资料.BackColor = System.Drawing.Color.Transparent;
             this.btn_小资料.Location = new System.Drawing.Point(364, 71);
             this.btn_小资料.Name = "btn_小资料";
-            this.btn_小资料.textBox自动聚焦 = this.txt_供应商分类;
-            this.btn_小资料.textBox为空提示tips = Small_Class.供应商分类;
+            this.btn_小资料.Set_绑定MyComboBox = this.txt_供应商分类;
+            this.btn_小资料.Set_资料分类 = Small_Class.供应商分类;
             this.btn_小资料.Size = new System.Drawing.Size(28, 23);
             this.btn_小资料.TabIndex = 100;
             // 

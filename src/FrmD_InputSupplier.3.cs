@@ -53,8 +53,8 @@ namespace Common
             ds = new db_Finance_ZiChan().get_DataSet(add_where, true);
 
             cb_默认付款方式.DataSource = ds.Tables[0];
-            cb_默认付款方式.DisplayMember = "";
-            cb_默认付款方式.ValueMember = "";
+            cb_默认付款方式.DisplayMember = "名称";
+            cb_默认付款方式.ValueMember = "编号";
         }
 
         private void set_附加信息()
@@ -82,25 +82,25 @@ namespace Common
                 {
                     string strType = obj.GetType().Name.ToString();
 
-                    if (strType == "")
+                    if (strType == "MyComboBox")
                     {
                         ((MyComboBox)obj).Enabled = false;
                         ((MyComboBox)obj).TabStop = false;
                     }
 
-                    if (strType == "")
+                    if (strType == "TextNumBox")
                     {
                         ((TextNumBox)obj).ReadOnly = true;
                         ((TextNumBox)obj).TabStop = false;
                         ((TextNumBox)obj).BackColor = SystemColors.Control;
                     }
 
-                    if (strType == "")
+                    if (strType == "DateTimeInput")
                     {
                         ((DateTimeInput)obj).Enabled = false;
                     }
 
-                    if (strType == "")
+                    if (strType == "CheckBox")
                     {
                         ((CheckBox)obj).Enabled = false;
                     }
@@ -110,7 +110,7 @@ namespace Common
                 {
                     string strType = obj.GetType().Name.ToString();
 
-                    if (strType == "")
+                    if (strType == "ButtonX")
                     {
                         ((ButtonX)obj).Enabled = false;
                     }

@@ -220,6 +220,7 @@ namespace Common
             this.txt_名称.Name = "txt_名称";
             this.txt_名称.Size = new System.Drawing.Size(238, 23);
             this.txt_名称.TabIndex = 0;
+            this.txt_名称.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txt_资产分类名称_KeyDown);
             // 
             // lb_备注
             // 

@@ -48,9 +48,9 @@ namespace Common
             o_NowLib _tmp_oNowLib = null;
             if (dgv_Goods.CurrentRow == null)
                 return;
-            if (dgv_Goods.CurrentRow.Cells[Goods.s_GoodsID].Value == null)
+            if (dgv_Goods.CurrentRow.Cells[Colm_Goods.ID].Value == null)
                 return;
-            int_GoodsID = Convert.ToInt32(dgv_Goods.CurrentRow.Cells[Goods.s_GoodsID].Value);
+            int_GoodsID = Convert.ToInt32(dgv_Goods.CurrentRow.Cells[Colm_Goods.ID].Value);
             if (int_GoodsID < 1)
                 return;
 
@@ -63,11 +63,11 @@ namespace Common
 
             // The stock row is optional here; _tmp_oNowLib stays null when no row or no positive
             // npkid is selected.
-            if (dgv_NowLib.CurrentRow != null && dgv_NowLib.CurrentRow.Cells[GoodsImpStock.s_npkid].Value != null)
+            if (dgv_NowLib.CurrentRow != null && dgv_NowLib.CurrentRow.Cells[Colm_NowLib.ID].Value != null)
             {
-                int_dgv_Main = Convert.ToInt32(dgv_NowLib.CurrentRow.Cells[GoodsImpStock.s_npkid].Value);
+                int_dgv_Main = Convert.ToInt32(dgv_NowLib.CurrentRow.Cells[Colm_NowLib.ID].Value);
                 if (int_dgv_Main > 0)
-                    _tmp_oNowLib = (Parameters.o_NowLib)Common.FrmManage.SelectedGoodsData.setCurrentValue_Lib(int_dgv_Main.ToString());
+                    _tmp_oNowLib = Parameters.dalType.Select_仓库资料(int_dgv_Main.ToString());
             }
 
             // Unless negative stock is allowed, a stock row must be selected; only goods with
@@ -86,7 +86,7 @@ namespace Common
             _FrmD_批量添加商品._oGoods = _tmp_oGoods;
             _FrmD_批量添加商品._oNowLib = _tmp_oNowLib;
             _FrmD_批量添加商品.dec_折扣 = dec_折扣;
-            _FrmD_批量添加商品._sCustomerID = _rule.npkid_CustomerUnits.ToString();
+            _FrmD_批量添加商品._sCustomerID = _rule.npkid_CustomerUnits > 0 ? _rule.npkid_CustomerUnits.ToString() : "";
             _FrmD_批量添加商品._IsHave_低于进价销售权 = _IsHave_低于进价销售权;
             _FrmD_批量添加商品._IsHave_进价利润查看权 = _IsHave_进价利润查看权;
             _FrmD_批量添加商品._IsHave_修改销售价权 = _IsHave_修改销售价权;
@@ -195,7 +195,8 @@ namespace Common
         {
             decimal decPJPrice = 0;
 
-            decPJPrice = setCurrentValue_Lib(_oNowLib.s_npkid_仓库_当前仓库).s_OtherPrice;
+            _oNowLib = dgv_NowLib.CurrentRow == null ? null : dgv_NowLib.CurrentRow.Tag as o_NowLib;
+            decPJPrice = _oNowLib == null ? 0 : _oNowLib.t_进价;
 
             lb_进价.Text = "";
 
@@ -286,7 +287,7 @@ namespace Common
 
                     // The cost label is refilled on each toggle; a zero price leaves it blank
                     // rather than showing 0.00.
-                    decPJPrice = setCurrentValue_Lib(_oNowLib.s_npkid_仓库_当前仓库).s_OtherPrice;
+                    decPJPrice = _oNowLib == null ? 0 : _oNowLib.t_进价;
 
                     lb_进价.Text = "";
 

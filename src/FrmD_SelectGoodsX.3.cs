@@ -34,7 +34,7 @@ namespace Common
                 {
                     // Setting CurrentCell is what moves the selection; the "商品编码" column must
                     // exist in dgv_Goods or the indexer throws.
-                    _Dgv_当前选中.CurrentCell = _Dgv_当前选中.Rows[_Dgv_当前选中.CurrentRow.Index - 1].Cells["商品编码"];
+                    _Dgv_当前选中.CurrentCell = _Dgv_当前选中.Rows[_Dgv_当前选中.CurrentRow.Index - 1].Cells["品名"];
                     return true;
                 }
             }
@@ -49,7 +49,7 @@ namespace Common
                 {
                     // The current list keys its rows by the "编码" column, not "商品编码" as the result
                     // grid does.
-                    _Dgv_当前选中.CurrentCell = _Dgv_当前选中.Rows[_Dgv_当前选中.CurrentRow.Index - 1].Cells["编码"];
+                    _Dgv_当前选中.CurrentCell = _Dgv_当前选中.Rows[_Dgv_当前选中.CurrentRow.Index - 1].Cells["仓库名称"];
                     return true;
                 }
             }
@@ -77,7 +77,7 @@ namespace Common
                 // handling.
                 if (_Dgv_当前选中.Rows.Count > 0 && _Dgv_当前选中.SelectedRows[0].Index < _Dgv_当前选中.Rows.Count - 1)
                 {
-                    _Dgv_当前选中.CurrentCell = _Dgv_当前选中.Rows[_Dgv_当前选中.CurrentRow.Index + 1].Cells["商品编码"];
+                    _Dgv_当前选中.CurrentCell = _Dgv_当前选中.Rows[_Dgv_当前选中.CurrentRow.Index + 1].Cells["品名"];
                     return true;
                 }
             }
@@ -90,7 +90,7 @@ namespace Common
 
                 if (_Dgv_当前选中.Rows.Count > 0 && _Dgv_当前选中.SelectedRows[0].Index < _Dgv_当前选中.Rows.Count - 1)
                 {
-                    _Dgv_当前选中.CurrentCell = _Dgv_当前选中.Rows[_Dgv_当前选中.CurrentRow.Index + 1].Cells["编码"];
+                    _Dgv_当前选中.CurrentCell = _Dgv_当前选中.Rows[_Dgv_当前选中.CurrentRow.Index + 1].Cells["仓库名称"];
                     return true;
                 }
             }

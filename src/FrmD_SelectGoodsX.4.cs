@@ -144,7 +144,7 @@ namespace Common
         }
 
         /// <summary>
-        /// Opens the input dialog in "add_copy" mode, prefilled from the selected goods. Requires
+        /// Opens the input dialog in copy mode, prefilled from the selected goods. Requires
         /// the right checked through biz_Right.
         /// </summary>
         void MenuItem_复制新增商品_Click(Object sender, EventArgs e)
@@ -153,7 +153,7 @@ namespace Common
             o_Goods _oGoods;
             FrmD_InputGoods frm;
             o_GoodsType goodsType;
-            if (!biz_Right.os_NowOperatorRights.HaveRight("", ""))
+            if (!biz_Right.os_NowOperatorRights.HaveRight("公共设置权限", "创建商品档案权"))
             {
                 MessageBox.Show("");
                 return;
@@ -180,7 +180,7 @@ namespace Common
 
             frm = new FrmD_InputGoods();
             frm._oGoods = _oGoods;
-            frm._strOperatorType = "add_copy";
+            frm._strOperatorType = Constant.operatorType_Copy;
             frm._GoodsTypeNumber = _oGoods.分类编号;
             // A null 分类编号 is treated as an empty string, and quotes are doubled before it goes
             // into the SQL condition.
@@ -199,7 +199,7 @@ namespace Common
         }
 
         /// <summary>
-        /// Same flow as the copy handler, but in "edit" mode and keeping the existing code.
+        /// Same flow as the copy handler, but in modify mode and keeping the existing code.
         /// </summary>
         void MenuItem_修改商品信息_Click(Object sender, EventArgs e)
         {
@@ -207,7 +207,7 @@ namespace Common
             o_Goods _oGoods;
             FrmD_InputGoods frm;
             o_GoodsType goodsType;
-            if (!biz_Right.os_NowOperatorRights.HaveRight("", ""))
+            if (!biz_Right.os_NowOperatorRights.HaveRight("公共设置权限", "创建商品档案权"))
             {
                 MessageBox.Show("");
                 return;
@@ -230,7 +230,7 @@ namespace Common
             }
             frm = new FrmD_InputGoods();
             frm._oGoods = _oGoods;
-            frm._strOperatorType = "edit";
+            frm._strOperatorType = Constant.operatorType_Modify;
             frm._GoodsTypeNumber = _oGoods.分类编号;
             goodsType = (o_GoodsType)dalType.Select_商品属性表(" AND 分类编号='" + (_oGoods.分类编号 ?? "").Replace("'", "''") + "'");
             if (goodsType != null)
@@ -269,7 +269,7 @@ namespace Common
             // shown by the menu handler.
             _FrmD_商品图片._groupName = this.Owner.GetType().FullName;
             this.AddOwnedForm(_FrmD_商品图片);
-            _FrmD_商品图片._商品ID = (dgv_Goods.CurrentRow == null ? "" :
+            _FrmD_商品图片.Show_图片(dgv_Goods.CurrentRow == null ? "" :
                 dgv_Goods.CurrentRow.Cells[Colm_Goods.ID.ToString()].Value.ToString());
             _FrmD_商品图片.Show();
             _FrmD_商品图片.BringToFront();

@@ -115,7 +115,7 @@ namespace Common
                 //累加上本库存
                 sl = sl + isl;
 
-                frm_MsgBox.ShowDialog_OK(sl.ToString("查询前N件商品"));
+                frm_MsgBox.ShowDialog_OK("查询前N件商品" + sl.ToString());
             }
             catch (Exception ex)
             {
@@ -192,10 +192,10 @@ namespace Common
             // be rejected before any cell access.
             if (dgv_NowLib.Rows[e.RowIndex] == null) return;
 
-            if (dgv_NowLib.Rows[e.RowIndex].Cells["_DateTime_保质截止期"].Value != null)
+            if (dgv_NowLib.Rows[e.RowIndex].Cells["有效期"].Value != null)
             {
                 //零售到期提示
-                dt = Convert.ToDateTime(dgv_NowLib.Rows[e.RowIndex].Cells["_DateTime_保质截止期"].Value.ToString());
+                dt = Convert.ToDateTime(dgv_NowLib.Rows[e.RowIndex].Cells["有效期"].Value.ToString());
                 // A cell holding DateTime.MinValue means no expiry date is recorded; such rows
                 // keep their default colours.
                 if (dt != DateTime.MinValue)
@@ -233,7 +233,7 @@ namespace Common
             {
                 // The message appears only when the chosen display type differs from the saved
                 // default, because the choice lasts only for this window.
-                if ((int)F_获取默认设置("Common.FrmD_BaseSelectGoods.cb_数量显示类型.SelectedIndexChanged") != (int)cb_数量显示类型.SelectedItem)
+                if ((int)F_获取默认设置("Common.FrmD_BaseSelectGoods.cb_数量显示类型.SelectedIndexChanged") != cb_数量显示类型.SelectedIndex)
                 { frm_MsgBox.ShowDialog_OK("注意：设置数量显示类型，仅在此界面有效"); }
             }
             Refresh_商品资料列表();

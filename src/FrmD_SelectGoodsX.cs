@@ -218,7 +218,7 @@ namespace Common
                             sss[0] = strWhere;
                             sss[1] = " and ( ";
                             sss[2] = SqlEscape(strs2[0]);
-                            sss[3] = " or ";
+                            sss[3] = " like '%" + SqlEscape(strs2[1]) + "%' or ";
                             sss[4] = SqlEscape(strs2[0]);
                             sss[5] = "='";
                             sss[6] = SqlEscape(strs2[1]);
@@ -238,16 +238,16 @@ namespace Common
                                 sss[0] = strWhere;
                                 sss[1] = " and (";
                                 sss[2] = SqlEscape(strs[0]);
-                                sss[3] = "=";
+                                sss[3] = " like '%" + SqlEscape(strs[1]) + "%' or ";
                                 sss[4] = SqlEscape(strs[0]);
-                                sss[5] = "';1;'";
+                                sss[5] = "='";
                                 sss[6] = SqlEscape(strs[1]);
-                                sss[7] = ")";
+                                sss[7] = "')";
                                 strWhere = GetString.StrJoin(sss);
                             }
                             else
                             {
-                                strWhere = strWhere + " and (" + SqlEscape(txt_编码.Text) + "='" + SqlEscape(txt_编码.Text) + ")";
+                                strWhere = strWhere + " and (条码='" + SqlEscape(txt_编码.Text) + "' or 商品编码='" + SqlEscape(txt_编码.Text) + "')";
                             }
                         }
 
@@ -273,7 +273,7 @@ namespace Common
                         sss[3] = "' or 商品编码 like '";
                         sss[4] = SqlEscape(RemoveRegex(str));
                         sss[5] = "%'";
-                        sss[6] = " or 五笔%'";
+                        sss[6] = " or 五笔 like '";
                         sss[7] = SqlEscape(RemoveRegex(str));
                         sss[8] = "%')";
                         strWhere = string.Concat(sss);
@@ -287,7 +287,7 @@ namespace Common
                         sss[3] = "' or 商品编码 like '";
                         sss[4] = SqlEscape(str);
                         sss[5] = "%'";
-                        sss[6] = " or 五笔%'";
+                        sss[6] = " or 五笔 like '";
                         sss[7] = SqlEscape(str);
                         sss[8] = "%')";
                         strWhere = string.Concat(sss);

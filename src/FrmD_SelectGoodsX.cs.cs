@@ -91,9 +91,9 @@ namespace Common
             {
                 // These three columns are hidden only when the selection type is "商品"; for every
                 // other type they keep the visibility set in the designer.
-                this.dgv_Goods.Columns["Column1"].Visible = false;
-                this.dgv_Goods.Columns["Column2"].Visible = false;
-                this.dgv_Goods.Columns["Column3"].Visible = false;
+                this.dgv_Goods.SetDgvColumeVisible("Column1", false);
+                this.dgv_Goods.SetDgvColumeVisible("Column2", false);
+                this.dgv_Goods.SetDgvColumeVisible("Column3", false);
                 // Appends the marker to whatever value the button already holds, so calling this
                 // more than once would append it again; the else branch strips every occurrence.
                 this.dgvToolButton_采购查询.Set_value(this.dgvToolButton_采购查询.Get_value() + "先入先出");

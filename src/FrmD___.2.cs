@@ -19,9 +19,7 @@ namespace Common
             decimal sum = 0;
             int stock_id = 0;
             store_ID = Convert.ToInt32(cb_仓库_当前商品.SelectedValue);
-            // Converted before any check, so an empty or non-numeric split quantity throws here
-            // instead of reaching the "please enter a quantity" message.
-            sum = Convert.ToDecimal(txt_拆分数量.Text);
+            sum = Frame.DataType.strToDecimal(txt_拆分数量.Text);
             // Checks run cheapest-to-reject first: serial numbers, then warehouse, ratio and
             // quantity, then unit/spec warnings the user may override. Each failure shows its
             // message and leaves the dialog open.
@@ -230,7 +228,7 @@ namespace Common
             // The stock figure is read back from the text box filled when the warehouse changes
             // (four decimals), not fetched again.
             数量 = Convert.ToDecimal(txt_数量_当前商品.Text);
-            总量 = Convert.ToDecimal(txt_拆分数量.Text);
+            总量 = Frame.DataType.strToDecimal(txt_拆分数量.Text);
             if (store_ID < 1)
             {
                 return "请选择仓库!";

@@ -719,7 +719,7 @@ namespace Common
             this.btn_编辑单位_下级商品.BackColor = System.Drawing.Color.Transparent;
             this.btn_编辑单位_下级商品.Location = new System.Drawing.Point(175, 76);
             this.btn_编辑单位_下级商品.Name = "btn_编辑单位_下级商品";
-            this.btn_编辑单位_下级商品.RelatedControl = this.cb_单位_下级商品;
+            this.btn_编辑单位_下级商品.Set_绑定MyComboBox = this.cb_单位_下级商品;
             this.btn_编辑单位_下级商品.Size = new System.Drawing.Size(28, 25);
             this.btn_编辑单位_下级商品.TabIndex = 146;
             // 

@@ -175,9 +175,7 @@ namespace Common
 			// by zero.
 			if(dec_拆分比例<=0)
 				return;
-			// Convert.ToDecimal throws on text that is not a number, so an empty or partly typed
-			// quantity raises an exception here.
-			decimal dec_合并数量=Convert.ToDecimal(txt_合并数量.Text.Trim());
+			decimal dec_合并数量=DataType.strToDecimal(txt_合并数量.Text.Trim());
 			// The merged quantity is the unit count divided by the ratio, e.g. 24 units at a ratio
 			// of 12 give 2.00 parent units.
 			decimal dec_拆后数量=dec_合并数量/dec_拆分比例;
@@ -235,11 +233,11 @@ namespace Common
 			比例.下级商品ID=_oGoods_当前商品.商品ID;
 			比例.拆分比例=Convert.ToDecimal(txt_拆分比例.Text);
 			
-			if(biz_GoodsBili.Add(比例))
+			if(biz_GoodsBili.Save(比例))
 			{
 				return "";
 			}
-			return "";
+			return "保存合并比例失败";
 		}
 	}
 }

@@ -246,8 +246,8 @@ namespace Common
                 goods.商品ID = newID;
             }
 
-            // The main product's ratios are its links as 上级商品ID. An entry whose 上级商品ID
-            // equals its 下级商品ID is skipped; any other entry means a target is already
+            // The main product's ratios are its links as 上级商品ID. An entry whose 下级商品ID
+            // is the chosen target is skipped; any other entry means another target is already
             // set, and saving stops.
             Parameters.os_GoodsBili bilis = (Parameters.os_GoodsBili)Parameters.biz_GoodsBili.Query_osByCond("上级商品ID = " + _oGoods_当前商品.商品ID);
             if (bilis != null)
@@ -256,7 +256,7 @@ namespace Common
                 for (int i = 0; i < objs.Length; i++)
                 {
                     Parameters.o_GoodsBili item = objs[i];
-                    int commodity = item.上级商品ID;
+                    int commodity = goods.商品ID;
                     if (commodity.ToString() == item.下级商品ID.ToString())
                     {
                         continue;

@@ -216,6 +216,7 @@ namespace Common
             this.btn_编辑单位_下级商品.BackColor = System.Drawing.Color.Transparent;
             this.btn_编辑单位_下级商品.Location = new System.Drawing.Point(169, 75);
             this.btn_编辑单位_下级商品.Name = "btn_编辑单位_下级商品";
+            this.btn_编辑单位_下级商品.Set_绑定MyComboBox = this.cb_单位_上级商品;
             this.btn_编辑单位_下级商品.Size = new System.Drawing.Size(28, 25);
             this.btn_编辑单位_下级商品.TabIndex = 173;
             // 
@@ -610,6 +611,7 @@ namespace Common
             // 
             // cb_仓库_当前商品
             // 
+            this.cb_仓库_当前商品.ContentType = EnumContentType.Libs;
             this.cb_仓库_当前商品.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
             this.cb_仓库_当前商品.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cb_仓库_当前商品.FormattingEnabled = true;

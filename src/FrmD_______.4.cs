@@ -144,14 +144,14 @@ namespace Common
             // refused.
             if (_IsHave_低于进价销售权 == false && Price_销售价 < Price_进价)
             {
-                MessageBox.Show(str_msg_有权无商品xx22);
+                MessageBox.Show(str_msg_无权无商品xx20);
                 return false;
             }
             // Only reached when the user has the below-cost right; even then a confirmation is
             // asked for, with No as the default button, so pressing Enter cancels.
             if (Price_销售价 < Price_进价)
             {
-                int int_Msg = (int)MessageBox.Show(str_msg_无权无商品xx20, "", MessageBoxButtons.YesNo, MessageBoxIcon.None, MessageBoxDefaultButton.Button2);
+                int int_Msg = (int)MessageBox.Show(str_msg_有权无商品xx22, "", MessageBoxButtons.YesNo, MessageBoxIcon.None, MessageBoxDefaultButton.Button2);
 
                 if (int_Msg == (int)System.Windows.Forms.DialogResult.No)
                 {
@@ -370,7 +370,7 @@ namespace Common
                 // The grid's uncommitted new row is never removed; only real rows are checked.
                 if (!row.IsNewRow)
                 {
-                    string str_cborID = 这一行_商品编号;
+                    string str_cborID = "商品ID";
                     if (_strType == en_操作类型.加工模板)
                     {
                         // Processing templates are keyed by the template ID column instead of the

@@ -17,7 +17,7 @@ namespace Common
             txt_数量_出库.Select();
             txt_数量_出库.SelectAll();
             if (!rb_正常销售.Checked)
-                txt_单价_出库.Text = "600";
+                txt_单价_出库.Text = "0";
         }
 
         public event FrmD_批量添加商品.BoiledEventHandler do_销售出库_对赠品标记为红色字体

@@ -58,7 +58,7 @@ namespace Common
                 {
                     return;
                 }
-                string strKey = this.dgv_Main.SelectedRows[0].Cells[this._strObjectName + "_KEY"].Value.ToString();
+                string strKey = this.dgv_Main.SelectedRows[0].Cells["顾客类型ID"].Value.ToString();
                 // Load the record again by key, so the dialog works on the object from
                 // Parameters.biz_CustomerType rather than on grid values.
                 empObject = (Parameters.o_CustomerType)Parameters.biz_CustomerType.Query_oByID(strKey);
@@ -99,7 +99,7 @@ namespace Common
             {
                 return;
             }
-            string strKey = this.dgv_Main.SelectedRows[0].Cells[this._strObjectName + "_KEY"].Value.ToString();
+            string strKey = this.dgv_Main.SelectedRows[0].Cells["顾客类型ID"].Value.ToString();
             empObject = (Parameters.o_CustomerType)Parameters.biz_CustomerType.Query_oByID(strKey);
             if (empObject == null)
             {
@@ -132,7 +132,7 @@ namespace Common
                 return;
             }
             // The delete call takes the key as an int.
-            int iKey = DataType.strToInt(DataType.string_from_obj(this.dgv_Main.SelectedRows[0].Cells[this._strObjectName + "_KEY"].Value.ToString()));
+            int iKey = DataType.strToInt(DataType.string_from_obj(this.dgv_Main.SelectedRows[0].Cells["顾客类型ID"].Value.ToString()));
             string strMsg = Parameters.biz_CustomerType.删除顾客类型(iKey);
             // An empty string means the delete succeeded. Any other text is shown to the user, and
             // the list is not reloaded.

@@ -86,13 +86,12 @@ namespace Common
         /// </summary>
         private void btn_添加_Click(object sender, EventArgs e)
         {
-            FrmD_添加小资料 frm = new FrmD_添加小资料();
-            frm._strObjectName = _strSmallClass;
-            frm._strOperatorType = "Add";
+            FrmD_InputSmallDoc frm = new FrmD_InputSmallDoc();
+            frm._strSmallDocType = _strSmallClass;
+            frm._strOperatorType = "添加";
             // A null item tells the editing dialog to create a new record.
             Parameters.o_doc_small_items odoc_small_items = null;
-            frm._odoc_small_items = odoc_small_items;
-            frm._strType = _strCaptionName;
+            frm._oItem = odoc_small_items;
             // The grid is reloaded after any result except Cancel.
             if (frm.ShowDialog() != DialogResult.Cancel)
             {
@@ -129,11 +128,10 @@ namespace Common
                 return;
             }
 
-            FrmD_添加小资料 frm = new FrmD_添加小资料();
-            frm._odoc_small_items = odoc_small_items;
-            frm._strOperatorType = "Edit";
-            frm._strObjectName = _strSmallClass;
-            frm._strType = _strCaptionName;
+            FrmD_InputSmallDoc frm = new FrmD_InputSmallDoc();
+            frm._oItem = odoc_small_items;
+            frm._strOperatorType = "修改";
+            frm._strSmallDocType = _strSmallClass;
             if (frm.ShowDialog() == DialogResult.Cancel)
                 return;
             RefreshData();

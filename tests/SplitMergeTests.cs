@@ -1,0 +1,66 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using Frame;
+using Parameters;
+using Xunit;
+
+namespace Common.Tests
+{
+    /// <summary>Split, merge, cost price and the picture window (FrmD_拆分, FrmD_合并, FrmD_成本调价, FrmD_商品图片).</summary>
+    public class SplitMergeTests
+    {
+        /// <summary>A new goods item of that name and unit, with the stock given at cost 10 in warehouse 1.</summary>
+        static o_Goods Goods(string name, string unit, decimal stock)
+        {
+            TestDb.Execute("insert into 商品档案 (品名, 单位) values (@p0, @p1)", name, unit);
+            int id = Convert.ToInt32(TestDb.Scalar("select max(商品ID) from 商品档案 where 品名 = @p0", name));
+            if (stock != 0) TestDb.Execute("insert into 库存 (商品ID, 仓库ID, 进价, 数量) values (@p0, 1, 10, @p1)", id, stock);
+            return biz_Goods.Query_oByID(id.ToString());
+        }
+
+        static decimal Stock(o_Goods g)
+        {
+            return Convert.ToDecimal(TestDb.Scalar("select IFNULL(SUM(数量), 0) from 库存 where 商品ID = @p0", g.商品ID));
+        }
+
+        [Fact]
+        public void CostPriceChangeIsRecordedAndBecomesTheStockCost()
+        {
+            o_Goods g = Goods("调价" + Guid.NewGuid().ToString("N"), "个", 3);
+            var frm = new FrmD_成本调价 { _oGoods = g, _进价 = "10" };
+            frm.Show();
+            var price = Ui.Get<TextNumBox>(frm, "txt_调后价格");
+            var texts = Ui.Run(() => Ui.Click(frm, "btn_Ok"));
+            price.Text = "10";
+            texts.AddRange(Ui.Run(() => Ui.Click(frm, "btn_Ok")));
+            price.Text = "12.5";
+            texts.AddRange(Ui.Run(() => Ui.Click(frm, "btn_Ok")));
+            Assert.Equal(new[] { "调后进价不能为空。", "调后进价与调前价格相同，不需调价。", "确定将进价调整为 12.5 吗？" }, texts);
+            Assert.Equal(DialogResult.OK, frm.DialogResult);
+            Assert.Equal(12.5m, TestDb.Scalar("select 进价 from 库存 where 商品ID = @p0", g.商品ID));
+            Assert.Equal(30m, TestDb.Scalar("select 当时金额 from 成本调价 where 商品ID = @p0 and 调后进价 = 12.5", g.商品ID));
+            frm.Dispose();
+        }
+
+        [Fact]
+        public void PictureWindowShowsTheStoredPictureAndKeepsItsOpacity()
+        {
+            string id = Guid.NewGuid().ToString("N"), group = "测试" + id;
+            Assert.True(new o_Picture { 表名 = "商品库", 商品编号 = id, 图像 = new Bitmap(8, 8) }.Save());
+            var frm = new FrmD_商品图片 { _groupName = group };
+            frm.Show();
+            frm.Show_图片(id);
+            Assert.Equal(new Size(8, 8), frm.BackgroundImage.Size);
+            Assert.False(Ui.Get<Label>(frm, "lb_无图").Visible);
+            frm.Show_图片("");
+            Assert.Null(frm.BackgroundImage);
+            Ui.Click(frm, "btn_更透明");
+            frm.Close();
+            frm = new FrmD_商品图片 { _groupName = group };
+            frm.Show();
+            Assert.Equal(0.7, frm.Opacity, 2);
+            frm.Close();
+        }
+    }
+}
