@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using Frame;
 using Frame.Database;
@@ -39,7 +40,7 @@ namespace Example
         [STAThread]
         static int Main(string[] args)
         {
-            Type type = args.Length == 1 ? typeof(Common.CommonBiz).Assembly.GetType("Common." + args[0]) : null;
+            Type type = args.Length > 0 ? typeof(Common.CommonBiz).Assembly.GetType("Common." + args[0]) : null;
             if (type == null || !typeof(Control).IsAssignableFrom(type) || type.IsAbstract)
             {
                 Console.WriteLine("Usage: Example.exe <a dialog, window or control of Common, e.g. FrmD_ChooseCustomer>");
@@ -58,6 +59,10 @@ namespace Example
             }
             global_Set.IInteraction = new Interaction();
 
+            if (type == typeof(Common.FrmD_SelectGoodsX))
+            {
+                return SelectGoods(args.Length > 1 ? args[1] : "");
+            }
             Control control = (Control)Activator.CreateInstance(type);
             Form form = control as Form;
             if (form == null)
@@ -79,6 +84,39 @@ namespace Example
                 ((Common.FrmD_Goods条码批量生成)form).list_goods = new System.Collections.Generic.List<Parameters.o_Goods>(Parameters.Dal.Many<Parameters.o_Goods>("V_Goods", "") ?? new Parameters.o_Goods[0]);
             }
             Console.WriteLine(form.ShowDialog());
+            return 0;
+        }
+
+        /// <summary>
+        /// A document's part in the goods selector: reset, kind, warehouse and customer; with a
+        /// document kind (e.g. 采购入库, 销售出库), batch add into the document's grid. Prints the
+        /// chosen goods and lot, and the grid's lines.
+        /// </summary>
+        static int SelectGoods(string 单据类型)
+        {
+            Common.FrmD_SelectGoodsX frm = Common.CommonBiz.GetWindows_SelectGoods();
+            frm._Do_恢复窗口参数初始值();
+            frm.set_窗口功能类型(单据类型 == "销售出库" ? Common.enum_选择商品类型.销售出库 : Common.enum_选择商品类型.商品资料);
+            frm.set_仓库ID(0);
+            frm.set_顾客ID(0);
+            DataGridView dgv = new DataGridView();
+            foreach (string c in "商品ID 货号 编号 类别 品名 属性 单位 内码 箱装数 单价 最近进价 默认折扣 折扣 价格 进价 数量 金额 成本金额 批号 库房ID 库房 库房类型 赠品".Split(' '))
+            {
+                dgv.Columns.Add(c, c);
+            }
+            if (单据类型 != "")
+            {
+                frm.set_批量添加(ref dgv, 单据类型);
+            }
+            Console.WriteLine(frm.ShowDialog());
+            if (frm._oGoods != null)
+            {
+                Console.WriteLine(frm._oGoods.商品ID + " " + frm._oGoods.品名 + " " + (frm._oNowLib == null ? "" : frm._oNowLib.t_批号));
+            }
+            foreach (DataGridViewRow r in dgv.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow))
+            {
+                Console.WriteLine(string.Join(" ", r.Cells.Cast<DataGridViewCell>().Select(c => c.Value)));
+            }
             return 0;
         }
     }

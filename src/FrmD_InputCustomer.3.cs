@@ -4,8 +4,6 @@ using System.Windows.Forms;
 using Parameters;
 using Frame;
 using BLL;
-using BLL.UI;
-using RightManage;
 using DevComponents.Editors.DateTimeAdv;
 namespace Common
 {

@@ -125,6 +125,7 @@ namespace Common
             // panel_Main
             // 
             this.panel_Main.Controls.Add(this.tabControl1);
+            this.panel_Main.Size = new System.Drawing.Size(620, 560);
             this.panel_Main.Controls.SetChildIndex(this.tabControl1, 0);
             // 
             // lb_Msg
@@ -140,6 +141,7 @@ namespace Common
             this.tabControl1.Controls.Add(this.tabControlPanel_附加信息);
             this.tabControl1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tabControl1.Name = "tabControl1";
+            this.tabControl1.Size = new System.Drawing.Size(620, 516);
             this.tabControl1.SelectedTabIndex = 0;
             this.tabControl1.TabIndex = 0;
             this.tabControl1.Tabs.Add(this.tabItem_顾客);
@@ -217,7 +219,9 @@ namespace Common
             this.tabControlPanel_顾客资料.Controls.Add(this.label3);
             this.tabControlPanel_顾客资料.Controls.Add(this.label5);
             this.tabControlPanel_顾客资料.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tabControlPanel_顾客资料.Location = new System.Drawing.Point(0, 27);
             this.tabControlPanel_顾客资料.Name = "tabControlPanel_顾客资料";
+            this.tabControlPanel_顾客资料.Size = new System.Drawing.Size(620, 489);
             this.tabControlPanel_顾客资料.TabIndex = 0;
             this.tabControlPanel_顾客资料.TabItem = this.tabItem_顾客;
             // 
@@ -831,7 +835,9 @@ namespace Common
             this.tabControlPanel_附加信息.Controls.Add(this.btn_修改);
             this.tabControlPanel_附加信息.Controls.Add(this.btn_删除);
             this.tabControlPanel_附加信息.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tabControlPanel_附加信息.Location = new System.Drawing.Point(0, 27);
             this.tabControlPanel_附加信息.Name = "tabControlPanel_附加信息";
+            this.tabControlPanel_附加信息.Size = new System.Drawing.Size(620, 489);
             this.tabControlPanel_附加信息.TabIndex = 1;
             this.tabControlPanel_附加信息.TabItem = this.tabItem_附加信息;
             // 

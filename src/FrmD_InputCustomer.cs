@@ -5,7 +5,6 @@ using DevComponents.DotNetBar;
 using System.Windows.Forms;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.Editors.DateTimeAdv;
-using DevComponents.Tree;
 
 using Access;
 

@@ -14,7 +14,6 @@ using DevComponents.Editors;
 using Frame;
 
 //关于加盟
-using Common___加盟;
 
 //还有window服务
 
@@ -22,7 +21,6 @@ using Common___加盟;
 using System.Data.OleDb;
 
 
-using Common顾客视图;
 
 namespace Common
 {

@@ -296,10 +296,6 @@ namespace Common
                 this.txt_折扣.Text = "100";
             if (dec < 0)
                 this.txt_折扣.Text = "0";
-            if (this.txt_折扣.Text.Contains("."))
-            {
-                this.txt_折扣.Text = dec.ToString("N2");
-            }
         }
 
         /// <summary>

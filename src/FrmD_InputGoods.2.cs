@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using Frame;
-using RightManage;
 using DevComponents.DotNetBar;
 using System.Drawing.Imaging;
 

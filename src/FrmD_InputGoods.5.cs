@@ -7,7 +7,6 @@ namespace Common
     using DevComponents.DotNetBar;
     using Frame;
     using Frame.MyControls;
-    using MyFilesFloder;
     using Parameters;
     using System;
     using System.Drawing;

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using Frame;
-using RightManage;
 using Common;
 using Parameters;
 using DevComponents.DotNetBar.Controls;

@@ -3,14 +3,9 @@ using System.Windows.Forms;
 
 
 using Frame;
-using Frame.Fun;
-using Frame.OPSetting;
-using Frame.DataSource;
-using Frame.DataSource.ADOFun;
 
 
 using Parameters;
-using Parameters.StaticClass;
 
 namespace Common
 {

@@ -8,7 +8,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using Frame;
-using RightManage;
 
 #endregion
 

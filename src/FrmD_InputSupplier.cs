@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using Frame;
 using Parameters;
-using RightManage;
 
 namespace Common
 {

@@ -3,12 +3,10 @@ using System.Windows.Forms;
 using Common;
 using Parameters;
 using Frame;
-using RightManage;
 using System.Drawing.Imaging;
 using System.Windows.Forms;
 using System.Drawing.Imaging;
 using DevComponents.DotNetBar;
-using DevComponents.DotNetBar.Rendering;
 namespace Common
 {
     public partial class FrmD_SelectGoodsX : Frame.FrmBaseDialog
@@ -165,7 +163,7 @@ namespace Common
         {
             // Double click either opens the batch form or behaves like OK, depending on the batch
             // checkbox.
-            if (chk_批量添加商品.Checked)
+            if (chk_批量添加商品.Checked && _dgv_Main != null)
                 Begin_批量添加商品();
             else
                 btn_Ok.PerformClick();

@@ -1,6 +1,5 @@
 using Frame;
 using Parameters;
-using RightManage;
 using System;
 using System.Drawing;
 using System.Linq;
@@ -176,7 +175,7 @@ namespace Common
 
             // When batch adding is checked, Enter starts batch adding instead of confirming the
             // single selection through the OK button.
-            if (chk_批量添加商品.Checked)
+            if (chk_批量添加商品.Checked && _dgv_Main != null)
             { Begin_批量添加商品(); }
             else
             { btn_Ok.PerformClick(); }

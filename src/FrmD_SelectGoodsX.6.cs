@@ -5,7 +5,6 @@ using System.Drawing.Drawing2D;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using Parameters;
-using RightManage;
 using Frame;
 using Frame.MyControls;
 using DevComponents.DotNetBar.Controls;

@@ -1,14 +1,12 @@
 using System;
 using Parameters;
 using Frame;
-using Common_RightManage_Sale;
 using DevComponents.DotNetBar.Controls;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using Parameters.EnumType;
 using grproLib;
 using System.Drawing;
-using RightManage;
 
 
 namespace Common

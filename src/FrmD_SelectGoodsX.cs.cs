@@ -5,7 +5,6 @@ using DevComponents.DotNetBar.Controls;
 using System.Windows.Forms;
 using Frame;
 using Parameters;
-using DevComponents;
 
 namespace Common
 {

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using Frame;
 using Parameters;
-using DevComponents.AdvTree;
 using DevComponents.DotNetBar;
 
 namespace Common

@@ -1,13 +1,8 @@
 using System.Windows.Forms;
 using System.Data.SqlClient; 
 using Frame;
-using Frame.MyClass;
 using Parameters;
-using RightManage;
 using Frame.MyControls; 
-using 单据管理.Shared; 
-using Frame.Common; 
-using Common.Class; 
 
 namespace Common
 { 

@@ -7,13 +7,11 @@ using Parameters;
 using Frame;
 
 using DevComponents.DotNetBar;
-using DevComponents.DotNetBar.Rendering;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.Editors.DateTimeAdv;
 using DevComponents.Editors;
 using System.Runtime.CompilerServices;
 
-using RightManage;
 
 namespace Common
 {

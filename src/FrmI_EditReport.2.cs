@@ -5,7 +5,6 @@ using grproLib;
 using System;
 using System.IO;
 using System.Windows.Forms;
-using Parameters.Properties;
 
 namespace Common
 {

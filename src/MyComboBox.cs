@@ -123,6 +123,8 @@ namespace Common
                     items.Add(new Item { Text = r[text].ToString(), Value = value == null ? r[text].ToString() : r[value] });
                 }
             }
+            // Not yet on a form (designer), the list binds now: later, the form's binding context would select it again and raise the caller's handlers.
+            if (BindingContext == null) BindingContext = new BindingContext();
             DataSource = null;
             DataSource = items;
             DisplayMember = "Text";

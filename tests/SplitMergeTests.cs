@@ -25,6 +25,58 @@ namespace Common.Tests
         }
 
         [Fact]
+        public void BoxIsSplitIntoPiecesMergedBackAndSplitAgainByTheStoredRatio()
+        {
+            string name = "拆分" + Guid.NewGuid().ToString("N");
+            o_Goods box = Goods(name, "箱", 5), piece = Goods(name, "个", 0);
+            Func<Form, string, string, DialogResult> ok = (f, qty, ratio) =>
+            {
+                f.Show();
+                Ui.Get<TextNumBox>(f, f is FrmD_拆分 ? "txt_拆分数量" : "txt_合并数量").Text = qty;
+                if (ratio != null) Ui.Get<TextNumBox>(f, "txt_拆分比例").Text = ratio;
+                Ui.Run(() => Ui.Click(f, "btn_Ok"));
+                f.Dispose();
+                return f.DialogResult;
+            };
+            o_Lib lib = biz_Lib.Query_oByID("1");
+            Assert.Equal(DialogResult.OK, ok(new FrmD_拆分 { _oGoods_当前商品 = box, _oLib = lib }, "2", "12"));
+            Assert.Equal(new[] { 3m, 24m }, new[] { Stock(box), Stock(piece) });
+            Assert.Equal(DialogResult.OK, ok(new FrmD_合并 { _oGoods_当前商品 = piece, _oLib = lib }, "12", null));
+            Assert.Equal(new[] { 4m, 12m }, new[] { Stock(box), Stock(piece) });
+            Assert.Equal(DialogResult.OK, ok(new FrmD_拆分 { _oGoods_当前商品 = box, _oLib = lib }, "1", null));
+            Assert.Equal(new[] { 3m, 24m }, new[] { Stock(box), Stock(piece) });
+            Assert.Equal(1L, TestDb.Scalar("select count(*) from 商品比例 where 上级商品ID = @p0 and 下级商品ID = @p1 and 拆分比例 = 12", box.商品ID, piece.商品ID));
+        }
+
+        [Fact]
+        public void SplitAndMergeRefuseNoRatioNoQuantityAndMoreThanTheStock()
+        {
+            string name = "拆合" + Guid.NewGuid().ToString("N");
+            o_Goods box = Goods(name, "箱", 5), piece = Goods(name, "个", 10);
+            var split = new FrmD_拆分 { _oGoods_当前商品 = box };
+            var merge = new FrmD_合并 { _oGoods_当前商品 = piece };
+            var texts = new System.Collections.Generic.List<string>();
+            foreach (Form f in new Form[] { split, merge })
+            {
+                f.Show();
+                var ratio = Ui.Get<TextNumBox>(f, "txt_拆分比例");
+                var qty = Ui.Get<TextNumBox>(f, f == split ? "txt_拆分数量" : "txt_合并数量");
+                foreach (string[] v in new[] { new[] { "", "1" }, new[] { "12", "" }, new[] { "12", "11" } })
+                {
+                    ratio.Text = v[0];
+                    qty.Text = v[1];
+                    texts.AddRange(Ui.Run(() => Ui.Click(f, "btn_Ok")));
+                }
+                Assert.Equal(DialogResult.None, f.DialogResult);
+                f.Dispose();
+            }
+            Assert.Equal(new[] { "请指定拆分比例!", "请指定要拆分的数量!", "拆分数量大于当前库存数量,当前库存数量为:5.0000 箱",
+                "比例不能为空或为零", "合并数量不能为空或为零", "合并数量超过当前库存：10.00 个" }, texts);
+            Assert.Equal(5m, Stock(box));
+            Assert.Equal(10m, Stock(piece));
+        }
+
+        [Fact]
         public void CostPriceChangeIsRecordedAndBecomesTheStockCost()
         {
             o_Goods g = Goods("调价" + Guid.NewGuid().ToString("N"), "个", 3);

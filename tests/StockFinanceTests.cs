@@ -10,6 +10,11 @@ namespace Common.Tests
     /// <summary>Warehouses, serial numbers, sales tickets, data checks, income/expense categories, payment accounts.</summary>
     public class StockFinanceTests
     {
+        public StockFinanceTests()
+        {
+            Assert.NotNull(TestDb.Db);
+        }
+
         static string U(string s) { return s + Guid.NewGuid().ToString("N").Substring(0, 8); }
 
         static int Ins(string sql, params object[] v)
