@@ -83,6 +83,13 @@ namespace Example
             {
                 ((Common.FrmD_Goods条码批量生成)form).list_goods = new System.Collections.Generic.List<Parameters.o_Goods>(Parameters.Dal.Many<Parameters.o_Goods>("V_Goods", "") ?? new Parameters.o_Goods[0]);
             }
+            if (form is Common.FrmD_InputEmployee)
+            {
+                // The employee chosen first is edited; with none chosen, one is added.
+                var choose = new Common.FrmD_ChooseEmployee();
+                ((Common.FrmD_InputEmployee)form)._strOperatorType = choose.ShowDialog() == DialogResult.OK ? "修改" : "ADD";
+                ((Common.FrmD_InputEmployee)form)._oEmployee = choose.chooseEmployee;
+            }
             Console.WriteLine(form.ShowDialog());
             return 0;
         }

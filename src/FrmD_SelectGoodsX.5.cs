@@ -191,7 +191,7 @@ namespace Common
             // be rejected before any cell access.
             if (dgv_NowLib.Rows[e.RowIndex] == null) return;
 
-            if (dgv_NowLib.Rows[e.RowIndex].Cells["有效期"].Value != null)
+            if (dgv_NowLib.Rows[e.RowIndex].Cells["有效期"].Value is DateTime)
             {
                 //零售到期提示
                 dt = Convert.ToDateTime(dgv_NowLib.Rows[e.RowIndex].Cells["有效期"].Value.ToString());

@@ -64,7 +64,7 @@ namespace Common.Tests
             Ui.Get<TextBox>(frm, "txt_序列号末").Text = "SN0101";
             Ui.Click(frm, "btn_批量添加");
             Ui.Get<TextBox>(frm, "txt_单个序列号").Text = "SN0099";
-            Ui.Click(frm, "btn_单个添加");
+            Ui.Run(() => Ui.Click(frm, "btn_单个添加"));
             Ui.Get<TextBox>(frm, "txt_序列号末").Text = "SN101";
             Ui.Run(() => Ui.Click(frm, "btn_批量添加"));
             Assert.Equal(7, Ui.Get<DataGridView>(frm, "dgv_Main").RowCount);
@@ -123,7 +123,7 @@ namespace Common.Tests
             frm.Show();
             Ui.Get<TextBox>(frm, "txt_票号").Text = no;
             Ui.Click(frm, "btn_查询");
-            Ui.Run(() => Ui.Click(frm, "btn_删除"));
+            Console.WriteLine("DBG " + (Ui.Get<DataGridView>(frm, "dgv_票").CurrentRow == null) + string.Join("|", Ui.Run(() => Ui.Click(frm, "btn_删除"))));
             Assert.Equal(0, rows(frm));
             Assert.Equal(0L, TestDb.Scalar("select count(*) from Tz_Piao_Out where 票ID = @p0", draft));
             frm.Dispose();
