@@ -41,6 +41,12 @@ namespace Example
         static int Main(string[] args)
         {
             Type type = args.Length > 0 ? typeof(Common.CommonBiz).Assembly.GetType("Common." + args[0]) : null;
+            if (args.Length > 0 && args[0] == "testSomething")
+            {
+                // The licence check and the trusted date.
+                Console.WriteLine(Common.testSomething.dai_ma_right() + " " + Common.testSomething.getNow_RRQQ());
+                return 0;
+            }
             if (type == null || !typeof(Control).IsAssignableFrom(type) || type.IsAbstract)
             {
                 Console.WriteLine("Usage: Example.exe <a dialog, window or control of Common, e.g. FrmD_ChooseCustomer>");
@@ -63,6 +69,18 @@ namespace Example
             {
                 return SelectGoods(args.Length > 1 ? args[1] : "");
             }
+            if (type == typeof(Common.Frm_ActionForm))
+            {
+                // The caller's main window: the cash, stock, payable and receivable labels the
+                // animation (kind: second argument) flies to or from.
+                Form main = new Form { ClientSize = new System.Drawing.Size(640, 400) };
+                Label[] l = "现金 库存 应付 应收".Split(' ').Select((t, i) => new Label { Text = t, Left = 20 + 150 * i, Top = 20 }).ToArray();
+                main.Controls.AddRange(l);
+                global_Set.Ctrl_现金 = l[0]; global_Set.Ctrl_库存 = l[1]; global_Set.Ctrl_应付 = l[2]; global_Set.Ctrl_应收 = l[3];
+                main.Shown += delegate { Common.CommonFunction.PlayAction(args.Length > 1 ? args[1] : "库存增加", "+10"); };
+                Application.Run(main);
+                return 0;
+            }
             Control control = (Control)Activator.CreateInstance(type);
             Form form = control as Form;
             if (form == null)
@@ -70,6 +88,37 @@ namespace Example
                 form = new Form { Text = args[0], ClientSize = control.Size };
                 control.Dock = DockStyle.Fill;
                 form.Controls.Add(control);
+            }
+            if (control is Common.MagicQuery)
+            {
+                // A goods grid beside it, which the conditions query.
+                var mq = (Common.MagicQuery)control;
+                var dgv = new DataGridView { Dock = DockStyle.Fill, DataSource = Parameters.Dal.Query("V_Goods", "").Tables[0] };
+                mq.Dock = DockStyle.Left;
+                form.Controls.Add(dgv);
+                dgv.BringToFront();
+                form.ClientSize = new System.Drawing.Size(1000, 400);
+                mq.dgv_Using = dgv;
+                form.Load += delegate { mq.refresh_Dgv所有列(); };
+                mq.MagicQuery查询事件 += delegate
+                {
+                    Console.WriteLine(mq.getWhere());
+                    dgv.DataSource = Parameters.Dal.Query("V_Goods", mq.getWhere()).Tables[0];
+                };
+            }
+            if (control is Common.btn_SmallDoc)
+            {
+                // The combo of units it edits.
+                var cb = new Common.MyComboBox { option = "单位", Dock = DockStyle.Left };
+                ((Common.btn_SmallDoc)control).Set_绑定MyComboBox = cb;
+                control.Dock = DockStyle.Right;
+                form.Controls.Add(cb);
+                form.ClientSize = new System.Drawing.Size(200, 23);
+            }
+            if (form is Common.FrmD_ChooseMyCombox)
+            {
+                ((Common.FrmD_ChooseMyCombox)form).myTitle = "单位";
+                ((Common.FrmD_ChooseMyCombox)form).mycombox.option = "单位";
             }
             if (form is Common.Frm_帐套)
             {
@@ -83,6 +132,14 @@ namespace Example
             {
                 ((Common.FrmD_Goods条码批量生成)form).list_goods = new System.Collections.Generic.List<Parameters.o_Goods>(Parameters.Dal.Many<Parameters.o_Goods>("V_Goods", "") ?? new Parameters.o_Goods[0]);
             }
+            if (form is Common.FrmD_SelectCustomerTree)
+            {
+                ((Common.FrmD_SelectCustomerTree)form)._CanEditTree = true;
+            }
+            if (form is Common.FrmD_InputJiFen)
+            {
+                ((Common.FrmD_InputJiFen)form)._strOperatorType = Parameters.Constant.operatorType_Add;
+            }
             if (form is Common.FrmD_InputEmployee)
             {
                 // The employee chosen first is edited; with none chosen, one is added.
@@ -90,8 +147,47 @@ namespace Example
                 ((Common.FrmD_InputEmployee)form)._strOperatorType = choose.ShowDialog() == DialogResult.OK ? "修改" : "ADD";
                 ((Common.FrmD_InputEmployee)form)._oEmployee = choose.chooseEmployee;
             }
+            if (control is Common.MyCountBar)
+            {
+                // The caller adds segments (20 of MaxValue 100 each) and removes the selected one.
+                var bar = (Common.MyCountBar)control;
+                Button add = new Button { Text = "添加", Dock = DockStyle.Bottom }, del = new Button { Text = "删除", Dock = DockStyle.Bottom };
+                int n = 0;
+                add.Click += delegate { n++; bar.AddItem(System.Drawing.Color.FromArgb(70 * n % 256, 160, 220), "项" + n, 20, n); };
+                del.Click += delegate { bar.RemoveItem(); };
+                bar.SelectedItemChanged += lb => Console.WriteLine("选中 " + lb.Text + " " + lb.Tag);
+                form.Controls.AddRange(new Control[] { add, del });
+                form.ClientSize = new System.Drawing.Size(524, 130);
+            }
+            if (form is Common.FrmD_提示选择)
+            {
+                var ask = (Common.FrmD_提示选择)form;
+                ask._strInfo = "库存不足，是否继续？";
+                ask._str详细信息 = "商品A 库存 2，需要 5。";
+                ask._btnOk_text = "继续";
+            }
+            if (form is Common.FrmD_选择网络报表样式)
+            {
+                // Two styles as the caller's web service hands them in; the chosen one is written
+                // to the report folder.
+                ((Common.FrmD_选择网络报表样式)form)._osReports = new Frame.Service1.Web1.os_Reports { objs = "A4,横向 A5,竖向".Split(' ').Select(t => new Frame.Service1.Web1.o_Reports { 报表名称 = t, 标签 = t, 报表内容 = System.Text.Encoding.UTF8.GetBytes("[report]\nTitle=" + t + "\n"), 图片内容 = Thumbnail(t) }).ToArray() };
+            }
             Console.WriteLine(form.ShowDialog());
             return 0;
+        }
+
+        /// <summary>A report style's thumbnail (PNG) showing its name.</summary>
+        static byte[] Thumbnail(string name)
+        {
+            var bmp = new System.Drawing.Bitmap(150, 200);
+            using (var g = System.Drawing.Graphics.FromImage(bmp))
+            {
+                g.Clear(System.Drawing.Color.White);
+                g.DrawString(name, System.Drawing.SystemFonts.DefaultFont, System.Drawing.Brushes.Black, 10, 10);
+            }
+            var ms = new System.IO.MemoryStream();
+            bmp.Save(ms, System.Drawing.Imaging.ImageFormat.Png);
+            return ms.ToArray();
         }
 
         /// <summary>

@@ -246,9 +246,9 @@ namespace Common
                 {
                     string ss_sql = " update 数据库全表表名 set 盘点人 = '" + Sql_转义(this._oEmployee.姓名) + "' where 盘点人 = '" +
                         Sql_转义(op.姓名) + "'";
-                    // "仅处理本月" limits the rename to records created up to the current moment.
+                    // "仅处理本月" limits the rename to records created this month.
                     if (str_票名称处理方式 == "仅处理本月")
-                        ss_sql = ss_sql + " and 创建时间 <= '" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "'";
+                        ss_sql = ss_sql + " and 创建时间 >= '" + DateTime.Now.ToString("yyyy-MM-01") + "'";
                     _dbConnect.ExecuteSQL(ss_sql);
                 }
 

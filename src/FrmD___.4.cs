@@ -198,7 +198,7 @@ namespace Common
 				上级商品.品名=_oGoods_当前商品.品名;
 				上级商品.单位=this.cb_单位_上级商品.Text;
 				上级商品.规格=txt_规格_上级商品.Text;
-				上级商品.零售价=Convert.ToDecimal(txt_售价_上级商品.Text);
+				上级商品.零售价=DataType.strToDecimal(txt_售价_上级商品.Text);
 				上级商品.分类编号=_oGoods_当前商品.分类编号;
 				上级商品.仓库ID=_oGoods_当前商品.仓库ID;
 				string 拼音=Cmn.GetChineseSpell(_oGoods_当前商品.品名);

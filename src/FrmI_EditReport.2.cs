@@ -65,7 +65,7 @@ namespace Common
                 // The connection string is set only when the loaded template has a detail grid,
                 // because otherwise there is no recordset to set it on.
                 if (_currentReport.DetailGrid != null)
-                    _currentReport.DetailGrid.Recordset.ConnectionString = "<connection-string>";
+                    _currentReport.DetailGrid.Recordset.ConnectionString = Frame.global_Set.Get_ConnectMsg().ConnectionString;
 
                 // LoadReport runs after the file is loaded and the connection string is set, so
                 // the designer shows the report as changed here.
@@ -154,7 +154,7 @@ namespace Common
         /// </summary>
         private void NewReport()
         {
-            this.Text = "<new-report-title>";
+            this.Text = "新建报表";
             currentReportFullPath = string.Empty;
 
             // Closing the report object and reloading the designer gives an empty template, and

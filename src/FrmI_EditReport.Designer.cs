@@ -1041,6 +1041,8 @@ namespace Common
             this.axGRDesigner.OcxState = ((System.Windows.Forms.AxHost.State)(resources.GetObject("axGRDesigner.OcxState")));
             this.axGRDesigner.Size = new System.Drawing.Size(556, 393);
             this.axGRDesigner.TabIndex = 1;
+            this.axGRDesigner.SaveReport += new System.EventHandler(this.axGRDesigner_SaveReport);
+            this.axGRDesigner.OpenReport += new System.EventHandler(this.axGRDesigner_OpenReport);
             // 
             // openFileDialog
             // 

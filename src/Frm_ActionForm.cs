@@ -53,6 +53,13 @@ namespace Common
         private Panel panel_Pic;
         private System.Windows.Forms.Timer tim_Trans;
 
+        public Frm_ActionForm()
+        {
+            InitializeComponent();
+            // Fades the form in from Opacity 0 (nothing else starts tim_Trans).
+            tim_Trans.Start();
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))

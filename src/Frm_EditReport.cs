@@ -87,9 +87,9 @@ namespace Common
                 // without a dictionary key; this guards the lookup below.
                 if (!this._reportList.ContainsKey(currentItemText))
                 {
-                    MessageBox.Show("没有定义报表[" + currentItemText);
+                    MessageBox.Show("没有定义报表[" + currentItemText + "]");
                 }
-                else if (File.Exists(str2 = global_Set.ReportPath + @"\" + this._reportList[currentItemText]))
+                else if (File.Exists(str2 = Path.Combine(global_Set.ReportPath, this._reportList[currentItemText])))
                 {
                     FrmI_EditReport report = new FrmI_EditReport();
                     report.Text = "编辑报表" + currentItemText;
@@ -98,7 +98,7 @@ namespace Common
                 }
                 else
                 {
-                    MessageBox.Show("报表文件[" + str2);
+                    MessageBox.Show("报表文件[" + str2 + "]不存在");
                 }
             }
         }
@@ -110,13 +110,13 @@ namespace Common
             {
                 if (!this._reportList.ContainsKey(currentItemText))
                 {
-                    MessageBox.Show("没有定义报表[" + currentItemText);
+                    MessageBox.Show("没有定义报表[" + currentItemText + "]");
                     return;
                 }
-                string str2 = global_Set.ReportPath + @"\" + this._reportList[currentItemText];
+                string str2 = Path.Combine(global_Set.ReportPath, this._reportList[currentItemText]);
                 // The local backup sits in a bak subfolder under the same file name, e.g.
                 // ReportPath\bak\x.rpt restores over ReportPath\x.rpt.
-                string str4 = global_Set.ReportPath + @"\bak\" + this._reportList[currentItemText];
+                string str4 = Path.Combine(global_Set.ReportPath, "bak", this._reportList[currentItemText]);
                 if (File.Exists(str4))
                 {
                     if (MessageBox.Show("是否恢复报表[" + currentItemText + @"]?", "操作提示", MessageBoxButtons.OKCancel) == DialogResult.OK)
@@ -134,7 +134,7 @@ namespace Common
                 }
                 else
                 {
-                    MessageBox.Show("报表文件[" + str4);
+                    MessageBox.Show("报表文件[" + str4 + "]不存在");
                 }
             }
         }
@@ -158,7 +158,7 @@ namespace Common
                 }
                 else
                 {
-                    message = "路径[" + SourceFilePath;
+                    message = "路径[" + SourceFilePath + "]不存在";
                 }
             }
             catch (Exception exception)
@@ -184,14 +184,14 @@ namespace Common
             {
                 if (!this._reportList.ContainsKey(currentItemText))
                 {
-                    MessageBox.Show("没有定义报表[" + currentItemText);
+                    MessageBox.Show("没有定义报表[" + currentItemText + "]");
                     return;
                 }
                 string str3 = this._reportList[currentItemText];
-                string str2 = global_Set.ReportPath + @"\" + str3;
+                string str2 = Path.Combine(global_Set.ReportPath, str3);
                 if (!File.Exists(str2))
                 {
-                    MessageBox.Show("报表文件[" + str2);
+                    MessageBox.Show("报表文件[" + str2 + "]不存在");
                 }
                 else if (MessageBox.Show("是否上传默认报表[" + currentItemText + @"]到数据库备份目录?", "上传报表", MessageBoxButtons.OKCancel) == DialogResult.OK)
                 {
@@ -236,16 +236,16 @@ namespace Common
             {
                 if (!this._reportList.ContainsKey(currentItemText))
                 {
-                    MessageBox.Show("没有定义报表[" + currentItemText);
+                    MessageBox.Show("没有定义报表[" + currentItemText + "]");
                     return;
                 }
                 string str3 = this._reportList[currentItemText];
-                string str2 = global_Set.ReportPath + @"\" + str3;
+                string str2 = Path.Combine(global_Set.ReportPath, str3);
                 // The working file must already exist before a download is offered, even though it
                 // is deleted and rewritten below.
                 if (!File.Exists(str2))
                 {
-                    MessageBox.Show("报表文件[" + str2);
+                    MessageBox.Show("报表文件[" + str2 + "]不存在");
                     return;
                 }
                 // The file name is placed directly inside the condition text, so a name containing

@@ -104,7 +104,7 @@ namespace Common
                         if (!txt_条件值.Text.Contains(""))
                             throw new Exception("请输入数字格式");
                     }
-                    else if (!txt_条件值.Text.Contains("") || txt_条件值.Text.Contains(""))
+                    else if (!txt_条件值.Text.Contains("-") && !txt_条件值.Text.Contains("/"))
                         throw new Exception("请输入数字格式");
                 }
                 catch

@@ -220,7 +220,7 @@ namespace Common
             string str_sql = "1=1";
             string str_引号 = "";
             string str_列名 = "";
-            string db_name = "";
+            string db_name = "", str_符号;
             MagicCond cond = null;
             int j = Panel_Conds.Controls.Count - 1;
             for (; j >= 0; j--)
@@ -292,11 +292,11 @@ namespace Common
                 {
                     str_sql += str_列名 + " <> '" + db_name + "'";
                 }
-                else if (IsComparisonOperator(cond.cb_符号.Text))
+                else if (IsComparisonOperator(str_符号 = cond.cb_符号.Text.Replace("大于", ">").Replace("小于", "<").Replace("等于", "=")))
                 {
                     // Only operators listed in IsComparisonOperator are placed in the text here;
                     // any other operator text yields "1=1", which keeps the clause well formed.
-                    str_sql += str_列名 + " " + cond.cb_符号.Text + " " + str_引号 + db_name + str_引号;
+                    str_sql += str_列名 + " " + str_符号 + " " + str_引号 + db_name + str_引号;
                 }
                 else
                 {
@@ -402,9 +402,7 @@ namespace Common
             // NoShowColumns or whose tooltip contains "[不可查询]" are left out.
             if (_dgv_Using == null) return;
 
-            // This clears the query button's sub-items, while the loop fills menu_增加条件, so calling
-            // this twice appends a second set of column items and a second OR item.
-            btn_查询.SubItems.Clear();
+            menu_增加条件.Items.Clear();
             for (int i = 0; i < _dgv_Using.ColumnCount; i++)
             {
                 if (!IsCanEditColumn(_dgv_Using.Columns[i].Name)) continue;
@@ -654,9 +652,9 @@ namespace Common
             if (_dgv_Using == null) return;
             if (_dgv_Using.CurrentCell == null) return;
 
-            // Every right-click item shares this handler; the operator is the menu text after its
-            // first space. The row and column come from the values stored at mouse-down, not from
-            // CurrentCell.
+            // Every right-click item shares this handler; the operator is the menu text after
+            // "本列查询", without "（数值）". The row and column come from the values stored at
+            // mouse-down, not from CurrentCell.
             string str_val = (string)((ToolStripMenuItem)sender).Text;
             index = _Frm_新条件._iDgv当前行;//得到当前的行位置
             i = _Frm_新条件._iDgv当前列;//得到当前的列位置
@@ -671,7 +669,7 @@ namespace Common
             if (_dgv_Using.Rows[index].Cells[i].Value == null) return;
 
             _Frm_新条件.DataType = _dgv_Using.Columns[i].ValueType;
-            _Frm_新条件.cb_符号.Text = str_val.Substring(str_val.IndexOf(" ") + 1);
+            _Frm_新条件.cb_符号.Text = str_val.Replace("本列查询", "").Replace("（数值）", "");
             _Frm_新条件.lb_列名.Text = _dgv_Using.Columns[i].HeaderText;
             _Frm_新条件.txt_dgv列名.Text = _dgv_Using.Columns[i].Name;
             _Frm_新条件.format = _dgv_Using.Columns[i].DefaultCellStyle.Format;

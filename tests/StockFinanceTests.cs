@@ -67,7 +67,7 @@ namespace Common.Tests
             Ui.Run(() => Ui.Click(frm, "btn_单个添加"));
             Ui.Get<TextBox>(frm, "txt_序列号末").Text = "SN101";
             Ui.Run(() => Ui.Click(frm, "btn_批量添加"));
-            Assert.Equal(7, Ui.Get<DataGridView>(frm, "dgv_Main").RowCount);
+            Assert.Equal(6, Ui.Get<DataGridView>(frm, "dgv_Main").RowCount);
             Ui.Click(frm, "btn_Ok");
             Assert.Equal(",SN0101,SN0100,SN0099,SN0098,X9,A1,", frm._str_序列号s);
 
@@ -106,7 +106,7 @@ namespace Common.Tests
             Ui.Get<TextBox>(frm, "txt_票号").Text = no;
             Key(Ui.Get<TextBox>(frm, "txt_票号"), Keys.Return);
             Assert.Equal(1, rows(frm));
-            Ui.Click(frm, "btn_Ok");
+            Assert.Empty(Ui.Run(() => Ui.Click(frm, "btn_Ok")));
             Assert.Equal(draft.ToString(), frm._strPiaoID);
 
             frm = new FrmD_ChoosePiaoOut(true) { _strPiaoState = "已审核", _strPiaoType = "销售,退货" };
@@ -122,8 +122,8 @@ namespace Common.Tests
             frm = new FrmD_ChoosePiaoOut(false);
             frm.Show();
             Ui.Get<TextBox>(frm, "txt_票号").Text = no;
-            Ui.Click(frm, "btn_查询");
-            Console.WriteLine("DBG " + (Ui.Get<DataGridView>(frm, "dgv_票").CurrentRow == null) + string.Join("|", Ui.Run(() => Ui.Click(frm, "btn_删除"))));
+            Ui.Click(frm, "buttonX1");
+            Ui.Run(() => Ui.Click(frm, "btn_删除"));
             Assert.Equal(0, rows(frm));
             Assert.Equal(0L, TestDb.Scalar("select count(*) from Tz_Piao_Out where 票ID = @p0", draft));
             frm.Dispose();

@@ -18,7 +18,18 @@ namespace AxgrdesLib
         readonly Stack<Dictionary<string, string>> undo = new Stack<Dictionary<string, string>>(), redo = new Stack<Dictionary<string, string>>();
         GridppReport report;
 
-        public AxGRDesigner() { Controls.Add(box); }
+        /// <summary>The designer's own save (Ctrl+S) and open (Ctrl+O) commands; the handler does the work.</summary>
+        public event System.EventHandler SaveReport, OpenReport;
+
+        public AxGRDesigner()
+        {
+            Controls.Add(box);
+            box.KeyDown += (s, e) =>
+            {
+                System.EventHandler h = !e.Control ? null : e.KeyCode == Keys.S ? SaveReport : e.KeyCode == Keys.O ? OpenReport : null;
+                if (h != null) h(this, System.EventArgs.Empty);
+            };
+        }
         public void BeginInit() { }
         public void EndInit() { }
         public AxHost.State OcxState { get; set; }
