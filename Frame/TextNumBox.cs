@@ -18,7 +18,7 @@ namespace Frame
 
         /// <summary>全部, 不限制, 不控制, 全部字符, 组合输入: any character; 全角转半角, 半角: full-width
         /// characters become half-width; 不允许半角特殊符号: no half-width symbols; 字母或数字输入: letters
-        /// and digits; 小写英文和数字: lower-case letters (upper-case are turned) and digits, plus Chinese
+        /// and digits (a text box, InputType 文字/Text/String, takes any text); 小写英文和数字: lower-case letters (upper-case are turned) and digits, plus Chinese
         /// when CanInputHZ.</summary>
         public enum enum_字符输入控制 { 全部, 不限制, 不控制, 全部字符, 组合输入, 全角转半角, 半角, 不允许半角特殊符号, 字母或数字输入, 小写英文和数字 }
 
@@ -74,7 +74,8 @@ namespace Frame
                 string point = InputType == enumInputType.Integer ? "" : DecimalPlaces > 0 ? @"(\.\d{0," + DecimalPlaces + "})?" : AllowDecimal ? @"(\.\d*)?" : "";
                 return Regex.IsMatch(s, "^" + (AllowNegative ? "-?" : "") + @"\d*" + point + "$");
             }
-            if (InputType == enumInputType.字符数字 || Input_字符输入控制 == enum_字符输入控制.字母或数字输入) return char.IsLetterOrDigit(c);
+            bool text = InputType == enumInputType.文字 || InputType == enumInputType.Text || InputType == enumInputType.String;
+            if (InputType == enumInputType.字符数字 || Input_字符输入控制 == enum_字符输入控制.字母或数字输入 && !text) return char.IsLetterOrDigit(c);
             if (Input_字符输入控制 == enum_字符输入控制.不允许半角特殊符号) return c > 127 || char.IsLetterOrDigit(c) || c == ' ';
             if (Input_字符输入控制 == enum_字符输入控制.小写英文和数字) return c > 127 ? CanInputHZ : char.IsLetterOrDigit(c);
             return true;

@@ -81,7 +81,8 @@ namespace Example
                 Application.Run(main);
                 return 0;
             }
-            Control control = (Control)Activator.CreateInstance(type);
+            // The sales-ticket choosers take "allow audited tickets": true when a state (second argument, e.g. 已审核) is named.
+            Control control = (Control)(type.GetConstructor(Type.EmptyTypes) == null ? Activator.CreateInstance(type, new object[] { args.Length > 1 }) : Activator.CreateInstance(type));
             Form form = control as Form;
             if (form == null)
             {
@@ -120,6 +121,28 @@ namespace Example
                 ((Common.FrmD_ChooseMyCombox)form).myTitle = "单位";
                 ((Common.FrmD_ChooseMyCombox)form).mycombox.option = "单位";
             }
+            if (form is Common.FrmD_ChoosePiaoOut && args.Length > 1)
+            {
+                ((Common.FrmD_ChoosePiaoOut)form)._strPiaoState = args[1];
+            }
+            if (form is Common.FrmD_InputLib)
+            {
+                ((Common.FrmD_InputLib)form)._strOperatorType = "新增";
+            }
+            if (form is Common.FrmD_InputZiChan)
+            {
+                ((Common.FrmD_InputZiChan)form)._strOperatorType = "新增";
+            }
+            if (form is Common.FrmD_InputJingYing)
+            {
+                // 收入 or 支出 (second argument).
+                ((Common.FrmD_InputJingYing)form)._strOperatorType = "新增";
+                ((Common.FrmD_InputJingYing)form)._ShouRuZhiChu = args.Length > 1 ? args[1] : "支出";
+            }
+            if (form is Common.FrmD_rec_NowLib_serial)
+            {
+                ((Common.FrmD_rec_NowLib_serial)form).str_序列号 = args.Length > 1 ? args[1] : "";
+            }
             if (form is Common.Frm_帐套)
             {
                 ((Common.Frm_帐套)form)._conMsg = global_Set.Get_ConnectMsg();
@@ -147,6 +170,12 @@ namespace Example
                 ((Common.FrmD_InputEmployee)form)._strOperatorType = choose.ShowDialog() == DialogResult.OK ? "修改" : "ADD";
                 ((Common.FrmD_InputEmployee)form)._oEmployee = choose.chooseEmployee;
             }
+            if (control is Common.DateInterval)
+            {
+                // As its callers do: one row, laid out at the font's size.
+                ((Common.DateInterval)control)._IsHorizontal = true;
+                form.ClientSize = control.Size;
+            }
             if (control is Common.MyCountBar)
             {
                 // The caller adds segments (20 of MaxValue 100 each) and removes the selected one.
@@ -173,6 +202,10 @@ namespace Example
                 ((Common.FrmD_选择网络报表样式)form)._osReports = new Frame.Service1.Web1.os_Reports { objs = "A4,横向 A5,竖向".Split(' ').Select(t => new Frame.Service1.Web1.o_Reports { 报表名称 = t, 标签 = t, 报表内容 = System.Text.Encoding.UTF8.GetBytes("[report]\nTitle=" + t + "\n"), 图片内容 = Thumbnail(t) }).ToArray() };
             }
             Console.WriteLine(form.ShowDialog());
+            foreach (string result in new[] { "_str_序列号s", "_strPiaoID" })
+            {
+                if (type.GetField(result) != null) Console.WriteLine(type.GetField(result).GetValue(form));
+            }
             return 0;
         }
 

@@ -61,11 +61,11 @@ namespace Common
             // 
             // btn_Cancel
             // 
-            this.btn_Cancel.Text = "";
+            this.btn_Cancel.Text = "取消(&C)";
             // 
             // btn_Ok
             // 
-            this.btn_Ok.Text = "";
+            this.btn_Ok.Text = "确定(&O)";
             // 
             // panel_Bottom
             // 

@@ -264,6 +264,7 @@ namespace Common
             {
                 this.panel_Main.Controls.Add(_lst_Items[k], k, 0);
             }
+            this.panel_Main.Controls.Add(lb_Remain, panel_Main.ColumnCount - 1, 0);
             #endregion
 
             #region 选定删除项的前一项

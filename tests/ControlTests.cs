@@ -30,7 +30,7 @@ namespace Common.Tests
             Action<string> choose = text =>
             {
                 Ui.Click(d, "btn_Menu");
-                menu.Items.Cast<ToolStripItem>().First(i => i.Text == text).PerformClick();
+                Ui.Call(menu, "OnItemClicked", new ToolStripItemClickedEventArgs(menu.Items.Cast<ToolStripItem>().First(i => i.Text == text)));
             };
             choose("昨天");
             Assert.Equal(new DateTime(2024, 3, 14), d._BeginDate);

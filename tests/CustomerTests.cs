@@ -33,6 +33,7 @@ namespace Common.Tests
         /// <summary>Adds an extra name through the customer dialog's 附加信息 tab.</summary>
         static void AddName(Form f, string name, string info)
         {
+            Ui.Get<DevComponents.DotNetBar.TabControl>(f, "tabControl1").SelectedTabIndex = 1;
             Ui.Run(() => Ui.Click(f, "btn_新增"), d =>
             {
                 if (!(d is FrmD_添加名称信息)) return;
@@ -147,15 +148,19 @@ namespace Common.Tests
             f.Show();
             var tree = Ui.Get<TreeView>(f, "tree_Menu");
             Func<int, string, System.Collections.Generic.List<string>> edit = (item, name) =>
+            {
+                var texts = new System.Collections.Generic.List<string>();
                 Ui.Run(() => tree.ContextMenuStrip.Items[item].PerformClick(), d =>
                 {
-                    if (!(d is FrmD_CustomerTree)) return;
                     Set(d, "txt_名称", name);
-                    Ui.Click(d, "btn_Ok");
-                    if (d.Visible) d.DialogResult = DialogResult.Cancel;
+                    texts = Ui.Run(() => Ui.Click(d, "btn_Ok"));
+                    if (texts.Any()) d.DialogResult = DialogResult.Cancel;
                 });
+                return texts;
+            };
             tree.SelectedNode = tree.Nodes[0];
             Assert.Empty(edit(0, "批发" + u));
+            tree.SelectedNode = tree.Nodes[0];
             Assert.Equal(new[] { "已经存在该分类！" }, edit(0, "批发" + u));
             tree.SelectedNode = tree.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "批发" + u);
             Assert.Empty(edit(1, "大客户" + u));

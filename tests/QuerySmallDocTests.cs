@@ -82,13 +82,15 @@ namespace Common.Tests
         public void AUnitIsAddedEditedAndDeletedThroughTheButtonAndShowsInTheCombo()
         {
             string name = "u" + Guid.NewGuid().ToString("N").Substring(0, 8), sel = null, next = name;
+            Assert.NotNull(TestDb.Db);
             var cb = new MyComboBox { option = "单位" };
             var btn = new btn_SmallDoc { Set_绑定MyComboBox = cb };
             var form = new Form();
             form.Controls.Add(cb);
             form.Controls.Add(btn);
             form.Show();
-            Func<string, string[]> edit = button => Ui.Run(() => Ui.Click(btn, "btn_小资料"), f =>
+            // Each window is answered from its own message loop, where the next modal window can be answered too.
+            Func<string, string[]> edit = button => Ui.Run(() => Ui.Click(btn, "btn_小资料"), f => f.BeginInvoke((Action)delegate
             {
                 if (f is Frm_小资料)
                 {
@@ -106,7 +108,7 @@ namespace Common.Tests
                     Ui.Get<TextNumBox>(f, "txt_Order").Text = "9";
                     Ui.Click(f, "btn_Ok");
                 }
-            }).ToArray();
+            })).ToArray();
             Func<string[]> items = () => cb.Items.Cast<MyComboBox.Item>().Select(i => i.Text).ToArray();
             Assert.Equal(new[] { "请输入名称和序号信息。" }, edit("btn_添加"));
             Assert.Contains(name, items());

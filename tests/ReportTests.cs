@@ -44,7 +44,8 @@ namespace Common.Tests
             Ui.Run(() => Ui.Click(frm, "btn_编辑报表"), f =>
             {
                 var d = f as FrmI_EditReport;
-                if (d != null) { opened = d.currentReportFullPath; d.DialogResult = DialogResult.Cancel; }
+                // Closed after the answer returns: closing asks a question of its own.
+                if (d != null) { opened = d.currentReportFullPath; d.BeginInvoke((Action)d.Close); }
             });
             Assert.Equal(F("数据客户端表格"), opened);
 

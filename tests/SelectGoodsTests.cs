@@ -39,15 +39,18 @@ namespace Common.Tests
             return dgv;
         }
 
-        /// <summary>Double-clicks the goods; in the batch-add dialog types the quantity and presses OK. Gives the messages.</summary>
+        /// <summary>Double-clicks the goods; in the batch-add dialog types the quantity and presses OK (closing it if it stays open). Gives the messages.</summary>
         static List<string> Add(FrmD_SelectGoodsX f, string box, string qty)
         {
             return Ui.Run(() => Ui.Call(f, "dgv_Goods_CellDoubleClick", f, null), w =>
             {
                 if (!(w is FrmD_批量添加商品)) return;
                 Ui.Get<Control>(w, box).Text = qty;
-                Ui.Click(w, "btn_Ok");
-                if (w.DialogResult != DialogResult.OK) w.DialogResult = DialogResult.Cancel;
+                w.BeginInvoke((Action)(() =>
+                {
+                    Ui.Click(w, "btn_Ok");
+                    if (w.DialogResult != DialogResult.OK) w.DialogResult = DialogResult.Cancel;
+                }));
             });
         }
 

@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using Frame;
@@ -25,15 +26,17 @@ namespace Common.Tests
 
         static void Key(Control c, Keys k) { Ui.Call(c, "OnKeyDown", new KeyEventArgs(k)); }
 
+        static TextBox Box(Form f, string name) { return Ui.Get<TextBox>(f, name); }
+
         [Fact]
         public void AWarehouseIsAddedByEnterWithItsPictureThenEditedAndADuplicateNameIsRefused()
         {
             string name = U("仓");
             var frm = new FrmD_InputLib { _strOperatorType = "新增" };
             frm.Show();
-            Ui.Get<TextBox>(frm, "txt_仓库名称").Text = name;
+            Box(frm, "txt_仓库名称").Text = name;
             Ui.Get<ComboBox>(frm, "cb_仓库图片").SelectedIndex = 2;
-            Key(Ui.Get<TextBox>(frm, "txt_仓库名称"), Keys.Return);
+            Key(Box(frm, "txt_仓库名称"), Keys.Return);
             Assert.Equal(DialogResult.OK, frm.DialogResult);
             o_Lib lib = biz_Lib.Query_oByID(TestDb.Scalar("select 仓库ID from 仓库 where 仓库名称 = @p0", name).ToString());
             Assert.Equal("仓库图片3", lib.图片编号);
@@ -41,13 +44,13 @@ namespace Common.Tests
             frm = new FrmD_InputLib { _strOperatorType = "修改", _oLib = lib };
             frm.Show();
             Assert.Equal(2, Ui.Get<ComboBox>(frm, "cb_仓库图片").SelectedIndex);
-            Ui.Get<TextBox>(frm, "txt_备注").Text = "北";
+            Box(frm, "txt_备注").Text = "北";
             Ui.Click(frm, "btn_Ok");
             Assert.Equal("北", TestDb.Scalar("select 备注 from 仓库 where 仓库ID = @p0", lib.仓库ID));
 
             frm = new FrmD_InputLib { _strOperatorType = "新增" };
             frm.Show();
-            Ui.Get<TextBox>(frm, "txt_仓库名称").Text = name;
+            Box(frm, "txt_仓库名称").Text = name;
             Assert.Contains(Ui.Run(() => Ui.Click(frm, "btn_Ok")), t => t.Contains("已经存在"));
             Assert.NotEqual(DialogResult.OK, frm.DialogResult);
             frm.Dispose();
@@ -58,14 +61,14 @@ namespace Common.Tests
         {
             var frm = new FrmD_InputSerial { _str_序列号s = ",A1," };
             frm.Show();
-            Ui.Get<TextBox>(frm, "txt_单个序列号").Text = "X9";
-            Key(Ui.Get<TextBox>(frm, "txt_单个序列号"), Keys.Enter);
-            Ui.Get<TextBox>(frm, "txt_序列号始").Text = "SN0098";
-            Ui.Get<TextBox>(frm, "txt_序列号末").Text = "SN0101";
+            Box(frm, "txt_单个序列号").Text = "X9";
+            Key(Box(frm, "txt_单个序列号"), Keys.Enter);
+            Box(frm, "txt_序列号始").Text = "SN0098";
+            Box(frm, "txt_序列号末").Text = "SN0101";
             Ui.Click(frm, "btn_批量添加");
-            Ui.Get<TextBox>(frm, "txt_单个序列号").Text = "SN0099";
+            Box(frm, "txt_单个序列号").Text = "SN0099";
             Ui.Run(() => Ui.Click(frm, "btn_单个添加"));
-            Ui.Get<TextBox>(frm, "txt_序列号末").Text = "SN101";
+            Box(frm, "txt_序列号末").Text = "SN101";
             Ui.Run(() => Ui.Click(frm, "btn_批量添加"));
             Assert.Equal(6, Ui.Get<DataGridView>(frm, "dgv_Main").RowCount);
             Ui.Click(frm, "btn_Ok");
@@ -74,7 +77,7 @@ namespace Common.Tests
             frm = new FrmD_InputSerial();
             frm.Show();
             Ui.Get<RadioButton>(frm, "rb_文本模式").Checked = true;
-            Ui.Get<TextBox>(frm, "list_序列号").Text = string.Join(Environment.NewLine, "B1", " B2 ", "", "B1");
+            Box(frm, "list_序列号").Text = string.Join(Environment.NewLine, "B1", " B2 ", "", "B1");
             Ui.Click(frm, "btn_Ok");
             Assert.Equal(",B1,B2,", frm._str_序列号s);
         }
@@ -86,7 +89,7 @@ namespace Common.Tests
             TestDb.Execute("insert into 库存序列号 (序列号, 商品ID) values (@p0, 1)", sn);
             var frm = new FrmD_rec_NowLib_serial { str_序列号 = sn };
             frm.Show();
-            Ui.Get<TextBox>(frm, "txt_备注").Text = "返修";
+            Box(frm, "txt_备注").Text = "返修";
             Ui.Click(frm, "btn_Ok");
             Assert.Equal(DialogResult.OK, frm.DialogResult);
             Assert.Equal("返修", TestDb.Scalar("select 备注 from 库存序列号 where 序列号 = @p0", sn));
@@ -103,8 +106,8 @@ namespace Common.Tests
 
             var frm = new FrmD_ChoosePiaoOut(false);
             frm.Show();
-            Ui.Get<TextBox>(frm, "txt_票号").Text = no;
-            Key(Ui.Get<TextBox>(frm, "txt_票号"), Keys.Return);
+            Box(frm, "txt_票号").Text = no;
+            Key(Box(frm, "txt_票号"), Keys.Return);
             Assert.Equal(1, rows(frm));
             Assert.Empty(Ui.Run(() => Ui.Click(frm, "btn_Ok")));
             Assert.Equal(draft.ToString(), frm._strPiaoID);
@@ -121,7 +124,7 @@ namespace Common.Tests
 
             frm = new FrmD_ChoosePiaoOut(false);
             frm.Show();
-            Ui.Get<TextBox>(frm, "txt_票号").Text = no;
+            Box(frm, "txt_票号").Text = no;
             Ui.Click(frm, "buttonX1");
             Ui.Run(() => Ui.Click(frm, "btn_删除"));
             Assert.Equal(0, rows(frm));
@@ -154,10 +157,10 @@ namespace Common.Tests
             TestDb.Execute("insert into 入库帐 (商品ID, 数量, 金额) values (@p0, 2, 20)", g);
             TestDb.Execute("insert into 库存 (商品ID, 仓库ID, 数量, 进价) values (@p0, 1, 2, 10)", g);
             TestDb.Execute("insert into 库存序列号 (序列号, 商品ID) values (@p0, @p1)", U("S"), g);
-            Assert.Contains(CheckData.Get_全部启用了序列号管理且有库存的商品().Rows.Cast<System.Data.DataRow>(), r => (int)r["商品ID"] == g);
+            Assert.Contains(CheckData.Get_全部启用了序列号管理且有库存的商品().Rows.Cast<DataRow>(), r => (int)r["商品ID"] == g);
             Assert.False(CheckData.Check_商品序列号数(g.ToString(), 2, ref n));
             Assert.True(CheckData.Check_商品序列号数(g.ToString(), 1, ref n));
-            Assert.Contains(CheckData.Get_当前商品库存().Rows.Cast<System.Data.DataRow>(), r => (int)r["商品ID"] == g && (decimal)r["库存数量"] == 2);
+            Assert.Contains(CheckData.Get_当前商品库存().Rows.Cast<DataRow>(), r => (int)r["商品ID"] == g && (decimal)r["库存数量"] == 2);
             string cost = global_Set.str_成本核算;
             try
             {
@@ -173,7 +176,7 @@ namespace Common.Tests
             int s = Ins("insert into 供应商 (名称) values (@p0)", U("供"));
             TestDb.Execute("insert into 应收应付记录 (往来类型, 往来ID, 款项, 金额) values ('供应商', @p0, '应付', 30), ('供应商', @p0, '预付', 5)", s);
             TestDb.Execute("insert into Tz_Piao_In (发生日期, 供应商ID, 票状态, 欠款) values (CURDATE(), @p0, '已审核', 40)", s);
-            Assert.Contains(CheckData.Get_所有供应商().Rows.Cast<System.Data.DataRow>(), r => (int)r["供应商ID"] == s);
+            Assert.Contains(CheckData.Get_所有供应商().Rows.Cast<DataRow>(), r => (int)r["供应商ID"] == s);
             Assert.True(CheckData.Check_应付_By付款记录(s.ToString(), 40, 10, ref n));
             Assert.False(CheckData.Check_应付_By付款记录(s.ToString(), 30, 10, ref n));
             Assert.True(CheckData.Check_应付_By票(s.ToString(), 40, 0, ref n));
@@ -184,7 +187,7 @@ namespace Common.Tests
             int c = Ins("insert into 顾客 (顾客名称) values (@p0)", U("顾"));
             TestDb.Execute("insert into 应收应付记录 (往来类型, 往来ID, 款项, 金额) values ('顾客', @p0, '应收', 7), ('顾客', @p0, '预收', 4)", c);
             TestDb.Execute("insert into Tz_Piao_Out (发生日期, 顾客ID, 票状态, 欠款) values (CURDATE(), @p0, '已审核', 9)", c);
-            Assert.Contains(CheckData.Get_全部顾客().Rows.Cast<System.Data.DataRow>(), r => (int)r["顾客ID"] == c);
+            Assert.Contains(CheckData.Get_全部顾客().Rows.Cast<DataRow>(), r => (int)r["顾客ID"] == c);
             Assert.True(CheckData.Check_应收_By收款记录(c.ToString(), 8, 1, ref n));
             Assert.False(CheckData.Check_应收_By收款记录(c.ToString(), 7, 1, ref n));
             Assert.True(CheckData.Check_应收_By票(c.ToString(), 9, 0, ref n));
@@ -215,17 +218,17 @@ namespace Common.Tests
             string name = U("房租");
             var frm = new FrmD_InputJingYing { _strOperatorType = "新增", _ShouRuZhiChu = "支出" };
             frm.Show();
-            var txt = Ui.Get<TextBox>(frm, "txt_名称");
+            var txt = Box(frm, "txt_名称");
             txt.Text = name;
             Ui.Call(txt, "OnLeave", EventArgs.Empty);
-            Assert.Equal("FZ", Ui.Get<TextBox>(frm, "txt_备注").Text.Substring(0, 2));
+            Assert.Equal("FZ", Box(frm, "txt_备注").Text.Substring(0, 2));
             Ui.Click(frm, "btn_Ok");
             Assert.Equal(DialogResult.OK, frm.DialogResult);
             Assert.Equal("支出是", TestDb.Scalar("select concat(收入或支出, 是否统计为费用) from 经营分类 where 名称 = @p0", name));
 
             frm = new FrmD_InputJingYing { _strOperatorType = "新增", _ShouRuZhiChu = "收入" };
             frm.Show();
-            Ui.Get<TextBox>(frm, "txt_名称").Text = name + "x";
+            Box(frm, "txt_名称").Text = name + "x";
             Ui.Click(frm, "btn_Ok");
             Assert.Equal("收入否", TestDb.Scalar("select concat(收入或支出, 是否统计为费用) from 经营分类 where 名称 = @p0", name + "x"));
         }
@@ -238,8 +241,8 @@ namespace Common.Tests
             frm.Show();
             var cb = Ui.Get<ComboBox>(frm, "cb_图片编号");
             cb.SelectedIndex = cb.Items.Cast<object>().ToList().FindIndex(i => i.ToString() == "招商");
-            Ui.Get<TextBox>(frm, "txt_名称").Text = name;
-            Key(Ui.Get<TextBox>(frm, "txt_名称"), Keys.Return);
+            Box(frm, "txt_名称").Text = name;
+            Key(Box(frm, "txt_名称"), Keys.Return);
             Assert.Equal(DialogResult.OK, frm.DialogResult);
             int id = Convert.ToInt32(TestDb.Scalar("select 资产分类ID from 资产 where 名称 = @p0 and 图片编号 = '银行_招商'", name));
 

@@ -21,6 +21,7 @@ namespace Common.Tests
         {
             var f = new FrmD_InputSupplier { _strOperatorType = mode, _oSupplier = s };
             f.Show();
+            Ui.Get<DevComponents.DotNetBar.TabControl>(f, "tabControl1").SelectedTabIndex = 1;
             return f;
         }
 
@@ -50,8 +51,6 @@ namespace Common.Tests
             Assert.Equal(new object[] { Frame.Cmn.GetChineseSpell(name), 100m, 100m }, new object[] { s.拼音码, s.期初应付额, s.应付额 });
 
             f = Open(Constant.operatorType_Modify, s);
-            Ui.Get<DevComponents.DotNetBar.TabControl>(f, "tabControl1").SelectedTabIndex = 1;
-            Application.DoEvents();
             var grid = Ui.Get<DataGridView>(f, "dgv_Main");
             Assert.Equal(1, grid.Rows.Count);
             grid.CurrentCell = grid.Rows[0].Cells["名称"];

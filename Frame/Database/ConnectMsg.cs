@@ -33,7 +33,6 @@ namespace Frame.Database
                 b.Database = sIniDataBase ?? "";
                 b.CharacterSet = "utf8mb4";
                 b.ConnectionTimeout = 5;
-                b.AllowZeroDateTime = true;
                 b.ConvertZeroDateTime = true;
                 return b.ConnectionString;
             }

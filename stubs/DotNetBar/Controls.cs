@@ -56,6 +56,11 @@ namespace DevComponents.DotNetBar
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
+            // Mono's Label draws no text that is taller than the label; this one shows it clipped.
+            if (Height < Font.Height)
+                using (Brush b = new SolidBrush(ForeColor))
+                using (StringFormat f = new StringFormat(StringFormatFlags.NoWrap) { Alignment = h, LineAlignment = v })
+                    e.Graphics.DrawString(Text, Font, b, ClientRectangle, f);
             ElementStyle s = BackgroundStyle;
             if (s.BorderBottom != eStyleBorderType.None && s.BorderBottomWidth > 0)
                 using (Pen p = new Pen(s.BorderBottomColor.IsEmpty ? SystemColors.ControlDark : s.BorderBottomColor, s.BorderBottomWidth))
