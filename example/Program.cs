@@ -172,9 +172,9 @@ namespace Example
             }
             if (control is Common.DateInterval)
             {
-                // As its callers do: one row, laid out at the font's size.
-                ((Common.DateInterval)control)._IsHorizontal = true;
-                form.ClientSize = control.Size;
+                // As its callers do: one row, laid out at the font's size (known once shown).
+                control.Dock = DockStyle.None;
+                form.Load += delegate { ((Common.DateInterval)control)._IsHorizontal = true; form.ClientSize = control.Size; };
             }
             if (control is Common.MyCountBar)
             {

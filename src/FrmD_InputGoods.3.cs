@@ -118,9 +118,9 @@ namespace Common
             }
 
             string strErrInfo = "";
-            // This replaces the record object with a new one, so every check that reads the old ID
-            // to exclude the item itself (barcode, same name/spec/unit) must run before this line.
-            _oGoods = new Parameters.o_Goods();
+            // A new item gets a new record object; an edited one keeps its own, so the columns this
+            // dialog does not show (商品编码, 最近进价 ...) are stored unchanged.
+            _oGoods = _strOperatorType == "修改" ? _oGoods : new Parameters.o_Goods();
             try
             {
                 if (_strOperatorType == "修改")

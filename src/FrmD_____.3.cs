@@ -61,11 +61,11 @@ namespace Common
             // 
             // btn_Cancel
             // 
-            this.btn_Cancel.Text = "取消(&C)";
+            this.btn_Cancel.Text = "";
             // 
             // btn_Ok
             // 
-            this.btn_Ok.Text = "确定(&O)";
+            this.btn_Ok.Text = "";
             // 
             // panel_Bottom
             // 

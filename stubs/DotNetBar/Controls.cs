@@ -19,6 +19,16 @@ namespace DevComponents.DotNetBar
         public SubItemsCollection SubItems { get; } = new SubItemsCollection();
         public eButtonTextAlignment TextAlignment { get; set; }
 
+        /// <summary>Mono's Button draws no text taller than its inner area; this one shows it clipped.</summary>
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            if (Height - 8 < Font.Height)
+                using (Brush b = new SolidBrush(Enabled ? ForeColor : SystemColors.GrayText))
+                using (StringFormat f = new StringFormat(StringFormatFlags.NoWrap) { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Center, HotkeyPrefix = System.Drawing.Text.HotkeyPrefix.Show })
+                    e.Graphics.DrawString(Text, Font, b, ClientRectangle, f);
+        }
+
         /// <summary>Raises Click, also when the button is hidden (dialogs click their hidden OK).</summary>
         public new void PerformClick()
         {
