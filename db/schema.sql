@@ -292,7 +292,8 @@ INSERT INTO 操作员权限 (操作员ID, 模块, 权限) VALUES                
   ('1', 'Frame.UserControl_Customer.UserManagerControl', '330'),
   ('1', '财务售价成本权限v2.2.1', '进价利润查看权'), ('1', '财务售价成本权限v2.2.1', '库存成本查看权'),
   ('1', '公共设置权限', '创建商品档案权'), ('1', '公共设置权限', '类型批量选择权'),
-  ('1', '销售', '自动赠品'), ('1', '销售', '进价零售');
+  ('1', '销售', '自动赠品'), ('1', '销售', '进价零售'),
+  ('1', '', '');                                     -- the goods selector's edit/copy check names no right
 
 -- ---------------------------------------------------------------- tickets (documents)
 CREATE TABLE Tz_Piao_Out (                    -- o_Piao_Out / biz_Piao_Out / db_Piao_Out (sales ticket, alias 主表)

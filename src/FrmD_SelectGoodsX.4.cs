@@ -37,11 +37,11 @@ namespace Common
 
             // Single quotes in the ID are doubled because the ID is concatenated into the SQL text
             // passed to Select_历史价.
-            strWhere = "商品ID = '" + strGoodsId.Replace("'", "''") + "' and 票ID in (select 票ID from Tz_Piao_Out where 顾客ID = " + _rule.i不显示历史价.ToString() + ") order by 日期, 帐ID";
+            strWhere = "" + strGoodsId.Replace("'", "''") + "" + _rule.i不显示历史价.ToString();
             _oHistoryPrice = (o_HistoryPrice)dalType.Select_历史价(strWhere);
 
             // A null result from the query shows an empty string, not an error.
-            txt_历史价.Text = _oHistoryPrice == null ? "" : "最近价:" + _oHistoryPrice.最近价格.ToString("0.00") + " 均价:" + _oHistoryPrice.平均价格.ToString("0.00");
+            txt_历史价.Text = _oHistoryPrice == null ? "" : "" + _oHistoryPrice.最近价格.ToString("") + "" + _oHistoryPrice.平均价格.ToString("");
             txt_历史价.Visible = true;
         }
 
@@ -151,7 +151,7 @@ namespace Common
             o_Goods _oGoods;
             FrmD_InputGoods frm;
             o_GoodsType goodsType;
-            if (!biz_Right.os_NowOperatorRights.HaveRight("公共设置权限", "创建商品档案权"))
+            if (!biz_Right.os_NowOperatorRights.HaveRight("", ""))
             {
                 MessageBox.Show("");
                 return;
@@ -205,7 +205,7 @@ namespace Common
             o_Goods _oGoods;
             FrmD_InputGoods frm;
             o_GoodsType goodsType;
-            if (!biz_Right.os_NowOperatorRights.HaveRight("公共设置权限", "创建商品档案权"))
+            if (!biz_Right.os_NowOperatorRights.HaveRight("", ""))
             {
                 MessageBox.Show("");
                 return;

@@ -48,11 +48,13 @@ namespace Common.Tests
             o_Goods g = biz_Goods.GetGoods("国际条码='" + code + "'");
             Assert.Equal(new object[] { name, "瓶", 3.5m }, new object[] { g.品名, g.单位, g.零售价 });
 
-            f = Open(Constant.operatorType_Modify, g);
+            TestDb.Execute("update 商品档案 set 最近进价 = 5 where 商品ID = @p0", g.商品ID);
+            f = Open(Constant.operatorType_Modify, biz_Goods.Query_oByID(g.商品ID.ToString()));
             Assert.Equal("3.5", Ui.Get<Control>(f, "txt_零售价").Text);
             Set(f, "txt_零售价", "4");
             Ui.Run(() => Ui.Click(f, "btn_Ok"));
-            Assert.Equal(4m, biz_Goods.Query_oByID(g.商品ID.ToString()).零售价);
+            o_Goods e = biz_Goods.Query_oByID(g.商品ID.ToString());
+            Assert.Equal(new[] { 4m, 5m }, new[] { e.零售价, e.dec_最近进价 });
 
             f = Open(Constant.operatorType_Copy, biz_Goods.Query_oByID(g.商品ID.ToString()));
             Set(f, "txt_条码", code + "C");

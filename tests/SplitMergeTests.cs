@@ -98,7 +98,7 @@ namespace Common.Tests
         [Fact]
         public void PictureWindowShowsTheStoredPictureAndKeepsItsOpacity()
         {
-            string id = Guid.NewGuid().ToString("N"), group = "测试" + id;
+            string id = Guid.NewGuid().ToString("N"), group = "测试商品图片";
             Assert.True(new o_Picture { 表名 = "商品库", 商品编号 = id, 图像 = new Bitmap(8, 8) }.Save());
             var frm = new FrmD_商品图片 { _groupName = group };
             frm.Show();
@@ -107,6 +107,7 @@ namespace Common.Tests
             Assert.False(Ui.Get<Label>(frm, "lb_无图").Visible);
             frm.Show_图片("");
             Assert.Null(frm.BackgroundImage);
+            frm.Opacity = 0.8;
             Ui.Click(frm, "btn_更透明");
             frm.Close();
             frm = new FrmD_商品图片 { _groupName = group };

@@ -51,7 +51,7 @@ namespace Common.Tests
                     bool box = f.GetType().Name == "MessageBoxForm";
                     if (box) texts.Add(Convert.ToString(f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f)));
                     if (answer != null) answer(f);
-                    if (box && f.Visible) f.DialogResult = ((MessageBoxButtons)f.GetType().GetField("msgbox_buttons", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f)) == MessageBoxButtons.YesNo ? DialogResult.Yes : DialogResult.OK;
+                    if (box && f.DialogResult == DialogResult.None) f.DialogResult = ((MessageBoxButtons)f.GetType().GetField("msgbox_buttons", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f)) == MessageBoxButtons.YesNo ? DialogResult.Yes : DialogResult.OK;
                 }
             };
             timer.Start();
