@@ -1,6 +1,7 @@
 #!/usr/bin/env bash
 # Starts MariaDB on this machine when it isn't running, makes sure the program's user exists,
-# and loads db/schema.sql afresh into each database named (default: common).
+# and loads db/schema.sql afresh into each database named. Named none, it makes the example's
+# database common once and keeps it between runs.
 set -euo pipefail
 here=$(cd "$(dirname "$0")" && pwd)
 if ! mariadb-admin ping --silent >/dev/null 2>&1; then
@@ -12,7 +13,8 @@ fi
 mariadb -e "CREATE USER IF NOT EXISTS 'common'@'127.0.0.1' IDENTIFIED BY 'common';
             CREATE USER IF NOT EXISTS 'common'@'localhost' IDENTIFIED BY 'common';
             GRANT ALL ON *.* TO 'common'@'127.0.0.1'; GRANT ALL ON *.* TO 'common'@'localhost';"
-for db in "${@:-common}"; do
+[ $# -gt 0 ] || mariadb -e "USE common" 2>/dev/null || set -- common
+for db in "$@"; do
   mariadb -e "DROP DATABASE IF EXISTS \`$db\`; CREATE DATABASE \`$db\` CHARACTER SET utf8mb4 COLLATE utf8mb4_general_ci;"
   mariadb --default-character-set=utf8mb4 "$db" < "$here/schema.sql"
 done

@@ -53,8 +53,8 @@ namespace Common.Tests
         {
             string name = "拆合" + Guid.NewGuid().ToString("N");
             o_Goods box = Goods(name, "箱", 5), piece = Goods(name, "个", 10);
-            var split = new FrmD_拆分 { _oGoods_当前商品 = box };
-            var merge = new FrmD_合并 { _oGoods_当前商品 = piece };
+            var split = new FrmD_拆分 { _oGoods_当前商品 = box, _oLib = biz_Lib.Query_oByID("1") };
+            var merge = new FrmD_合并 { _oGoods_当前商品 = piece, _oLib = split._oLib };
             var texts = new System.Collections.Generic.List<string>();
             foreach (Form f in new Form[] { split, merge })
             {
