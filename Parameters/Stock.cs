@@ -98,26 +98,41 @@ namespace Parameters
         }
 
         /// <summary>
-        /// Merges 数量 of the goods item into its 上级 goods item (the newest link in 商品比例):
-        /// takes 数量 out of the warehouse (out of the batch 库存ID when above 0, else out of the
-        /// oldest rows first, the last row taking any rest) and adds 数量 / 拆分比例 of the 上级
-        /// goods at the same value, with a line in 出库帐 and one in 入库帐, in one transaction.
-        /// "" or the message.
+        /// Merges 数量 of the goods item into its 上级 goods item (the newest link in 商品比例),
+        /// 数量 / 拆分比例 of it. "" or the message.
         /// </summary>
         public static string 合并(int 仓库ID, int 商品ID, decimal 数量, int 库存ID)
+        {
+            return 转换(仓库ID, 商品ID, 数量, 库存ID, false);
+        }
+
+        /// <summary>Splits 数量 of the goods item into its 下级 goods item, 数量 × 拆分比例 of it. "" or the message.</summary>
+        public static string 拆分(int 仓库ID, int 商品ID, decimal 数量, int 库存ID)
+        {
+            return 转换(仓库ID, 商品ID, 数量, 库存ID, true);
+        }
+
+        /// <summary>
+        /// Takes 数量 of the goods item out of the warehouse (out of the batch 库存ID when above 0,
+        /// else out of the oldest rows first, the last row taking any rest) and adds the linked
+        /// goods item at the same value, with a line in 出库帐 and one in 入库帐, in one transaction.
+        /// </summary>
+        private static string 转换(int 仓库ID, int 商品ID, decimal 数量, int 库存ID, bool 拆分)
         {
             return 库.事务(() =>
             {
                 if (数量 <= 0)
                 {
-                    return "合并数量必须大于零。";
+                    return 拆分 ? "拆分数量必须大于零。" : "合并数量必须大于零。";
                 }
-                DataTable b = Dal.Db.GetTable("select 上级商品ID, 拆分比例 from 商品比例 where 下级商品ID = @p0 and ObjectState = '正常' order by 比例ID desc limit 1", 商品ID);
+                DataTable b = 拆分
+                    ? Dal.Db.GetTable("select 下级商品ID, 拆分比例 from 商品比例 where 上级商品ID = @p0 and 下级商品ID <> @p0 and ObjectState = '正常' order by 比例ID desc limit 1", 商品ID)
+                    : Dal.Db.GetTable("select 上级商品ID, 拆分比例 from 商品比例 where 下级商品ID = @p0 and ObjectState = '正常' order by 比例ID desc limit 1", 商品ID);
                 if (b.Rows.Count == 0 || Convert.ToDecimal(b.Rows[0][1]) <= 0)
                 {
-                    return "没有找到该商品的上级商品和换算比例。";
+                    return 拆分 ? "没有找到该商品的下级商品和拆分比例。" : "没有找到该商品的上级商品和换算比例。";
                 }
-                int 上级ID = Convert.ToInt32(b.Rows[0][0]);
+                int 目标ID = Convert.ToInt32(b.Rows[0][0]);
                 decimal 比例 = Convert.ToDecimal(b.Rows[0][1]);
                 DataTable rows = Dal.Db.GetTable("select 库存ID, 数量, 进价, 批号 from 库存 where 商品ID = @p0 and 仓库ID = @p1"
                     + (库存ID > 0 ? " and 库存ID = @p2" : "") + " order by 库存ID for update", 商品ID, 仓库ID, 库存ID);
@@ -140,13 +155,13 @@ namespace Parameters
                     批号 = r["批号"].ToString();
                     余 -= 取;
                 }
-                decimal 上级数量 = 数量 / 比例, 上级进价 = Math.Round(金额 / 上级数量, 4);
-                if (Dal.Db.ExecuteSQL("update 库存 set 数量 = 数量 + @p0 where 商品ID = @p1 and 仓库ID = @p2 and 批号 = @p3 and 进价 = @p4", 上级数量, 上级ID, 仓库ID, 批号, 上级进价) == 0)
+                decimal 目标数量 = 拆分 ? 数量 * 比例 : 数量 / 比例, 目标进价 = Math.Round(金额 / 目标数量, 4);
+                if (Dal.Db.ExecuteSQL("update 库存 set 数量 = 数量 + @p0 where 商品ID = @p1 and 仓库ID = @p2 and 批号 = @p3 and 进价 = @p4", 目标数量, 目标ID, 仓库ID, 批号, 目标进价) == 0)
                 {
-                    Dal.Db.ExecuteSQL("insert into 库存 (商品ID, 仓库ID, 批号, 进价, 数量, 入库日期) values (@p0, @p1, @p2, @p3, @p4, NOW())", 上级ID, 仓库ID, 批号, 上级进价, 上级数量);
+                    Dal.Db.ExecuteSQL("insert into 库存 (商品ID, 仓库ID, 批号, 进价, 数量, 入库日期) values (@p0, @p1, @p2, @p3, @p4, NOW())", 目标ID, 仓库ID, 批号, 目标进价, 目标数量);
                 }
                 Dal.Db.ExecuteSQL("insert into 出库帐 (商品ID, 仓库ID, 数量, 单价, 进价, 金额) values (@p0, @p1, @p2, @p3, @p3, @p4)", 商品ID, 仓库ID, 数量, 金额 / 数量, 金额);
-                Dal.Db.ExecuteSQL("insert into 入库帐 (商品ID, 仓库ID, 数量, 单价, 金额) values (@p0, @p1, @p2, @p3, @p4)", 上级ID, 仓库ID, 上级数量, 上级进价, 金额);
+                Dal.Db.ExecuteSQL("insert into 入库帐 (商品ID, 仓库ID, 数量, 单价, 金额) values (@p0, @p1, @p2, @p3, @p4)", 目标ID, 仓库ID, 目标数量, 目标进价, 金额);
                 return "";
             });
         }

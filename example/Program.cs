@@ -244,7 +244,10 @@ namespace Example
             {
                 frm.set_批量添加(ref dgv, 单据类型);
             }
-            Console.WriteLine(frm.ShowDialog());
+            // The document window the selector belongs to (its picture window needs an owner).
+            Form doc = new Form { Text = 单据类型 };
+            doc.Controls.Add(dgv);
+            Console.WriteLine(frm.ShowDialog(doc));
             if (frm._oGoods != null)
             {
                 Console.WriteLine(frm._oGoods.商品ID + " " + frm._oGoods.品名 + " " + (frm._oNowLib == null ? "" : frm._oNowLib.t_批号));
