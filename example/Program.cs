@@ -247,6 +247,7 @@ namespace Example
             // The document window the selector belongs to (its picture window needs an owner).
             Form doc = new Form { Text = 单据类型 };
             doc.Controls.Add(dgv);
+            frm.StartPosition = FormStartPosition.CenterScreen;
             Console.WriteLine(frm.ShowDialog(doc));
             if (frm._oGoods != null)
             {

@@ -17,7 +17,7 @@ namespace Frame.MyControls
     /// in NoShowColumns (comma separated) are neither exported, printed nor offered.
     /// Get_value/Set_value hold a text for the caller.
     /// </summary>
-    public class dgvToolButton : Button
+    public class dgvToolButton : DevComponents.DotNetBar.ButtonX
     {
         private ContextMenuStrip _menu = new ContextMenuStrip();
         private bool _精简模式;
