@@ -74,21 +74,13 @@ namespace Parameters
         /// <summary>The rows of a caller's condition on the table; null when the query fails.</summary>
         public static DataSet Query(string table, string cond)
         {
-            try
-            {
-                return Db.GetDataSet(Sql(table, cond));
-            }
-            catch (Exception)
-            {
-                return null;
-            }
+            return 库.查(Sql(table, cond));
         }
 
         /// <summary>Same as Query, but null also when there are no rows.</summary>
         public static DataSet QueryRows(string table, string cond)
         {
-            DataSet ds = Query(table, cond);
-            return ds == null || ds.Tables[0].Rows.Count == 0 ? null : ds;
+            return 库.有行(Sql(table, cond));
         }
 
         /// <summary>The first object of a caller's condition, or null.</summary>
@@ -101,12 +93,7 @@ namespace Parameters
         /// <summary>The objects of a caller's condition, or null when there are none.</summary>
         public static T[] Many<T>(string table, string cond) where T : new()
         {
-            DataSet ds = Query(table, cond);
-            if (ds == null || ds.Tables[0].Rows.Count == 0)
-            {
-                return null;
-            }
-            return Objects<T>(ds.Tables[0]);
+            return 库.多个<T>(Sql(table, cond));
         }
 
         /// <summary>A list object of a caller's condition, or null when there are none.</summary>
