@@ -60,6 +60,15 @@ namespace Frame
             StartPosition = FormStartPosition.CenterScreen;
         }
 
+        /// <summary>Esc clicks the Cancel button also where the designer hid it (Mono clicks no hidden button).</summary>
+        protected override bool ProcessDialogKey(Keys keyData)
+        {
+            ButtonX cancel = CancelButton as ButtonX;
+            if (keyData != Keys.Escape || cancel == null || cancel.Visible) return base.ProcessDialogKey(keyData);
+            cancel.PerformClick();
+            return true;
+        }
+
         /// <summary>The caption and the window title show the same text, whichever was set.</summary>
         protected override void OnLoad(EventArgs e)
         {

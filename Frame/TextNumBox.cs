@@ -86,11 +86,20 @@ namespace Frame
             return keyData == Keys.Enter && allowEnter || base.IsInputKey(keyData);
         }
 
+        private KeyPressEventHandler _keyPress;
+
+        /// <summary>Control.KeyPress, noting that the form handles it: Enter is then left to its KeyPress handlers.</summary>
+        public new event KeyPressEventHandler KeyPress
+        {
+            add { _keyPress += value; base.KeyPress += value; }
+            remove { _keyPress -= value; base.KeyPress -= value; }
+        }
+
         /// <summary>The form's own KeyDown handlers run first; the focus moves only if they left it here.</summary>
         protected override void OnKeyDown(KeyEventArgs e)
         {
             base.OnKeyDown(e);
-            bool next = e.KeyData == Keys.Enter && allowEnter || e.KeyData == Keys.Down && allowDown;
+            bool next = e.KeyData == Keys.Enter && allowEnter && _keyPress == null || e.KeyData == Keys.Down && allowDown;
             if (!e.Handled && Focused && (next || e.KeyData == Keys.Up && allowUp))
             {
                 ((Control)FindForm() ?? Parent).SelectNextControl(this, next, true, true, true);

@@ -53,7 +53,13 @@ namespace Common
             return o.GetType().GetProperty(名).GetValue(o, null);
         }
 
+        /// <summary>Rebuilds the nodes; the selected category stays selected.</summary>
         public void Refresh_Tree()
+        {
+            Refresh_Tree(SelectedNode == null || SelectedNode.Tag == null ? 0 : (int)取值(SelectedNode.Tag, "分类ID"));
+        }
+
+        private void Refresh_Tree(int 选中ID)
         {
             BeginUpdate();
             Nodes.Clear();
@@ -70,6 +76,8 @@ namespace Common
                 (节点.TryGetValue((int)取值(o, "上级ID"), out 上级) ? 上级.Nodes : Nodes).Add(n);
             }
             if (Nodes.Count > 0) Nodes[0].Expand();
+            TreeNode 选中;
+            SelectedNode = 节点.TryGetValue(选中ID, out 选中) ? 选中 : null;
             EndUpdate();
         }
 
@@ -125,7 +133,7 @@ namespace Common
             object o = 打开编辑(isNew, n.Tag, (int)取值(n.Tag, "分类ID"));
             if (o == null) return;
             保存(o);
-            Refresh_Tree();
+            Refresh_Tree((int)取值(o, "分类ID"));
         }
     }
 
@@ -157,7 +165,7 @@ namespace Common
         protected override void 保存(object o)
         {
             Parameters.o_GoodsType t = (Parameters.o_GoodsType)o;
-            if (t.分类ID == 0) Parameters.Dal.Insert("商品分类", t);
+            if (t.分类ID == 0) t.分类ID = Parameters.Dal.Insert("商品分类", t);
             else Parameters.Dal.Update("商品分类", t, "分类ID", t.分类ID);
         }
     }
@@ -183,7 +191,7 @@ namespace Common
         protected override void 保存(object o)
         {
             Parameters.o_CustomerTree t = (Parameters.o_CustomerTree)o;
-            if (t.分类ID == 0) Parameters.Dal.Insert("顾客分类", t);
+            if (t.分类ID == 0) t.分类ID = Parameters.Dal.Insert("顾客分类", t);
             else Parameters.Dal.Update("顾客分类", t, "分类ID", t.分类ID);
         }
     }

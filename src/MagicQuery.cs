@@ -611,7 +611,7 @@ namespace Common
 
             // Runs on every mouse button, so the menu is reattached after being hidden, but only a
             // right click on a data cell goes on to select the cell.
-            if (e.Button != MouseButtons.Right) return;
+            if ((e.Button & MouseButtons.Right) == 0) return;
             if (e.RowIndex < 0 || e.ColumnIndex < 0) return;
 
             _dgv_Using.Rows[e.RowIndex].Selected = true;

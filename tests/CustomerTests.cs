@@ -165,8 +165,7 @@ namespace Common.Tests
             tree.SelectedNode = tree.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "批发" + u);
             Assert.Empty(edit(1, "大客户" + u));
             Assert.Equal(1L, Convert.ToInt64(TestDb.Scalar("select count(*) from 顾客分类 where 名称 = @p0", "大客户" + u)));
-            tree.SelectedNode = tree.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "大客户" + u);
-            Ui.Click(f, "btn_Ok");
+            Assert.Empty(Ui.Run(() => Ui.Click(f, "btn_Ok")));
             Assert.Equal("大客户" + u, f._oCustomerTree.名称);
             Assert.EndsWith("大客户" + u, f._CustomerTreeName);
             f.Dispose();

@@ -43,6 +43,9 @@ namespace Common.Tests
             string name = Unique();
             var f = new FrmD_InputEmployee { _strOperatorType = "ADD" };
             f.Show();
+            Ui.Get<Control>(f, "txt_姓名").Focus();
+            Ui.Enter(Ui.Get<Control>(f, "txt_姓名"));
+            Assert.True(Ui.Get<Control>(f, "cb_性别").Focused);
             Assert.Equal(new[] { "请输入登录账号信息" }, Ui.Run(() => Ui.Click(f, "btn_Ok")));
             Ui.Get<Control>(f, "txt_姓名").Text = "管理员";
             Assert.Equal(new[] { "该姓名已经存在,请选择其他姓名或者修改其他信息!" }, Ui.Run(() => Ui.Click(f, "btn_Ok")));

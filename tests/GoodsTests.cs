@@ -109,7 +109,8 @@ namespace Common.Tests
             f.txt_Hide.Text = "A1";
             f.Show();
             Set(f, "txt_条码", "B2");
-            Ui.Click(f, "btn_新增");
+            Ui.Get<Control>(f, "txt_条码").Focus();
+            Ui.Enter(Ui.Get<Control>(f, "txt_条码"));
             Assert.Equal(",A1,B2,", f.txt_Hide.Text);
             Set(f, "txt_条码", "A1");
             Assert.Equal(new[] { "条码重复！" }, Ui.Run(() => Ui.Click(f, "btn_新增")));
@@ -133,11 +134,11 @@ namespace Common.Tests
                 Set(d, "txt_名称", name);
                 Ui.Click(d, "btn_Ok");
             });
-            tree.SelectedNode = tree.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == name);
-            Ui.Click(f, "btn_Ok");
+            Assert.Empty(Ui.Run(() => Ui.Click(f, "btn_Ok")));
             Assert.Equal(DialogResult.OK, f.DialogResult);
             Assert.Equal(name, f._oGoodsType.名称);
             Assert.StartsWith("01", f._oGoodsType.分类编号);
+            Assert.Equal(tree.Nodes[0].Text + tree.PathSeparator + name, f._GoodsTypeName);
             var t = new FrmD_GoodType { _ParentType = (o_GoodsType)tree.Nodes[0].Tag };
             t.Show();
             Set(t, "txt_名称", name);

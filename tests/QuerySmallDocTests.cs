@@ -33,12 +33,13 @@ namespace Common.Tests
             var menu = Ui.Get<ContextMenuStrip>(mq, "menu_增加条件");
             Assert.Equal(5, menu.Items.Count);
             Func<int> rows = () => Dal.Query("V_Goods", mq.getWhere()).Tables[0].Rows.Count;
-            Action<int, int, string> rightClick = (row, col, item) =>
+            // Mono reports the left button still held on the first press after a chip removed itself.
+            Action<int, int, string, MouseButtons> rightClick = (row, col, item, buttons) =>
             {
-                Ui.Call(mq, "dgv_CellMouseDown", dgv, new DataGridViewCellMouseEventArgs(col, row, 0, 0, new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0)));
+                Ui.Call(mq, "dgv_CellMouseDown", dgv, new DataGridViewCellMouseEventArgs(col, row, 0, 0, new MouseEventArgs(buttons, 1, 0, 0, 0)));
                 Ui.Run(() => Ui.Get<ToolStripMenuItem>(mq, item).PerformClick(), f => Ui.Click(f, "btn_Ok"));
             };
-            rightClick(0, 0, "本列查询等于");
+            rightClick(0, 0, "本列查询等于", MouseButtons.Right);
             Assert.Equal(" (1=1 and 商品编码 = '" + g + "0')", mq.getWhere());
             Assert.Equal(1, rows());
             var chip = (MagicCond)mq.Panel_Conds.Controls[0];
@@ -51,9 +52,9 @@ namespace Common.Tests
                 Ui.Click(f, "btn_Ok");
             });
             Assert.Equal(3, rows());
-            rightClick(0, 1, "本列查询大于");
+            rightClick(0, 1, "本列查询大于", MouseButtons.Right | MouseButtons.Left);
             Assert.Equal(2, rows());
-            rightClick(2, 2, "本列查询大于等于");
+            rightClick(2, 2, "本列查询大于等于", MouseButtons.Right);
             Assert.Equal(" (1=1 and 商品编码 like '%" + g + "%' and 商品ID > " + dgv.Rows[0].Cells[1].Value + " and 创建时间 >= '2024-02-10 09:00:00')", mq.getWhere());
             Assert.Equal(1, rows());
             form.Dispose();
@@ -97,7 +98,7 @@ namespace Common.Tests
                     var dgv = Ui.Get<DataGridView>(f, "dgv_Main");
                     dgv.CurrentCell = dgv.Rows.Cast<DataGridViewRow>().Where(r => r.Cells["名称"].Value.Equals(sel)).Select(r => r.Cells[0]).FirstOrDefault();
                     Ui.Click(f, button);
-                    f.Close();
+                    Ui.Call(f, "ProcessDialogKey", Keys.Escape);
                 }
                 if (f is FrmD_InputSmallDoc)
                 {

@@ -34,6 +34,14 @@ namespace Common.Tests
             Get<Button>(form, button).PerformClick();
         }
 
+        /// <summary>Presses Enter in the control as the message loop does: KeyDown, then KeyPress unless suppressed.</summary>
+        public static void Enter(Control c)
+        {
+            var down = new KeyEventArgs(Keys.Enter);
+            Call(c, "OnKeyDown", down);
+            if (!down.SuppressKeyPress) Call(c, "OnKeyPress", new KeyPressEventArgs('\r'));
+        }
+
         /// <summary>
         /// Runs the action; each modal window it opens meanwhile is handed to answer (which closes
         /// it, e.g. by setting its DialogResult; message boxes are answered with their first

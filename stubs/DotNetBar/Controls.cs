@@ -67,7 +67,7 @@ namespace DevComponents.DotNetBar
         {
             base.OnPaint(e);
             // Mono's Label draws no text that is taller than the label; this one shows it clipped.
-            if (Height < Font.Height)
+            if (Height < TextRenderer.MeasureText(Text, Font).Height)
                 using (Brush b = new SolidBrush(ForeColor))
                 using (StringFormat f = new StringFormat(StringFormatFlags.NoWrap) { Alignment = h, LineAlignment = v })
                     e.Graphics.DrawString(Text, Font, b, ClientRectangle, f);
