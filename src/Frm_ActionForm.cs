@@ -19,8 +19,8 @@ namespace Common
         public int _Speed;
         public Control _EndCtrl, _StartCtrl;
         /// <summary>
-        /// Step counts per speed, indexed by _Speed - 1, so _Speed must be 1 to 3. Kinds that leave
-        /// _Speed at 0 throw when indexing. At 10 ms per tick, 200 steps is about 2 seconds.
+        /// Step counts per speed, indexed by _Speed - 1, so _Speed must be 1 to 3. At 10 ms per
+        /// tick, 200 steps is about 2 seconds.
         /// </summary>
         private int[] _ChangeValue = { 16, 100, 200 };
 
@@ -276,6 +276,8 @@ namespace Common
                 _StartCtrl = Frame.global_Set.Ctrl_库存;
 
                 _Opacity = true;
+                _Speed = 3;
+                _ActionR = this.Height;
 
                 _ActionType = "360度进出";
             }
@@ -432,8 +434,7 @@ namespace Common
                 {
                     // One full circle of radius _ActionR, starting at the top point (_StartX,
                     // _StartY). The integer product _CurNum * 360 is divided before conversion to
-                    // radians, so the angle moves in whole degrees. _ActionR is never assigned
-                    // here, so it stays 0 unless set elsewhere in the class.
+                    // radians, so the angle moves in whole degrees.
                     this.Left = (int)(_StartX - Math.Sin(_CurNum * 360 / _ChangeValue[_Speed - 1] * Math.PI / 180) * _ActionR);
                     this.Top = (int)(_StartY + _ActionR - Math.Cos(_CurNum * 360 / _ChangeValue[_Speed - 1] * Math.PI / 180) * _ActionR);
                     Console.WriteLine(this.Left + " " + this.Top);

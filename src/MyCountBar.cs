@@ -269,8 +269,8 @@ namespace Common
 
             #region 选定删除项的前一项
             // After removal, the segment to the left becomes current. If the first segment was
-            // removed, the filler is selected only when it is enabled. Otherwise _lb_Cur still
-            // points at the removed label and no event is raised.
+            // removed, the filler is selected when it is enabled, else the new first segment.
+            if (index == 0 && !_lb_RemainEnable && _lst_Items.Count > 0) index = 1;
             if (index - 1 >= 0)
             {
                 _lst_Items[index - 1].BorderStyle = BorderStyle.FixedSingle;

@@ -75,6 +75,21 @@ namespace Common.Tests
         }
 
         [Fact]
+        public void RemovingTheFirstSegmentWithoutTheFillerSelectsTheNewFirst()
+        {
+            var bar = new MyCountBar();
+            Form host = Host(bar);
+            for (int i = 0; i < 3; i++) bar.AddItem(Color.Red, "甲乙丙".Substring(i, 1), 20, i);
+            Ui.Click(bar, "btn_Left");
+            Ui.Click(bar, "btn_Left");
+            bar.RemoveItem();
+            Assert.Equal("乙", bar.Lb_Cur.Text);
+            Ui.Click(bar, "btn_Right");
+            Assert.Equal("丙", bar.Lb_Cur.Text);
+            host.Dispose();
+        }
+
+        [Fact]
         public void ThePromptShowsItsTextsAndOkCaption()
         {
             var frm = new FrmD_提示选择 { _strInfo = "库存不足", _str详细信息 = "甲 2 件", _btnOk_text = "继续" };
@@ -114,6 +129,30 @@ namespace Common.Tests
             Assert.Equal("+5", frm.lb_提示.Text);
             Assert.False(frm.Visible);
             Assert.True(frm.Width < width / 4 && frm.Top < top - 100);
+            global_Set.IInteraction = old;
+            frm.Dispose();
+            host.Dispose();
+        }
+
+        [Fact]
+        public void The360KindCirclesBelowTheStockControlAndEnds()
+        {
+            IInteraction old = global_Set.IInteraction;
+            global_Set.IInteraction = new Caller();
+            var stock = new Label { Left = 300, Top = 200 };
+            Form host = Host(stock);
+            global_Set.Ctrl_库存 = stock;
+            CommonFunction.PlayAction("360度进出", "");
+            Frm_ActionForm frm = Application.OpenForms.OfType<Frm_ActionForm>().Last();
+            int top = frm.Top, lowest = top;
+            for (int i = 0; i < 500 && frm.Visible; i++)
+            {
+                Application.DoEvents();
+                lowest = Math.Max(lowest, frm.Top);
+                System.Threading.Thread.Sleep(10);
+            }
+            Assert.False(frm.Visible);
+            Assert.InRange(lowest, top + frm.Height, top + 2 * frm.Height);
             global_Set.IInteraction = old;
             frm.Dispose();
             host.Dispose();
