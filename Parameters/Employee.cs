@@ -53,9 +53,12 @@ namespace Parameters
             return Dal.List<os_Employee, o_Employee>(sys_TableName.str_Employee, sql);
         }
 
+        /// <summary>Inserts the employee and gives it the new row's 员工ID.</summary>
         public static bool Add(o_Employee o)
         {
-            return DalP.Save(sys_TableName.str_Employee, o, "员工ID", 0) == "";
+            if (DalP.Save(sys_TableName.str_Employee, o, "员工ID", 0) != "") return false;
+            o.员工ID = (int)Dal.Db.LastInsertId;
+            return true;
         }
 
         /// <summary>Writes the employee to its row; runs inside the caller's transaction when one is open.</summary>

@@ -191,10 +191,6 @@ namespace Common
                 MessageBox.Show(str_Sql + "设置错误");
                 return false;
             }
-            // The local salesperson list is written before the database save. It therefore stays
-            // changed even when the Add or Modify below fails.
-            this.Save_本机使用的业务员();
-
             bool is_保存成功 = false;
             if (this._strOperatorType == "ADD")
             {
@@ -204,6 +200,7 @@ namespace Common
                     MessageBox.Show("添加失败");
                     return false;
                 }
+                this.Save_本机使用的业务员();
             }
             // Only "ADD" inserts and only "修改" updates. Any other operation string reaches this
             // point with is_保存成功 still false.
@@ -258,6 +255,7 @@ namespace Common
                 }
 
                 _dbConnect.Commit();
+                this.Save_本机使用的业务员();
                 return true;
             }
             catch (Exception e)

@@ -40,9 +40,11 @@ namespace Common.Tests
         [Fact]
         public void AnEmployeeIsAddedAfterAnEmptyAndADuplicateNameAreRefused()
         {
-            string name = Unique();
+            string name = Unique(), list = global_Set.str_本机业务员ID;
+            global_Set.is_连锁模式 = true;
             var f = new FrmD_InputEmployee { _strOperatorType = "ADD" };
             f.Show();
+            Ui.Get<CheckBox>(f, "chk_本地使用").Checked = true;
             Ui.Get<Control>(f, "txt_姓名").Focus();
             Ui.Enter(Ui.Get<Control>(f, "txt_姓名"));
             Assert.True(Ui.Get<Control>(f, "cb_性别").Focused);
@@ -54,6 +56,9 @@ namespace Common.Tests
             Ui.Get<Control>(f, "txt_折扣").Text = "12.5";
             Assert.Empty(Ui.Run(() => Ui.Click(f, "btn_Ok")));
             Assert.Equal(12.5m, TestDb.Scalar("select 提成比例 from 员工 where 姓名 = @p0", name));
+            Assert.EndsWith(TestDb.Scalar("select 员工ID from 员工 where 姓名 = @p0", name).ToString(), global_Set.str_本机业务员ID);
+            global_Set.is_连锁模式 = false;
+            global_Set.str_本机业务员ID = list;
         }
 
         [Theory]
