@@ -24,6 +24,8 @@ namespace Common
             dgv_NowLib.Font = CommonFunction.GetSaveLoadFontSize(DGVContant.Instance.Name_DB, dgv_NowLib, this.Font);
 
             _IsHave_进价利润查看权 = biz_Right.os_NowOperatorRights.HaveRight("财务售价成本权限v2.2.1", "进价利润查看权");
+            _IsHave_低于进价销售权 = biz_Right.os_NowOperatorRights.HaveRight("财务售价成本权限v2.2.1", "低于进价销售权");
+            _IsHave_修改销售价权 = biz_Right.os_NowOperatorRights.HaveRight("财务售价成本权限v2.2.1", "修改销售价权");
             if (!Frame.global_Set.is_显示虚拟库存)
             {
                 dgv_NowLib.SetDgvColumeVisible(Field_DgvNowLib.虚拟库存.ToString(), false);

@@ -39,13 +39,14 @@ namespace Common.Tests
             return dgv;
         }
 
-        /// <summary>Double-clicks the goods; in the batch-add dialog types the quantity and presses OK (closing it if it stays open). Gives the messages.</summary>
-        static List<string> Add(FrmD_SelectGoodsX f, string box, string qty)
+        /// <summary>Double-clicks the goods; in the batch-add dialog types into the boxes (name, text, ...) and presses OK (closing it if it stays open). Gives the messages.</summary>
+        static List<string> Add(FrmD_SelectGoodsX f, params string[] typed)
         {
             return Ui.Run(() => Ui.Call(f, "dgv_Goods_CellDoubleClick", f, null), w =>
             {
                 if (!(w is FrmD_批量添加商品)) return;
-                Ui.Get<Control>(w, box).Text = qty;
+                for (int i = 0; i < typed.Length; i += 2)
+                    if (!((TextBoxBase)Ui.Get<Control>(w, typed[i])).ReadOnly) Ui.Get<Control>(w, typed[i]).Text = typed[i + 1];
                 w.BeginInvoke((Action)(() =>
                 {
                     Ui.Click(w, "btn_Ok");
@@ -91,17 +92,28 @@ namespace Common.Tests
             dgv = Grid();
             Add(Open(code, "销售出库", dgv), "txt_数量_出库", "2");
             Assert.Equal(new object[] { id, 12m, 2m, 24m, 8m, 16m, "B1" }, Cells(dgv, "商品ID", "价格", "数量", "金额", "进价", "成本金额", "批号"));
+
+            // Never sold (最近售价 0): the price is typed in, as operator 1 may change it.
+            TestDb.Execute("update 商品档案 set 最近售价 = 0 where 商品ID = @p0", id);
+            dgv = Grid();
+            Add(Open(code, "销售出库", dgv), "txt_单价_出库", "13", "txt_数量_出库", "1");
+            Assert.Equal(new object[] { id, 13m, 1m }, Cells(dgv, "商品ID", "价格", "数量"));
         }
 
         [Fact]
-        public void ASaleBelowCostOrBeyondStockAndGoodsWithoutStockAreNotAdded()
+        public void ASaleBelowCostWithoutThePriceRightsOrBeyondStockAndGoodsWithoutStockAreNotAdded()
         {
             string u = "G" + Guid.NewGuid().ToString("N").Substring(0, 8);
             Goods(u + "a", "01", 15);
             Goods(u + "b", "01", 8);
             Goods(u + "c", "01", 0);
             DataGridView dgv = Grid();
-            Assert.Equal(new[] { "售价低于进价，您没有低于进价销售的权限！" }, Add(Open(u + "a", "销售出库", dgv), "txt_数量_出库", "1"));
+            // Operator 2 has operator 1's rights but the two price rights: the price 12 (below cost 15) can't be changed and is refused.
+            TestDb.Execute("insert ignore into 操作员权限 select '2', 模块, 权限 from 操作员权限 where 操作员ID = '1' and 权限 not in ('低于进价销售权', '修改销售价权')");
+            Frame.global_Set.sNowOperatorID = "2";
+            var refused = Add(Open(u + "a", "销售出库", dgv), "txt_单价_出库", "20", "txt_数量_出库", "1");
+            Frame.global_Set.sNowOperatorID = "1";
+            Assert.Equal(new[] { "售价低于进价，您没有低于进价销售的权限！" }, refused);
             Assert.StartsWith("操作失败:原因:\n库存不足", Add(Open(u + "b", "销售出库", dgv), "txt_数量_出库", "9").Single());
             Assert.Equal(new[] { "库存为零，无法调库！  " }, Add(Open(u + "c", "销售出库", dgv), "txt_数量_出库", "1"));
             Assert.Equal(0, dgv.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
