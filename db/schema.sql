@@ -489,7 +489,7 @@ CREATE TABLE 系统设置 (                       -- Frame.global_Set.LoadAll_Se
 INSERT INTO 系统设置 (设置名, 设置值) VALUES
   ('str_售价取整单位', '分'),            -- 分 | 角 | 元 | 10元
   ('str_售价进位规则', '四舍五入'),      -- 四舍五入 | 只入不舍 | 只舍不入
-  ('str_商品条码生成规则', ''),
+  ('str_商品条码生成规则', '_=False;=False;0=6'),   -- both flags off, six digits: 000001, 000002, ...
   ('UseMultiCode', '0'),
   ('str_成本核算', '平均库存'),          -- 平均库存 | 采购数量
   ('Is_强制刷卡选顾客', '0'),

@@ -155,6 +155,13 @@ namespace Example
             {
                 ((Common.FrmD_Goods条码批量生成)form).list_goods = new System.Collections.Generic.List<Parameters.o_Goods>(Parameters.Dal.Many<Parameters.o_Goods>("V_Goods", "") ?? new Parameters.o_Goods[0]);
             }
+            if (form is Common.FrmD_成本调价)
+            {
+                // The product (its 商品ID: second argument) and its cost price, as the caller hands them in.
+                var cost = (Common.FrmD_成本调价)form;
+                cost._oGoods = Parameters.biz_Goods.Query_oByID(args.Length > 1 ? args[1] : "1");
+                cost._进价 = cost._oGoods.默认进价.ToString();
+            }
             if (form is Common.FrmD_SelectCustomerTree)
             {
                 ((Common.FrmD_SelectCustomerTree)form)._CanEditTree = true;

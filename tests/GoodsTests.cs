@@ -150,26 +150,19 @@ namespace Common.Tests
         [Fact]
         public void BarcodesOfTheRuleAreGivenToTheShownProductsAndToANewOne()
         {
+            // The schema's default rule: six digits.
             string name = "奶" + Unique();
             TestDb.Execute("insert into 商品档案 (品名) values (@p0), (@p0)", name);
-            global_Set.str_商品条码生成规则 = "_=False;=False;0=9";
-            try
-            {
-                var f = new FrmD_Goods条码批量生成 { list_goods = biz_Goods.QueryBy条码("品名='" + name + "'").objs.ToList() };
-                f.Show();
-                Ui.Get<ComboBox>(f, "cb_商品范围").SelectedIndex = 1;
-                Assert.Equal(new[] { "2个商品条码生成成功！" }, Ui.Run(() => Ui.Click(f, "btn_Ok")));
-                var g = Open(Constant.operatorType_Add, null);
-                Set(g, "txt_品名", name);
-                Ui.Run(() => Ui.Click(g, "btn_Ok"));
-                long[] codes = biz_Goods.QueryBy条码("品名='" + name + "' order by 商品ID").objs.Select(o => long.Parse(o.条码)).ToArray();
-                Assert.Equal(new[] { codes[0], codes[0] + 1, codes[0] + 2 }, codes);
-                Assert.Equal(9, g._oGoods.条码.Length);
-            }
-            finally
-            {
-                global_Set.str_商品条码生成规则 = "";
-            }
+            var f = new FrmD_Goods条码批量生成 { list_goods = biz_Goods.QueryBy条码("品名='" + name + "'").objs.ToList() };
+            f.Show();
+            Ui.Get<ComboBox>(f, "cb_商品范围").SelectedIndex = 1;
+            Assert.Equal(new[] { "2个商品条码生成成功！" }, Ui.Run(() => Ui.Click(f, "btn_Ok")));
+            var g = Open(Constant.operatorType_Add, null);
+            Set(g, "txt_品名", name);
+            Ui.Run(() => Ui.Click(g, "btn_Ok"));
+            long[] codes = biz_Goods.QueryBy条码("品名='" + name + "' order by 商品ID").objs.Select(o => long.Parse(o.条码)).ToArray();
+            Assert.Equal(new[] { codes[0], codes[0] + 1, codes[0] + 2 }, codes);
+            Assert.Equal(6, g._oGoods.条码.Length);
         }
     }
 }
