@@ -56,9 +56,15 @@ namespace Parameters
         /// <summary>Inserts the employee and gives it the new row's 员工ID.</summary>
         public static bool Add(o_Employee o)
         {
-            if (DalP.Save(sys_TableName.str_Employee, o, "员工ID", 0) != "") return false;
-            o.员工ID = (int)Dal.Db.LastInsertId;
-            return true;
+            try
+            {
+                o.员工ID = Dal.Insert(sys_TableName.str_Employee, o);
+                return true;
+            }
+            catch (Exception)
+            {
+                return false;
+            }
         }
 
         /// <summary>Writes the employee to its row; runs inside the caller's transaction when one is open.</summary>

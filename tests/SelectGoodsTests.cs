@@ -46,7 +46,10 @@ namespace Common.Tests
             {
                 if (!(w is FrmD_批量添加商品)) return;
                 for (int i = 0; i < typed.Length; i += 2)
-                    if (!((TextBoxBase)Ui.Get<Control>(w, typed[i])).ReadOnly) Ui.Get<Control>(w, typed[i]).Text = typed[i + 1];
+                {
+                    var box = Ui.Get<TextBoxBase>(w, typed[i]);
+                    if (!box.ReadOnly) box.Text = typed[i + 1];
+                }
                 w.BeginInvoke((Action)(() =>
                 {
                     Ui.Click(w, "btn_Ok");
