@@ -77,7 +77,8 @@ namespace Common
             string str_分类名;
             int int_序号 = 0;
             // The array is sized to all matching rows. Skipping the current product frees one
-            // slot, and the last slot is filled with the manual entry.
+            // slot; otherwise the array grows by one after the loop. The last slot is filled
+            // with the manual entry.
             Arr_oTempGoods = new Parameters.o_Goods[dataTable.Rows.Count];            
             for (int i = 0; i < dataTable.Rows.Count; i++)
             {
@@ -98,6 +99,8 @@ namespace Common
                     int_序号++;
                 }
             }           
+
+            Array.Resize(ref Arr_oTempGoods, int_序号 + 1);
 
             // Example: three matching rows, one of them the current product. The two others fill
             // slots 0 and 1, and slot 2 becomes the manual entry with ID 0.

@@ -284,6 +284,7 @@ namespace Common.Tests
             var list = CommonBiz.Get_同名商品(name, a);
             Assert.Equal(new[] { b, 0 }, list.Select(o => o.商品ID));
             Assert.StartsWith(name + "-B-", list[0].品名);
+            Assert.Equal(new[] { a, b, 0 }, CommonBiz.Get_同名商品(name, 0).Select(o => o.商品ID));
             Assert.Equal("ab", CommonBiz.To_过滤特殊字符("a',b"));
         }
     }
