@@ -265,7 +265,8 @@ namespace Common
             }
 
             this.lb_默认业务员.Text = "";
-            this.btn_清空默认业务员.Visible = this.lb_默认业务员.Visible = true;
+            this.lb_默认业务员.Visible = true;
+            this.btn_清空默认业务员.Visible = this.is允许管理本机默认业务员;
 
             // If the stored ID no longer matches an employee, the label stays visible but blank.
             o_客户 = Parameters.biz_Employee.Query_oByID(Frame.global_Set.int_本机默认业务员ID.ToString());

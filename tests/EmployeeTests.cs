@@ -35,6 +35,14 @@ namespace Common.Tests
             Ui.Call(grid, "OnCellDoubleClick", new DataGridViewCellEventArgs(1, 0));
             Assert.Equal(DialogResult.OK, f.DialogResult);
             Assert.Equal(name, f.chooseEmployee.姓名);
+
+            // Without the right to manage it, the stored default is shown but can't be cleared.
+            global_Set.int_本机默认业务员ID = f.chooseEmployee.员工ID;
+            var g = new FrmD_ChooseEmployee { str_员工类型 = "采购员" };
+            g.Show();
+            Assert.Equal(new[] { true, false }, new[] { Ui.Get<Control>(g, "lb_默认业务员").Visible, Ui.Get<Control>(g, "btn_清空默认业务员").Visible });
+            global_Set.int_本机默认业务员ID = 0;
+            g.Dispose();
         }
 
         [Fact]
