@@ -109,7 +109,12 @@ namespace Common
             // rejected. An empty box skips this check.
             if (global_Set.str_折扣方式 == "1" && txt_商品折扣.Text.Length != 0)
             {
-                decimal decDiscount = Convert.ToDecimal(txt_商品折扣.Text);
+                decimal decDiscount;
+                if (!decimal.TryParse(txt_商品折扣.Text, out decDiscount))
+                {
+                    MessageBox.Show("输入“商品折扣”出错！");
+                    return false;
+                }
                 if (decDiscount < 0 || decDiscount > 1)
                 {
                     MessageBox.Show("商品折扣必须在0到1之间！");

@@ -43,6 +43,12 @@ namespace Common.Tests
             Set(f, "cb_单位", "瓶");
             Set(f, "txt_零售价", "3.5");
             Set(f, "txt_条码", code);
+            string discount = Ui.Get<Control>(f, "txt_商品折扣").Text;
+            global_Set.str_折扣方式 = "1";
+            Set(f, "txt_商品折扣", ".");
+            Assert.Equal(new[] { "输入“商品折扣”出错！" }, Ui.Run(() => Ui.Click(f, "btn_Ok")));
+            global_Set.str_折扣方式 = "";
+            Set(f, "txt_商品折扣", discount);
             Assert.Empty(Ui.Run(() => Ui.Click(f, "btn_Ok")));
             Assert.Equal(DialogResult.OK, f.DialogResult);
             o_Goods g = biz_Goods.GetGoods("国际条码='" + code + "'");
