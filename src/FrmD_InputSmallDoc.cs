@@ -62,6 +62,7 @@ namespace Common
 
         private void btn_Ok_Click(object sender, EventArgs e)
         {
+            if (!this.panel_Edit.Enabled) return;
             string strMsg = "";
             // Only "添加" creates a new item; any other mode writes into the _oItem that Load
             // checked against the category.

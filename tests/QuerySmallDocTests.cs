@@ -136,6 +136,7 @@ namespace Common.Tests
                 frm.Show();
                 Assert.False(Ui.Get<Panel>(frm, "panel_Edit").Enabled);
                 Assert.Equal(frm._oItem == null ? "请输入分类名称。" : "类别与添加资料分类不符。", Ui.Get<Label>(frm, "lb_Msg").Text);
+                Assert.Empty(Ui.Run(() => Ui.Click(frm, "btn_Ok")));
                 frm.Dispose();
             }
             var add = new FrmD_InputSmallDoc { _strOperatorType = "添加", _strSmallDocType = "单位" };
