@@ -218,9 +218,9 @@ namespace Common
 
         private void Tree_Goods_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == System.Windows.Forms.Keys.Space)
+            if (e.KeyCode == System.Windows.Forms.Keys.Space && Tree_Goods.SelectedNode != null)
             {
-                // Space toggles the selected node; this assumes a node is selected.
+                // Space toggles the selected node; with no node selected it does nothing.
                 if (Tree_Goods.SelectedNode.IsExpanded)
                     Tree_Goods.SelectedNode.Collapse();
                 else
