@@ -163,7 +163,7 @@ namespace Common
             // Falls back to 商品ID when no target ID was set.
             int_当前商品ID = Convert.ToInt32(目标商品ID == null ? 商品ID : 目标商品ID);
 
-            string str_目标商品名 = Convert.ToString(目标商品ID == null ? FrmD_商品基础.tb_Goods_Name商品名输入框.Text.Trim() : PM_DL_bsp按拼音_Goods_Name.Text.Trim());
+            string str_目标商品名 = Convert.ToString(目标商品ID == null && FrmD_商品基础 != null ? FrmD_商品基础.tb_Goods_Name商品名输入框.Text.Trim() : PM_DL_bsp按拼音_Goods_Name.Text.Trim());
             // When 目标商品ID is null, the warning is shown but execution continues into the merge.
             // Only the non-null case returns.
             if (str_目标商品名.Length == 0 || PM_DL_bsp按拼音_Goods_Name.SelectedIndex == -1)       //目标商品名输入框为空 || 商品名下拉框没有选择项
@@ -219,7 +219,7 @@ namespace Common
                                     MessageBox.Show("合并失败");
                                     return;
                                 }
-                                bool 合并2 = 两库之一.商品库表.EXEC_sp_merge_goods_in_stock(商品ID, 商品ID);
+                                bool 合并2 = 两库之一.商品库表.EXEC_sp_merge_goods_in_stock(商品ID, this.cbo_商品.SelectedValue);
                                 if (合并2 == false)
                                 {
                                     MessageBox.Show("合并失败 排除库存_商品id替换");
