@@ -73,8 +73,8 @@ namespace Common
             dgvR.Cells["条码"].Value = oGoods.条码;
             dgvR.Cells["产地"].Value = oGoods.isareaid;
 
-            // For goods whose type check returns 1, the row quantity is fixed at 1, but the amount
-            // below is still computed from deci_数量, so the two can disagree.
+            // For goods whose type check returns 1, the row quantity is fixed at 1, and the amount
+            // below is computed from the quantity in the row.
             if (Helper.db_Goods.IS_商品类型再设(oGoods) == 1)
             {
                 dgvR.Cells["数量"].Value = 1;
@@ -87,9 +87,9 @@ namespace Common
             dgvR.Cells["单价"].Value = deci_进价;
             dgvR.Cells["进价"].Value = deci_进价;
 
-            // Amount is unit price times the requested quantity, rounded by the helper; for
+            // Amount is unit price times the row quantity, rounded by the helper; for
             // example 2.50 × 4 gives 10.00.
-            dgvR.Cells["金额"].Value = Helper.ConvertToDecimalAndRoundOff(deci_进价, deci_数量);
+            dgvR.Cells["金额"].Value = Helper.ConvertToDecimalAndRoundOff(deci_进价, Convert.ToDecimal(dgvR.Cells["数量"].Value));
 
             dgvR.Cells["价格"].Value = oGoods.默认进价;
 
@@ -145,7 +145,7 @@ namespace Common
             // Discount is derived from the market price and the chosen selling price, so it
             // reflects any price the caller passes in.
             dgvR.Cells["折扣"].Value = Helper.Get_折扣(oGoods.零售价, deci_卖价);
-            dgvR.Cells["金额"].Value = Helper.ConvertToDecimalAndRoundOff(deci_卖价, deci_数量);
+            dgvR.Cells["金额"].Value = Helper.ConvertToDecimalAndRoundOff(deci_卖价, Convert.ToDecimal(dgvR.Cells["数量"].Value));
 
             dgvR.Cells["价格"].Value = Helper.db_Goods.IS_Price(oGoods.默认进价);
 

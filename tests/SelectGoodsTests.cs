@@ -101,6 +101,15 @@ namespace Common.Tests
             dgv = Grid();
             Add(Open(code, "销售出库", dgv), "txt_单价_出库", "13", "txt_数量_出库", "1");
             Assert.Equal(new object[] { id, 13m, 1m }, Cells(dgv, "商品ID", "价格", "数量"));
+
+            // An order line of goods with serial numbers holds one piece, and its amount is that piece's.
+            TestDb.Execute("update 商品档案 set 是否启用序列号 = 1 where 商品ID = @p0", id);
+            dgv = new DataGridView();
+            foreach (string c in "商品名称 条码 产地 单价 进价 数量 金额 价格 市场价".Split(' ')) dgv.Columns.Add(c, c);
+            var order = Open(code, "采购订单", dgv);
+            order._IS清空商品ID为空 = false;
+            Add(order, "txt_价格_订单", "2.5", "txt_数量_订单", "4");
+            Assert.Equal(new object[] { 1, 2.5m }, Cells(dgv, "数量", "金额"));
         }
 
         [Fact]
