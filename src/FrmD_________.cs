@@ -347,8 +347,11 @@ namespace Common
                     };
                     image2.ClickEvent += new MyImage.ClickEventHander(this.tmpPicture_ClickEvent);
                     this.panel_图片容器.Controls.Add(image2);
-                    image2.Width = image2.image.Width + 3;
-                    image2.Height = image2.image.Height + 3;
+                    if (image2.image != null)
+                    {
+                        image2.Width = image2.image.Width + 3;
+                        image2.Height = image2.image.Height + 3;
+                    }
                 }
             }
             // A new 1x1 button is added after the thumbnails on every refresh. Focus is parked on
