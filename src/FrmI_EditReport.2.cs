@@ -106,14 +106,14 @@ namespace Common
         {
             SaveFileDialog saveDialog = new SaveFileDialog();
             saveDialog.Filter = "Visustin开关停车反映图文件|*.vs|所有文件|*.*";
-            saveDialog.OverwritePrompt = false;
+            saveDialog.OverwritePrompt = true;
             saveDialog.DefaultExt = "vs";
 
             if (saveDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
                 this.currentReportFullPath = saveDialog.FileName;
-                // With OverwritePrompt off, an existing file at the chosen path is deleted without
-                // asking the user before the template is written there.
+                // The user has already confirmed replacing an existing file at the chosen path, so
+                // it is deleted before the template is written there.
                 if (File.Exists(this.currentReportFullPath))
                     File.Delete(this.currentReportFullPath);
                 // Post pushes any pending edits held by the designer into the report object;
