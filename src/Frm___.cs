@@ -74,18 +74,22 @@ namespace Common
             // The value is read by the column name, which is bound to the "name" field of the
             // listed databases.
             dbName = dgv_账套.CurrentRow.Cells[帐套名称.Name].Value.ToString();
+            String oldDbName = Frame.global_Set.sIniDataBase;
             Frame.global_Set.sIniDataBase = dbName;
-            Frame.global_Set.SaveAll_LocalSetting();
             _conMsg.sIniDataBase = dbName;
             if ( Check_Connect() == false )
             {
+                Frame.global_Set.sIniDataBase = oldDbName;
                 DialogResult = DialogResult.Cancel;
                 return;
             }
             if ( !Frame.global_Set.LoadAll_ServerSetting() )
             {
+                Frame.global_Set.sIniDataBase = oldDbName;
                 DialogResult = DialogResult.Cancel;
+                return;
             }
+            Frame.global_Set.SaveAll_LocalSetting();
         }
         private void dgv_账套_CellDoubleClick( object sender, DataGridViewCellEventArgs e )
         {
