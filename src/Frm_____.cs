@@ -74,7 +74,7 @@ namespace Common
                 MessageBox.Show("请选择一个运算符号");
                 return;
             }
-            else if (_DataType == typeof(decimal) || _DataType == typeof(int))
+            else if (_DataType == typeof(decimal) || _DataType == typeof(int) || _DataType == typeof(long))
             {
                 try
                 {
