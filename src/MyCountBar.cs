@@ -254,7 +254,7 @@ namespace Common
             // kept in list order with the filler after them.
             this.panel_Main.ColumnStyles.RemoveAt(index);
             this.panel_Main.ColumnCount = panel_Main.ColumnCount - 1;
-            ((ColumnStyle)panel_Main.ColumnStyles[panel_Main.ColumnCount - 1]).Width = 1 - GetSumWidth();
+            ((ColumnStyle)panel_Main.ColumnStyles[panel_Main.ColumnCount - 1]).Width = Math.Max(0f, 1 - GetSumWidth());
             #endregion
 
             #region 后面的项依次前移

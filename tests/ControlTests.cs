@@ -71,6 +71,11 @@ namespace Common.Tests
             Assert.Equal(new[] { "甲", "乙", "甲", "剩余" }, selected);
             Assert.Equal(new[] { 0.5f, 0.5f }, grid.ColumnStyles.Cast<ColumnStyle>().Select(s => s.Width));
             Assert.Equal(new[] { "乙", "剩余" }, new[] { 0, 1 }.Select(c => grid.GetControlFromPosition(c, 0).Text));
+            // Segments past the total leave the filler no room, also after one is removed.
+            bar.AddItem(Color.Green, "丙", 80, 3);
+            bar.AddItem(Color.Green, "丁", 10, 4);
+            bar.RemoveItem();
+            Assert.Equal(new[] { 0.5f, 0.8f, 0f }, grid.ColumnStyles.Cast<ColumnStyle>().Select(s => s.Width));
             host.Dispose();
         }
 
