@@ -16,7 +16,7 @@ CREATE TABLE 商品分类 (                       -- o_GoodsType / biz_GoodsType
 );
 INSERT INTO 商品分类 (上级ID, 分类编号, 名称, 序号, 是否文件夹) VALUES (0, '01', '全部商品', 1, 1);  -- the goods tree's root (Nodes[0])
 
-CREATE TABLE 商品档案 (                       -- o_Goods / biz_Goods / db_Goods (name from Biz_Goods____.cs:144)
+CREATE TABLE 商品档案 (                       -- o_Goods / biz_Goods / db_Goods (name from Biz_Goods条码规则.cs:144)
   商品ID        INT AUTO_INCREMENT PRIMARY KEY,
   商品编码      VARCHAR(50)   NOT NULL DEFAULT '',
   品名          VARCHAR(100)  NOT NULL,
@@ -62,15 +62,15 @@ CREATE TABLE 商品档案 (                       -- o_Goods / biz_Goods / db_Go
 
 CREATE TABLE 商品比例 (                       -- o_GoodsBili (multi-unit / split / merge link)
   比例ID        INT AUTO_INCREMENT PRIMARY KEY,
-  上级商品ID    INT           NOT NULL,        -- larger unit (FrmD_InputGoods.6.cs:143)
-  下级商品ID    INT           NOT NULL,        -- smaller unit (FrmD_InputGoods.6.cs:211)
+  上级商品ID    INT           NOT NULL,        -- larger unit (FrmD_InputGoods.上下级商品.cs:143)
+  下级商品ID    INT           NOT NULL,        -- smaller unit (FrmD_InputGoods.上下级商品.cs:211)
   拆分比例      DECIMAL(18,4) NOT NULL DEFAULT 1,
-  ObjectState   VARCHAR(10)   NOT NULL DEFAULT '正常',   -- FrmD___.Designer.cs:11
+  ObjectState   VARCHAR(10)   NOT NULL DEFAULT '正常',   -- FrmD_合并.检查.cs:11
   KEY ix_比例_上级 (上级商品ID),
   KEY ix_比例_下级 (下级商品ID)
 );
 
-CREATE TABLE Goods_Text (                     -- FrmD_InputGoods.5.cs:105 "SELECT BitMap FROM Goods_Text WHERE Goods_ID = @Goods_ID"
+CREATE TABLE Goods_Text (                     -- FrmD_InputGoods.图片与多单位事件.cs:105 "SELECT BitMap FROM Goods_Text WHERE Goods_ID = @Goods_ID"
   Goods_ID INT PRIMARY KEY,
   BitMap   LONGBLOB NULL
 );
@@ -257,7 +257,7 @@ CREATE TABLE 顾客附加信息 (                   -- o_CustomerAppend / biz_Cu
   信息    VARCHAR(500) NOT NULL DEFAULT '',
   KEY ix_顾客附加_顾客 (顾客ID)
 );
-INSERT INTO 顾客类型 (顾客类型ID, 类型名称, 折扣) VALUES (1, '默认零售顾客', 1), (2, '会员', 1);  -- 1 and 2 special-cased (FrmD_InputCustomer.2.cs)
+INSERT INTO 顾客类型 (顾客类型ID, 类型名称, 折扣) VALUES (1, '默认零售顾客', 1), (2, '会员', 1);  -- 1 and 2 special-cased (FrmD_InputCustomer.显示.cs)
 INSERT INTO 顾客分类 (上级ID, 分类编号, 名称, 序号) VALUES (0, '01', '全部顾客', 1);
 
 -- ---------------------------------------------------------------- employees, rights
@@ -435,7 +435,7 @@ CREATE TABLE 文件 (                           -- o_Files / biz_Files / db_File
 -- ---------------------------------------------------------------- views the code names
 CREATE VIEW V_Goods AS                        -- the source of biz_Goods / db_Goods queries and of the goods grid
 SELECT g.*,
-       g.品名      AS 商品名称,   -- "商品名称='..'"  (FrmD_InputGoods.3.cs:85)
+       g.品名      AS 商品名称,   -- "商品名称='..'"  (FrmD_InputGoods.保存.cs:85)
        g.单位      AS 计量单位,   -- "计量单位='..'"
        g.商品条码  AS 国际条码,   -- "国际条码 like '%..%'"
        g.商品条码  AS 条码,       -- grid 条码

@@ -5,7 +5,7 @@ using Parameters;
 namespace Frame
 {
     /// <summary>
-    /// 批量添加商品 (FrmD_______.3.cs) 用的商品、库存小工具. Its members take Parameters types, so it
+    /// 批量添加商品 (FrmD_批量添加商品.调库订单加工行.cs) 用的商品、库存小工具. Its members take Parameters types, so it
     /// lives in the Common assembly (the Frame assembly does not reference Parameters).
     /// </summary>
     internal static class Helper
