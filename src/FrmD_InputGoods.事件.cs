@@ -41,9 +41,7 @@ namespace Common
         private void btn_生成拼音码_Click(object sender, EventArgs e)
         {
             //生成拼音码					
-            string str1;
-            str1 = Cmn.GetChineseSpell(txt_品名.Text);
-            txt_拼音码.Text = str1;
+            txt_拼音码.Text = Cmn.GetChineseSpell(txt_品名.Text);
             // The generated code is cut to the text box's MaxLength so it fits the field.
             if (txt_拼音码.Text.Length > txt_拼音码.MaxLength)
             {

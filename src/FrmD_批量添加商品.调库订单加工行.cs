@@ -19,7 +19,7 @@ namespace Common
 
             // Rows.Add() on a grid that allows user-added rows inserts above the trailing new-row
             // placeholder, so the row just added is second from the end, not last.
-            DataGridViewRow dgvR = (DataGridViewRow)dgv_Main.Rows[dgv_Main.Rows.Count - 2];
+            DataGridViewRow dgvR = dgv_Main.Rows[dgv_Main.Rows.Count - 2];
 
             dgvR.Cells["商品名称"].Value = Helper.CS_获得商品全称(oGoods);
             dgvR.Cells["库存名称"].Value = oNowLib.t_库房名称;
@@ -41,7 +41,7 @@ namespace Common
                 dgvR.Cells["数量"].Value = deci_数量;
             }
 
-            o_GoodsType oGT = (o_GoodsType)Helper.db_GoodsType.LstGoodsType.Find(delegate(o_GoodsType body) { return body.分类ID == oGoods.istypeid; });
+            o_GoodsType oGT = Helper.db_GoodsType.LstGoodsType.Find(delegate(o_GoodsType body) { return body.分类ID == oGoods.istypeid; });
 
             // Without a matching goods type the row keeps the default colour; every other field
             // has already been filled.
@@ -67,7 +67,7 @@ namespace Common
 
             // Count - 2 skips the placeholder row; if the grid did not show that row, this would
             // pick the row before the one just added.
-            DataGridViewRow dgvR = (DataGridViewRow)dgv_Main.Rows[dgv_Main.Rows.Count - 2];
+            DataGridViewRow dgvR = dgv_Main.Rows[dgv_Main.Rows.Count - 2];
 
             dgvR.Cells["商品名称"].Value = Helper.CS_获得商品全称(oGoods);
             dgvR.Cells["条码"].Value = oGoods.条码;
@@ -95,7 +95,7 @@ namespace Common
 
             dgvR.Cells["市场价"].Value = oGoods.零售价;
 
-            o_GoodsType oGT = (o_GoodsType)Helper.db_GoodsType.LstGoodsType.Find(delegate(o_GoodsType body) { return body.分类ID == oGoods.istypeid; });
+            o_GoodsType oGT = Helper.db_GoodsType.LstGoodsType.Find(delegate(o_GoodsType body) { return body.分类ID == oGoods.istypeid; });
 
             if (oGT == null)
             {
@@ -123,7 +123,7 @@ namespace Common
 
             dgv_Main.Rows.Add();
 
-            DataGridViewRow dgvR = (DataGridViewRow)dgv_Main.Rows[dgv_Main.Rows.Count - 2];
+            DataGridViewRow dgvR = dgv_Main.Rows[dgv_Main.Rows.Count - 2];
 
             dgvR.Cells["商品名称"].Value = Helper.CS_获得商品全称(oGoods);
             dgvR.Cells["条码"].Value = oGoods.条码;
@@ -159,7 +159,7 @@ namespace Common
             dgvR.Cells["库存名称"].Value = oNowLib.t_库房名称;
 
 
-            o_GoodsType oGT = (o_GoodsType)Helper.db_GoodsType.LstGoodsType.Find(delegate(o_GoodsType body) { return body.分类ID == oGoods.istypeid; });
+            o_GoodsType oGT = Helper.db_GoodsType.LstGoodsType.Find(delegate(o_GoodsType body) { return body.分类ID == oGoods.istypeid; });
 
             if (oGT == null)
             {
@@ -192,7 +192,7 @@ namespace Common
             int iCount = dgv_Main.Rows.Add();
 
 
-            DataGridViewRow dgvR = (DataGridViewRow)dgv_Main.Rows[iCount];
+            DataGridViewRow dgvR = dgv_Main.Rows[iCount];
 
 
             Add_新行(dgvR, oGoods, "原料", oNowLib, deci_原料数量);

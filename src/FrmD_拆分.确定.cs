@@ -158,16 +158,16 @@ namespace Common
             s = "";
             // Equal specs or units are only a warning: they count only when the lower-level value
             // is not empty, and the user can continue with OK.
-            if (lb_规格_当前商品.Text.ToString().Trim() == lb_规格_下级商品.Text.ToString().Trim())
+            if (lb_规格_当前商品.Text.Trim() == lb_规格_下级商品.Text.Trim())
             {
-                if (lb_规格_下级商品.Text.ToString() != "")
+                if (lb_规格_下级商品.Text != "")
                 {
                     s += "--下级商品与当前商品的规格相同\r\n";
                 }
             }
-            if (lb_单位_当前商品.Text.ToString().Trim() == lb_单位_下级商品.Text.ToString().Trim())
+            if (lb_单位_当前商品.Text.Trim() == lb_单位_下级商品.Text.Trim())
             {
-                if (lb_单位_下级商品.Text.ToString() != "")
+                if (lb_单位_下级商品.Text != "")
                 {
                     s += "--下级商品与当前商品的单位相同\r\n";
                 }
@@ -187,16 +187,16 @@ namespace Common
             {
                 return true;
             }
-            if (o.规格.Trim() == lb_规格_下级商品.Text.ToString().Trim())
+            if (o.规格.Trim() == lb_规格_下级商品.Text.Trim())
             {
-                if (lb_规格_下级商品.Text.ToString() != "")
+                if (lb_规格_下级商品.Text != "")
                 {
                     s += "--下级商品与当前商品的规格相同\r\n";
                 }
             }
-            if (o.单位.Trim() == lb_单位_下级商品.Text.ToString().Trim())
+            if (o.单位.Trim() == lb_单位_下级商品.Text.Trim())
             {
-                if (lb_单位_下级商品.Text.ToString() != "")
+                if (lb_单位_下级商品.Text != "")
                 {
                     s += "--下级商品与当前商品的单位相同\r\n";
                 }
@@ -235,12 +235,12 @@ namespace Common
             }
             // The empty test guards Convert.ToDecimal only for empty text; other non-numeric input
             // still throws.
-            if (txt_拆分比例.Text.ToString() == "" || Convert.ToDecimal(txt_拆分比例.Text) == 0)
+            if (txt_拆分比例.Text == "" || Convert.ToDecimal(txt_拆分比例.Text) == 0)
             {
                 txt_拆分比例.Focus();
                 return "请指定拆分比例!";
             }
-            if (txt_拆分数量.Text.ToString() == "" || Convert.ToDecimal(txt_拆分数量.Text) == 0)
+            if (txt_拆分数量.Text == "" || Convert.ToDecimal(txt_拆分数量.Text) == 0)
             {
                 txt_拆分数量.SelectAll();
                 txt_拆分数量.Focus();

@@ -163,11 +163,11 @@ namespace Common
             float width = 1 - GetSumWidth();//保留项剩余的宽度
             if (width >= 0)
             {
-                ((ColumnStyle)panel_Main.ColumnStyles[panel_Main.ColumnCount - 1]).Width = width;
+                panel_Main.ColumnStyles[panel_Main.ColumnCount - 1].Width = width;
             }
             else
             {
-                ((ColumnStyle)panel_Main.ColumnStyles[panel_Main.ColumnCount - 1]).Width = 0;
+                panel_Main.ColumnStyles[panel_Main.ColumnCount - 1].Width = 0;
             }
             #endregion
 
@@ -254,7 +254,7 @@ namespace Common
             // kept in list order with the filler after them.
             this.panel_Main.ColumnStyles.RemoveAt(index);
             this.panel_Main.ColumnCount = panel_Main.ColumnCount - 1;
-            ((ColumnStyle)panel_Main.ColumnStyles[panel_Main.ColumnCount - 1]).Width = Math.Max(0f, 1 - GetSumWidth());
+            panel_Main.ColumnStyles[panel_Main.ColumnCount - 1].Width = Math.Max(0f, 1 - GetSumWidth());
             #endregion
 
             #region 后面的项依次前移
@@ -350,7 +350,7 @@ namespace Common
             // toward the sum.
             for (int k = 0; k < this.panel_Main.ColumnCount - 1; k++)
             {
-                width += ((ColumnStyle)panel_Main.ColumnStyles[k]).Width;
+                width += panel_Main.ColumnStyles[k].Width;
             }
             return width;
         }
