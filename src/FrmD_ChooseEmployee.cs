@@ -57,7 +57,7 @@ namespace Common
         }
 
         #region Load、显示
-        private void FrmD_ChooseSupplier_Load(object sender, EventArgs e)
+        private void FrmD_ChooseEmployee_Load(object sender, EventArgs e)
         {
             this.dgv_Main.AutoGenerateColumns = false;
             if (!string.IsNullOrEmpty(this.str_标题))
@@ -254,7 +254,7 @@ namespace Common
         //初始化默认业务员
         private void Init_默认业务员()
         {
-            Parameters.o_Employee o_客户;
+            Parameters.o_Employee o_业务员;
             // 0 means no default salesperson is stored for this computer.
             if (Frame.global_Set.int_本机默认业务员ID == 0)
             {
@@ -269,11 +269,11 @@ namespace Common
             this.btn_清空默认业务员.Visible = this.is允许管理本机默认业务员;
 
             // If the stored ID no longer matches an employee, the label stays visible but blank.
-            o_客户 = Parameters.biz_Employee.Query_oByID(Frame.global_Set.int_本机默认业务员ID.ToString());
+            o_业务员 = Parameters.biz_Employee.Query_oByID(Frame.global_Set.int_本机默认业务员ID.ToString());
 
-            if (o_客户 != null)
+            if (o_业务员 != null)
             {
-                this.lb_默认业务员.Text = o_客户.姓名;
+                this.lb_默认业务员.Text = o_业务员.姓名;
             }
         }
         //清空默认业务员
@@ -634,7 +634,7 @@ namespace Common
             this.MaximizeBox = true;
             this.Name = "FrmD_ChooseEmployee";
             this.Text = "员工";
-            this.Load += new System.EventHandler(this.FrmD_ChooseSupplier_Load);
+            this.Load += new System.EventHandler(this.FrmD_ChooseEmployee_Load);
             this.Shown += new System.EventHandler(this.FrmD_ChooseSupplier_Shown);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FrmD_ChooseSupplier_KeyDown);
             this.panel_Bottom.ResumeLayout(false);

@@ -589,18 +589,18 @@ namespace Common
         /// </summary>
         private bool Is_存在重复序列号(string str_序列号s, string 序列号)
         {
-            bool flag = false;
-            string[] sss = str_序列号s.Trim(',').Split(',');
-            foreach (string s in sss)
+            bool is_存在 = false;
+            string[] arr_序列号 = str_序列号s.Trim(',').Split(',');
+            foreach (string s in arr_序列号)
             {
                 if (s == "") continue;
                 if (序列号 == s)
                 {
-                    flag = true;
+                    is_存在 = true;
                     break;
                 }
             }
-            return flag;
+            return is_存在;
         }
         #endregion
 

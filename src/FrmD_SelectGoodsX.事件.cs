@@ -13,9 +13,9 @@ namespace Common
         public event BoiledEventHandler do_销售出库_对赠品标记为红色字体
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            add { w += value; }
+            add { _对赠品标记为红色字体 += value; }
             [MethodImpl(MethodImplOptions.NoInlining)]
-            remove { w -= value; }
+            remove { _对赠品标记为红色字体 -= value; }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

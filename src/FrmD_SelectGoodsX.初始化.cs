@@ -38,7 +38,7 @@ namespace Common
         public de_销售批量添加 do_de_销售批量添加;
         private string _strType = "";
         private FrmD_商品图片 _FrmD_商品图片;
-        private BoiledEventHandler w;
+        private BoiledEventHandler _对赠品标记为红色字体;
         #endregion
 
         #region  控件

@@ -114,11 +114,11 @@ namespace Common
                 _FrmD_批量添加商品._strType = FrmD_批量添加商品.en_操作类型.报损;
 
             // The Boiled callback is wired only for sales outbound and sales return, and only when
-            // w is set.
+            // _对赠品标记为红色字体 is set.
             if (_strType == "销售出库" || _strType == "销售退货")
             {
-                if (w != null)
-                    _FrmD_批量添加商品.do_销售出库_对赠品标记为红色字体 += new FrmD_批量添加商品.BoiledEventHandler(w.Invoke);
+                if (_对赠品标记为红色字体 != null)
+                    _FrmD_批量添加商品.do_销售出库_对赠品标记为红色字体 += new FrmD_批量添加商品.BoiledEventHandler(_对赠品标记为红色字体.Invoke);
             }
 
             // After a confirmed add in code mode, the code text is selected so the next code can

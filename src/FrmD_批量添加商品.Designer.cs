@@ -22,7 +22,7 @@ namespace Common
         private bool _IsHave_赠品销售权;
         private System.Windows.Forms.DataGridView _dgv_Main;
         private Parameters.o_Customer _oCustomer;
-        private BoiledEventHandler aa;
+        private BoiledEventHandler _对赠品标记为红色字体;
         private Parameters.DAO_ProcessTheData _DAO_ProcessTheData = new Parameters.DAO_ProcessTheData();
 
         // 加工模板表格的列名 (商品列后接 "原料")

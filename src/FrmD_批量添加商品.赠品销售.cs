@@ -24,7 +24,7 @@ namespace Common
         {
             add
             {
-                FrmD_批量添加商品.BoiledEventHandler current = aa;
+                FrmD_批量添加商品.BoiledEventHandler current = _对赠品标记为红色字体;
                 FrmD_批量添加商品.BoiledEventHandler previous;
                 // Retry until the compare-exchange sees no change since the read, so concurrent
                 // subscriptions are not lost.
@@ -32,13 +32,13 @@ namespace Common
                 {
                     previous = current;
                     FrmD_批量添加商品.BoiledEventHandler combined = (FrmD_批量添加商品.BoiledEventHandler)Delegate.Combine(previous, value);
-                    current = Interlocked.CompareExchange(ref aa, combined, previous);
+                    current = Interlocked.CompareExchange(ref _对赠品标记为红色字体, combined, previous);
                 }
                 while ((object)current != (object)previous);
             }
             remove
             {
-                FrmD_批量添加商品.BoiledEventHandler current = aa;
+                FrmD_批量添加商品.BoiledEventHandler current = _对赠品标记为红色字体;
                 FrmD_批量添加商品.BoiledEventHandler previous;
                 // Same retry for removal; removing a handler that was never added leaves the list
                 // unchanged.
@@ -46,7 +46,7 @@ namespace Common
                 {
                     previous = current;
                     FrmD_批量添加商品.BoiledEventHandler reduced = (FrmD_批量添加商品.BoiledEventHandler)Delegate.Remove(previous, value);
-                    current = Interlocked.CompareExchange(ref aa, reduced, previous);
+                    current = Interlocked.CompareExchange(ref _对赠品标记为红色字体, reduced, previous);
                 }
                 while ((object)current != (object)previous);
             }

@@ -16,9 +16,9 @@ namespace Common
                 // an empty box adds a row with 0.
                 decimal deci_进价 = Convert.ToDecimal(txt_进价_入库.Value);
                 decimal deci_数量 = Convert.ToDecimal(txt_数量_入库.Value);
-                string deci_批号 = txt_批号_入库.Text;
+                string str_批号 = txt_批号_入库.Text;
 
-                Add_NewRow_采购_报损报溢(ref _dgv_Main, _oGoods, deci_进价, deci_数量, deci_批号, _oNowLib);
+                Add_NewRow_采购_报损报溢(ref _dgv_Main, _oGoods, deci_进价, deci_数量, str_批号, _oNowLib);
             }
             else if (_strType == en_操作类型.销售出库 || _strType == en_操作类型.销售退货)
             {
@@ -30,9 +30,9 @@ namespace Common
 
                 // The callback fires only for sales and returns, and it fires even when no row was
                 // added because the product was null.
-                if (aa != null)
+                if (_对赠品标记为红色字体 != null)
                 {
-                    aa();
+                    _对赠品标记为红色字体();
                 }
             }
             else if (_strType == en_操作类型.调库)
@@ -78,9 +78,9 @@ namespace Common
         /// <param name="oGoods"></param>
         /// <param name="deci_进价"></param>
         /// <param name="deci_数量"></param>
-        /// <param name="deci_批号"></param>
+        /// <param name="str_批号"></param>
         /// <param name="oNowlib"></param>
-        private void Add_NewRow_采购_报损报溢(ref DataGridView dgv_Main, o_Goods oGoods, decimal deci_进价, decimal deci_数量, string deci_批号, o_NowLib oNowlib)
+        private void Add_NewRow_采购_报损报溢(ref DataGridView dgv_Main, o_Goods oGoods, decimal deci_进价, decimal deci_数量, string str_批号, o_NowLib oNowlib)
         {
             if (oGoods == null)
             {
@@ -92,7 +92,7 @@ namespace Common
             // Rows.Add() appends before the uncommitted new-row placeholder, which stays last, so
             // the row just added sits at RowCount - 2. This holds only while the grid allows
             // user-added rows; otherwise the index would pick the row before it.
-            DataGridViewRow dgr_采购 = (DataGridViewRow)dgv_Main.Rows[dgv_Main.RowCount - 2];
+            DataGridViewRow dgr_采购 = dgv_Main.Rows[dgv_Main.RowCount - 2];
 
             // Optional columns are checked before writing because this grid layout differs by
             // document type, and writing to a missing column throws.
@@ -135,7 +135,7 @@ namespace Common
 
             dgr_采购.Cells["数量"].Value = deci_数量;
 
-            dgr_采购.Cells["批号"].Value = deci_批号;
+            dgr_采购.Cells["批号"].Value = str_批号;
 
             // Amount is quantity times cost price, e.g. 3 × 2.50 = 7.50. It is not recomputed if
             // either cell is edited later.
@@ -180,7 +180,7 @@ namespace Common
 
             dgv_Main.Rows.Add();
 
-            DataGridViewRow dgr = (DataGridViewRow)dgv_Main.Rows[dgv_Main.RowCount - 2];
+            DataGridViewRow dgr = dgv_Main.Rows[dgv_Main.RowCount - 2];
 
             if (dgv_Main.Columns.Contains("类型") == true)
             {

@@ -118,7 +118,7 @@ namespace Common
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void FrmD_SelectSerial_Load(object sender, EventArgs e)
+        private void FrmD_选择网络报表样式_Load(object sender, EventArgs e)
         {
             if (this._osReports != null)
             {
@@ -221,21 +221,21 @@ namespace Common
         [MethodImpl(MethodImplOptions.NoInlining)]
         private List<string> get_标签列表(List<o_Reports> list)
         {
-            List<string> list2 = new List<string>();
+            List<string> list_标签 = new List<string>();
             foreach (o_Reports reports in list)
             {
                 if (reports.标签.Trim() != "")
                 {
                     foreach (string str in reports.标签.Split(new char[] { ',' }))
                     {
-                        if (!list2.Contains(str))
+                        if (!list_标签.Contains(str))
                         {
-                            list2.Add(str);
+                            list_标签.Add(str);
                         }
                     }
                 }
             }
-            return list2;
+            return list_标签;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -303,7 +303,7 @@ namespace Common
             base.Name = "FrmD_选择网络报表样式";
             this.Text = "";
             base.TopMost = true;
-            this.Load += new EventHandler(this.FrmD_SelectSerial_Load);
+            this.Load += new EventHandler(this.FrmD_选择网络报表样式_Load);
             base.Shown += new EventHandler(this.FrmD_选择网络报表样式_Shown);
             this.panel_Bottom.ResumeLayout(false);
             this.panel_BottomBtn.ResumeLayout(false);
@@ -322,7 +322,7 @@ namespace Common
             this.panel_图片容器.Controls.Clear();
             foreach (o_Reports reports in list)
             {
-                bool flag = false;
+                bool is_显示 = false;
                 // An empty tags string splits into one empty entry, and every string contains "",
                 // so an empty filter shows all reports. Unchecking every box therefore shows the
                 // full list again, not an empty one.
@@ -333,24 +333,24 @@ namespace Common
                     // enough to show a report.
                     if (reports.标签.Contains(str))
                     {
-                        flag = true;
+                        is_显示 = true;
                         break;
                     }
                 }
-                if (flag)
+                if (is_显示)
                 {
-                    MyImage image2 = new MyImage {
+                    MyImage img_缩略图 = new MyImage {
                         image = this.byteToImage(reports.图片内容),
                         isSelect = false,
                         _reportName = reports.报表名称,
                         Tag = reports
                     };
-                    image2.ClickEvent += new MyImage.ClickEventHander(this.tmpPicture_ClickEvent);
-                    this.panel_图片容器.Controls.Add(image2);
-                    if (image2.image != null)
+                    img_缩略图.ClickEvent += new MyImage.ClickEventHander(this.tmpPicture_ClickEvent);
+                    this.panel_图片容器.Controls.Add(img_缩略图);
+                    if (img_缩略图.image != null)
                     {
-                        image2.Width = image2.image.Width + 3;
-                        image2.Height = image2.image.Height + 3;
+                        img_缩略图.Width = img_缩略图.image.Width + 3;
+                        img_缩略图.Height = img_缩略图.image.Height + 3;
                     }
                 }
             }

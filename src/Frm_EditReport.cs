@@ -82,23 +82,23 @@ namespace Common
             string currentItemText = this.GetCurrentItemText();
             if (currentItemText != "")
             {
-                string str2;
+                string str_报表路径;
                 // Items are added by the designer as well as at load, so a list entry can exist
                 // without a dictionary key; this guards the lookup below.
                 if (!this._reportList.ContainsKey(currentItemText))
                 {
                     MessageBox.Show("没有定义报表[" + currentItemText + "]");
                 }
-                else if (File.Exists(str2 = Path.Combine(global_Set.ReportPath, this._reportList[currentItemText])))
+                else if (File.Exists(str_报表路径 = Path.Combine(global_Set.ReportPath, this._reportList[currentItemText])))
                 {
                     FrmI_EditReport report = new FrmI_EditReport();
                     report.Text = "编辑报表" + currentItemText;
-                    report._reportPath = str2;
+                    report._reportPath = str_报表路径;
                     report.ShowDialog();
                 }
                 else
                 {
-                    MessageBox.Show("报表文件[" + str2 + "]不存在");
+                    MessageBox.Show("报表文件[" + str_报表路径 + "]不存在");
                 }
             }
         }
@@ -113,18 +113,18 @@ namespace Common
                     MessageBox.Show("没有定义报表[" + currentItemText + "]");
                     return;
                 }
-                string str2 = Path.Combine(global_Set.ReportPath, this._reportList[currentItemText]);
+                string str_报表路径 = Path.Combine(global_Set.ReportPath, this._reportList[currentItemText]);
                 // The local backup sits in a bak subfolder under the same file name, e.g.
                 // ReportPath\bak\x.rpt restores over ReportPath\x.rpt.
-                string str4 = Path.Combine(global_Set.ReportPath, "bak", this._reportList[currentItemText]);
-                if (File.Exists(str4))
+                string str_备份路径 = Path.Combine(global_Set.ReportPath, "bak", this._reportList[currentItemText]);
+                if (File.Exists(str_备份路径))
                 {
                     if (MessageBox.Show("是否恢复报表[" + currentItemText + @"]?", "操作提示", MessageBoxButtons.OKCancel) == DialogResult.OK)
                     {
-                        string str3 = this.ReplaceFile(str4, str2);
-                        if (str3 != "")
+                        string str_错误信息 = this.ReplaceFile(str_备份路径, str_报表路径);
+                        if (str_错误信息 != "")
                         {
-                            MessageBox.Show(str3);
+                            MessageBox.Show(str_错误信息);
                         }
                         else
                         {
@@ -134,7 +134,7 @@ namespace Common
                 }
                 else
                 {
-                    MessageBox.Show("报表文件[" + str4 + "]不存在");
+                    MessageBox.Show("报表文件[" + str_备份路径 + "]不存在");
                 }
             }
         }
@@ -172,7 +172,7 @@ namespace Common
         /// Double-clicking a name behaves like the edit button, including its selection and
         /// existence checks.
         /// </summary>
-        private void listBox1_MouseDoubleClick(object sender, MouseEventArgs e)
+        private void list_报表显示名称_MouseDoubleClick(object sender, MouseEventArgs e)
         {
             this.btn_编辑报表.PerformClick();
         }
@@ -187,25 +187,25 @@ namespace Common
                     MessageBox.Show("没有定义报表[" + currentItemText + "]");
                     return;
                 }
-                string str3 = this._reportList[currentItemText];
-                string str2 = Path.Combine(global_Set.ReportPath, str3);
-                if (!File.Exists(str2))
+                string str_文件名称 = this._reportList[currentItemText];
+                string str_报表路径 = Path.Combine(global_Set.ReportPath, str_文件名称);
+                if (!File.Exists(str_报表路径))
                 {
-                    MessageBox.Show("报表文件[" + str2 + "]不存在");
+                    MessageBox.Show("报表文件[" + str_报表路径 + "]不存在");
                 }
                 else if (MessageBox.Show("是否上传默认报表[" + currentItemText + @"]到数据库备份目录?", "上传报表", MessageBoxButtons.OKCancel) == DialogResult.OK)
                 {
                     // Old backups for this file name are removed before the new one is added, so
                     // each name keeps at most one database backup. If the add then fails, the old
                     // backup is already gone.
-                    if (new db_Files().DeleteByCond("取备份路径", str3))
+                    if (new db_Files().DeleteByCond("取备份路径", str_文件名称))
                     {
                         try
                         {
-                            byte[] buffer = File.ReadAllBytes(str2);
+                            byte[] buffer = File.ReadAllBytes(str_报表路径);
                             o_Files oby = new o_Files();
                             oby.关联类型 = "取备份路径";
-                            oby.文件名称 = str3;
+                            oby.文件名称 = str_文件名称;
                             oby.数据 = buffer;
                             oby.文件格式 = "rpt";
                             // A false result is turned into an exception so both failure paths end
@@ -239,18 +239,18 @@ namespace Common
                     MessageBox.Show("没有定义报表[" + currentItemText + "]");
                     return;
                 }
-                string str3 = this._reportList[currentItemText];
-                string str2 = Path.Combine(global_Set.ReportPath, str3);
+                string str_文件名称 = this._reportList[currentItemText];
+                string str_报表路径 = Path.Combine(global_Set.ReportPath, str_文件名称);
                 // The working file must already exist before a download is offered, even though it
                 // is deleted and rewritten below.
-                if (!File.Exists(str2))
+                if (!File.Exists(str_报表路径))
                 {
-                    MessageBox.Show("报表文件[" + str2 + "]不存在");
+                    MessageBox.Show("报表文件[" + str_报表路径 + "]不存在");
                     return;
                 }
                 // The file name is placed directly inside the condition text, so a name containing
                 // a quote changes the condition.
-                o_Files files = biz_Files.Query_oByCond("关联类型='取备份路径' and 文件名称='" + str3 + "'");
+                o_Files files = biz_Files.Query_oByCond("关联类型='取备份路径' and 文件名称='" + str_文件名称 + "'");
                 if (files == null)
                 {
                     MessageBox.Show(currentItemText + "数据库备份报表不存在");
@@ -261,8 +261,8 @@ namespace Common
                     {
                         // Delete then write: if writing fails, the working file is already removed
                         // and only the database copy remains.
-                        File.Delete(str2);
-                        File.WriteAllBytes(str2, files.数据);
+                        File.Delete(str_报表路径);
+                        File.WriteAllBytes(str_报表路径, files.数据);
                         MessageBox.Show("下载完成。");
                     }
                     catch (Exception)
@@ -390,7 +390,7 @@ namespace Common
             this.list_报表显示名称.Name = "list_报表显示名称";
             this.list_报表显示名称.Size = new Size(278, 396);
             this.list_报表显示名称.TabIndex = 4;
-            this.list_报表显示名称.MouseDoubleClick += new MouseEventHandler(this.listBox1_MouseDoubleClick);
+            this.list_报表显示名称.MouseDoubleClick += new MouseEventHandler(this.list_报表显示名称_MouseDoubleClick);
             // 
             // btn_下载报表
             // 

@@ -42,31 +42,31 @@ namespace Common
         {
             add
             {
-                NewCondQueryHanlder obj = this._MagicQuery查询事件;
-                NewCondQueryHanlder obj2 = obj;
+                NewCondQueryHanlder previous = this._MagicQuery查询事件;
+                NewCondQueryHanlder current = previous;
                 do
                 {
-                    obj = obj2;
+                    previous = current;
 
-                    NewCondQueryHanlder event2 = (NewCondQueryHanlder)System.Delegate.Combine(obj, value);
+                    NewCondQueryHanlder combined = (NewCondQueryHanlder)System.Delegate.Combine(previous, value);
 
-                    obj2 = System.Threading.Interlocked.CompareExchange<NewCondQueryHanlder>(ref this._MagicQuery查询事件, event2, obj);
+                    current = System.Threading.Interlocked.CompareExchange<NewCondQueryHanlder>(ref this._MagicQuery查询事件, combined, previous);
                 }
-                while (obj != obj2);
+                while (previous != current);
             }
             remove
             {
-                NewCondQueryHanlder obj = this._MagicQuery查询事件;
-                NewCondQueryHanlder obj2 = obj;
+                NewCondQueryHanlder previous = this._MagicQuery查询事件;
+                NewCondQueryHanlder current = previous;
                 do
                 {
-                    obj = obj2;
+                    previous = current;
 
-                    NewCondQueryHanlder event2 = (NewCondQueryHanlder)System.Delegate.Remove(obj, value);
+                    NewCondQueryHanlder reduced = (NewCondQueryHanlder)System.Delegate.Remove(previous, value);
 
-                    obj2 = System.Threading.Interlocked.CompareExchange<NewCondQueryHanlder>(ref this._MagicQuery查询事件, event2, obj);
+                    current = System.Threading.Interlocked.CompareExchange<NewCondQueryHanlder>(ref this._MagicQuery查询事件, reduced, previous);
                 }
-                while (obj != obj2);
+                while (previous != current);
             }
         }
 
