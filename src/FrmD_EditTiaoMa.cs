@@ -96,8 +96,8 @@ namespace Common
         }
         private void txt_条码_KeyPress(object sender, KeyPressEventArgs e)
         {
-            // Character 13 is Enter, so pressing Enter in the input box adds the barcode.
-            if (e.KeyChar == 13)
+            // Pressing Enter in the input box adds the barcode.
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 btn_新增.PerformClick();
             }

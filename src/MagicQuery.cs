@@ -773,7 +773,7 @@ namespace Common
 
         void magicCond_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)//enter
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 this.NewCondQuery_Active();
             }
