@@ -135,7 +135,7 @@ namespace Common
             this.dgv_Main.DataSource = Data.Tables[0];
         }
 
-        private void FrmD_ChooseSupplier_Shown(object sender, EventArgs e)
+        private void FrmD_ChooseEmployee_Shown(object sender, EventArgs e)
         {
             this.txt_姓名.SelectAll();
             this.txt_姓名.Focus();
@@ -169,7 +169,7 @@ namespace Common
             // A double-click goes through the same checks as the OK button.
             this.btn_Ok.PerformClick();
         }
-        private void FrmD_ChooseSupplier_KeyDown(object sender, KeyEventArgs e)
+        private void FrmD_ChooseEmployee_KeyDown(object sender, KeyEventArgs e)
         {
             // KeyPreview is on, so Escape cancels from any child control.
             if (e.KeyCode == Keys.Escape)
@@ -635,8 +635,8 @@ namespace Common
             this.Name = "FrmD_ChooseEmployee";
             this.Text = "员工";
             this.Load += new System.EventHandler(this.FrmD_ChooseEmployee_Load);
-            this.Shown += new System.EventHandler(this.FrmD_ChooseSupplier_Shown);
-            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FrmD_ChooseSupplier_KeyDown);
+            this.Shown += new System.EventHandler(this.FrmD_ChooseEmployee_Shown);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FrmD_ChooseEmployee_KeyDown);
             this.panel_Bottom.ResumeLayout(false);
             this.panel_BottomBtn.ResumeLayout(false);
             this.panel_Top.ResumeLayout(false);

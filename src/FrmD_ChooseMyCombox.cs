@@ -127,7 +127,7 @@ namespace Common
             this.ClientSize = new System.Drawing.Size(353, 150);
             this.Name = "";
             this.Text = "";
-            this.Load += new System.EventHandler(this.FrmD_SetType_Load);
+            this.Load += new System.EventHandler(this.FrmD_ChooseMyCombox_Load);
             this.panel_Bottom.ResumeLayout(false);
             this.panel_BottomBtn.ResumeLayout(false);
             this.panel_Close.ResumeLayout(false);
@@ -147,7 +147,7 @@ namespace Common
         /// myTitle is read only here, on Load, so callers must set it before showing the dialog; a
         /// later change is not shown. It fills the label, window text and caption alike.
         /// </summary>
-        private void FrmD_SetType_Load(object sender, EventArgs e)
+        private void FrmD_ChooseMyCombox_Load(object sender, EventArgs e)
         {
             lb_选择统一售价类型1.Text = myTitle;
             this.Text = myTitle; this.lb_Caption.Text = myTitle;

@@ -39,7 +39,7 @@ namespace Common
         }
 
         #endregion
-       private  void FrmD_ChoosePiaoOut_Load(object sender, EventArgs e)
+       private  void FrmD_ChoosePiaoOutOrder_Load(object sender, EventArgs e)
         {
             dgv_票.AutoGenerateColumns = false;
             
@@ -60,7 +60,7 @@ namespace Common
             RefreshData_Piao();
         }
 
-        private void FrmD_ChoosePiaoOut_Shown(object sender, EventArgs e)
+        private void FrmD_ChoosePiaoOutOrder_Shown(object sender, EventArgs e)
         {
             // Focus goes to the grid so Enter and arrow keys work without a click.
             dgv_票.Focus();

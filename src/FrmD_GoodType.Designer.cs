@@ -139,7 +139,7 @@ namespace Common
             this.KeyPreview = true;
             this.Name = "FrmD_GoodType";
             this.Text = "商品类别-新增";
-            this.Load += new System.EventHandler(this.FrmI_GoodType_Load);
+            this.Load += new System.EventHandler(this.FrmD_GoodType_Load);
             this.Shown += new System.EventHandler(this.FrmD_GoodType_Shown);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FrmD_GoodType_KeyDown);
             this.panel_Bottom.ResumeLayout(false);

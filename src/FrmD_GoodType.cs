@@ -31,7 +31,7 @@ namespace Common
         /// In edit mode the record loaded by _EditTypeID fills the fields; if none is found they
         /// stay blank.
         /// </summary>
-        private void FrmI_GoodType_Load(object sender, EventArgs e)
+        private void FrmD_GoodType_Load(object sender, EventArgs e)
         {
             o_GoodsType _Parent = null;
             if (_isNew)

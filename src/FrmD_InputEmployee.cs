@@ -44,7 +44,7 @@ namespace Common
             InitializeComponent();
         }
 
-        private void FrmD_InputCustomer_Load(object sender, EventArgs e)
+        private void FrmD_InputEmployee_Load(object sender, EventArgs e)
         {
             this.ShowTexts();
             this.txt_备注.SelectAll();
@@ -877,7 +877,7 @@ namespace Common
             this.KeyPreview = true;
             this.Name = "FrmD_InputEmployee";
             this.Text = "员工信息";
-            this.Load += new System.EventHandler(this.FrmD_InputCustomer_Load);
+            this.Load += new System.EventHandler(this.FrmD_InputEmployee_Load);
             this.panel_Bottom.ResumeLayout(false);
             this.panel_Bottom.PerformLayout();
             this.panel_BottomBtn.ResumeLayout(false);

@@ -229,7 +229,7 @@ namespace Common
             this.KeyPreview = true;
             this.Name = "FrmD_InputJiFen";
             this.Text = "积分设置";
-            this.Load += new System.EventHandler(this.FrmD_InputSetJiFen_Load);
+            this.Load += new System.EventHandler(this.FrmD_InputJiFen_Load);
             this.panel_Bottom.ResumeLayout(false);
             this.panel_Bottom.PerformLayout();
             this.panel_BottomBtn.ResumeLayout(false);

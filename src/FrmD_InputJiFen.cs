@@ -15,7 +15,7 @@ namespace Common
             InitializeComponent();
         }
 
-        private void FrmD_InputSetJiFen_Load(object sender, EventArgs e)
+        private void FrmD_InputJiFen_Load(object sender, EventArgs e)
         {
             ShowTexts();
         }
