@@ -126,10 +126,9 @@ namespace Common
             //如果设置了上级商品，那么比例设置必须大于0
             if (chk_设置上级商品.Checked == true)
             {
-                // The blank check runs first; text that is not a number is treated like a ratio
-                // that is not above 0.
-                decimal d_换算比例_上级商品;
-                if (txt_换算比例_上级商品.Text.Trim() == "" || !decimal.TryParse(txt_换算比例_上级商品.Text, out d_换算比例_上级商品) || d_换算比例_上级商品 <= 0)
+                // The blank check runs first; Value reads text that is not a number as 0, so it is
+                // refused like any ratio that is not above 0.
+                if (txt_换算比例_上级商品.Text.Trim() == "" || txt_换算比例_上级商品.Value <= 0)
                 {
                     MessageBox.Show("商品比例必须大于0。\r\n相对小的商品比例一定是1，相对大的商品比例一定要大于0");
                     txt_换算比例_上级商品.Focus();
@@ -184,8 +183,7 @@ namespace Common
             //如果设置了下级商品，那么比例设置必须大于0
             if (chk_设置下级商品.Checked == true)
             {
-                decimal d_换算比例_下级商品;
-                if (txt_换算比例_下级商品.Text.Trim() == "" || !decimal.TryParse(txt_换算比例_下级商品.Text, out d_换算比例_下级商品) || d_换算比例_下级商品 <= 0)
+                if (txt_换算比例_下级商品.Text.Trim() == "" || txt_换算比例_下级商品.Value <= 0)
                 {
                     MessageBox.Show("商品比例必须大于0。\r\n相对小的商品比例一定是1，相对大的商品比例一定要大于0");
                     txt_换算比例_下级商品.Focus();
