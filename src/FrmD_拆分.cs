@@ -219,13 +219,32 @@ namespace Common
 
         /// <summary>
         /// Returns an empty string on success, otherwise a message for the user. If the picked ID
-        /// finds no product, a new target is first created with the current product's name, Bsid
-        /// and 分类编号 plus the unit, spec and price typed in.
+        /// finds no product and no other target is stored, a new target is first created with the
+        /// current product's name, Bsid and 分类编号 plus the unit, spec and price typed in.
         /// </summary>
         string save_拆分比例()
         {
             int gid = Convert.ToInt32(cb_选择下级商品.SelectedValue);//商品是否已经选择
             Parameters.o_Goods goods = (Parameters.o_Goods)Parameters.biz_Goods.Query_oByID(gid.ToString());
+            // The main product's ratios are its links as 上级商品ID. An entry whose 下级商品ID
+            // is the chosen target is skipped; any other entry means another target is already
+            // set, and saving stops before a new target is created.
+            Parameters.os_GoodsBili bilis = (Parameters.os_GoodsBili)Parameters.biz_GoodsBili.Query_osByCond("上级商品ID = " + _oGoods_当前商品.商品ID);
+            if (bilis != null)
+            {
+                Parameters.o_GoodsBili[] objs = bilis.objs;
+                for (int i = 0; i < objs.Length; i++)
+                {
+                    Parameters.o_GoodsBili item = objs[i];
+                    int commodity = goods == null ? 0 : goods.商品ID;
+                    if (commodity.ToString() == item.下级商品ID.ToString())
+                    {
+                        continue;
+                    }
+                    return "主商品已经设置过拆分目标商品。";
+                }
+            }
+
             if (goods == null)
             {
                 goods = new Parameters.o_Goods();
@@ -244,25 +263,6 @@ namespace Common
                     return "新增拆分目标商品失败。";
                 }
                 goods.商品ID = newID;
-            }
-
-            // The main product's ratios are its links as 上级商品ID. An entry whose 下级商品ID
-            // is the chosen target is skipped; any other entry means another target is already
-            // set, and saving stops.
-            Parameters.os_GoodsBili bilis = (Parameters.os_GoodsBili)Parameters.biz_GoodsBili.Query_osByCond("上级商品ID = " + _oGoods_当前商品.商品ID);
-            if (bilis != null)
-            {
-                Parameters.o_GoodsBili[] objs = bilis.objs;
-                for (int i = 0; i < objs.Length; i++)
-                {
-                    Parameters.o_GoodsBili item = objs[i];
-                    int commodity = goods.商品ID;
-                    if (commodity.ToString() == item.下级商品ID.ToString())
-                    {
-                        continue;
-                    }
-                    return "主商品已经设置过拆分目标商品。";
-                }
             }
 
             // Only a ratio that passed the check above is saved. The ratio is read from the text

@@ -74,6 +74,16 @@ namespace Common.Tests
                 "比例不能为空或为零", "合并数量不能为空或为零", "合并数量超过当前库存：10.00 个" }, texts);
             Assert.Equal(5m, Stock(box));
             Assert.Equal(10m, Stock(piece));
+            // A target stored under another name leaves the new-target fields; the refused save adds no product.
+            box = Goods(name + "x", "箱", 5);
+            TestDb.Execute("insert into 商品比例 (上级商品ID, 下级商品ID, 拆分比例) values (@p0, @p1, 12)", box.商品ID, piece.商品ID);
+            split = new FrmD_拆分 { _oGoods_当前商品 = box, _oLib = merge._oLib };
+            split.Show();
+            Ui.Click(split, "btn_编辑下级商品");
+            Ui.Get<TextNumBox>(split, "txt_拆分数量").Text = "1";
+            Assert.Contains("主商品已经设置过拆分目标商品。", Ui.Run(() => Ui.Click(split, "btn_Ok")));
+            Assert.Equal(1L, TestDb.Scalar("select count(*) from 商品档案 where 品名 = @p0", box.品名));
+            split.Dispose();
         }
 
         [Fact]
