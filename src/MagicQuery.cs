@@ -227,10 +227,11 @@ namespace Common
             {
                 cond = (MagicCond)Panel_Conds.Controls[j];
                 // An OR marker adds " or " at most once in a row, so two markers back to back
-                // still give a single " or ".
+                // still give a single " or ", and only after a condition of this pass, so the
+                // clause never starts with "1=1 or ".
                 if (cond.is_OR)//分隔符OR
                 {
-                    if (!str_sql.EndsWith(" or "))
+                    if (!str_sql.EndsWith(" or ") && str_sql != "1=1")
                         str_sql += " or ";
                     continue;
                 }
@@ -565,6 +566,7 @@ namespace Common
             {
                 cond.lb_列名.Width = A;
             }
+            if (_Size_原始.IsEmpty) _Size_原始 = this.Size;//首个条件加入前的大小
             Panel_Conds.Controls.Add(cond);
             cond.BringToFront();
             if (_is横向)
@@ -675,12 +677,15 @@ namespace Common
             _Frm_新条件.format = _dgv_Using.Columns[i].DefaultCellStyle.Format;
 
             value = _dgv_Using.Rows[index].Cells[i].Value.ToString();//得到鼠标右键点击的列的值
-            // Decimal values are reformatted with the column format so the dialog shows them as
-            // the grid shows them.
+            // Decimal values are reformatted with the column format so the dialog shows them with
+            // the grid's decimals, but without group separators or currency symbol, so the text
+            // stays a plain number for the query.
             if (_Frm_新条件.DataType == typeof(decimal) && _Frm_新条件.format != "")
             {
                 temp = Frame.DataType.decimal_from_obj(value);
-                value = temp.ToString(_Frm_新条件.format);
+                System.Globalization.NumberFormatInfo nfi = (System.Globalization.NumberFormatInfo)System.Globalization.NumberFormatInfo.CurrentInfo.Clone();
+                nfi.NumberGroupSeparator = nfi.CurrencyGroupSeparator = nfi.CurrencySymbol = "";
+                value = temp.ToString(_Frm_新条件.format, nfi);
             }
             _Frm_新条件.txt_条件值.Text = value;
 
@@ -730,6 +735,7 @@ namespace Common
             // Enter in a condition's value box raises the query event.
             cond.txt_条件值.KeyPress += new KeyPressEventHandler(magicCond_KeyPress);
 
+            if (_Size_原始.IsEmpty) _Size_原始 = this.Size;//首个条件加入前的大小
             Panel_Conds.Controls.Add(cond);
             cond.BringToFront();
 
@@ -753,19 +759,22 @@ namespace Common
             NewCondQuery_Active();
         }
 
+        Size _Size_原始;
+
         /// <summary>
         /// Removing any condition shrinks the control by that condition's size along the stacking
-        /// direction and raises the query event.
+        /// direction, but not below its size before the first condition was added, and raises the
+        /// query event.
         /// </summary>
         void Panel_Conds_ControlRemoved(object sender, ControlEventArgs e)
         {
             if (_is横向)
             {
-                this.Width = this.Width - e.Control.Width;
+                this.Width = Math.Max(this.Width - e.Control.Width, _Size_原始.Width);
             }
             else
             {
-                this.Height = this.Height - e.Control.Height;
+                this.Height = Math.Max(this.Height - e.Control.Height, _Size_原始.Height);
             }
 
             NewCondQuery_Active();

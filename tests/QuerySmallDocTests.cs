@@ -61,6 +61,30 @@ namespace Common.Tests
         }
 
         [Fact]
+        public void AnOrMarkerFirstAndAGroupedNumberKeepTheFilterAndRemovingThemKeepsTheSize()
+        {
+            var dgv = new DataGridView { AllowUserToAddRows = false };
+            dgv.Columns.Add(new DataGridViewTextBoxColumn { Name = "零售价", DataPropertyName = "零售价", HeaderText = "零售价", ValueType = typeof(decimal) });
+            dgv.Columns[0].DefaultCellStyle.Format = "N2";
+            dgv.Rows.Add(1234.5m);
+            var mq = new MagicQuery { dgv_Using = dgv, Height = 100 };
+            var form = new Form();
+            form.Controls.Add(dgv);
+            form.Controls.Add(mq);
+            form.Show();
+            dgv.CurrentCell = dgv[0, 0];
+            mq.refresh_Dgv所有列();
+            Ui.Get<ContextMenuStrip>(mq, "menu_增加条件").Items["menu_加入条件或"].PerformClick();
+            Ui.Call(mq, "dgv_CellMouseDown", dgv, new DataGridViewCellMouseEventArgs(0, 0, 0, 0, new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0)));
+            Ui.Run(() => Ui.Get<ToolStripMenuItem>(mq, "本列查询大于等于").PerformClick(), f => Ui.Click(f, "btn_Ok"));
+            Assert.Equal(" (1=1 and 零售价 >= 1234.50)", mq.getWhere());
+            foreach (MagicCond chip in mq.Panel_Conds.Controls.Cast<MagicCond>().ToArray())
+                Ui.Call(chip, "lb_列名_MouseDown", chip.lb_列名, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+            Assert.Equal(100, mq.Height);
+            form.Dispose();
+        }
+
+        [Fact]
         public void AConditionNeedsAnOperatorANumberOrADate()
         {
             var frm = new Frm_添加条件();
