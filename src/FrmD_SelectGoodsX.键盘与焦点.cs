@@ -286,8 +286,9 @@ namespace Common
 
                 panel_NowLib.Style.Border = DevComponents.DotNetBar.eBorderType.None;
 
-                // Only the active grid stays enabled, so a disabled grid cannot take focus or
-                // clicks while another panel is active.
+                // Only the active grid stays enabled (the result grid also while the tree is
+                // active), so a disabled grid cannot take focus or clicks while another panel is
+                // active.
                 dgv_NowLib.Enabled = false;
 
                 dgv_Goods.Enabled = true;
@@ -326,7 +327,8 @@ namespace Common
 
                 dgv_NowLib.Enabled = false;
 
-                dgv_Goods.Enabled = false;
+                // The result grid stays enabled, so a click on it moves there from the tree.
+                dgv_Goods.Enabled = true;
 
                 Tree_Goods.Focus();
             }

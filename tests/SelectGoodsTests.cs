@@ -78,6 +78,7 @@ namespace Common.Tests
 
             f = Open("");
             Ui.Get<RadioButton>(f, "rb_按分类树").Checked = true;
+            Assert.True(Ui.Get<DataGridView>(f, "dgv_Goods").Enabled);
             var tree = Ui.Get<TreeView>(f, "Tree_Goods");
             tree.SelectedNode = tree.Nodes[0].Nodes.Cast<TreeNode>().Single(n => ((o_GoodsType)n.Tag).分类编号 == type);
             Assert.Equal(id, Ui.Get<DataGridView>(f, "dgv_Goods").Rows.Cast<DataGridViewRow>().Single().Cells["商品ID"].Value);
