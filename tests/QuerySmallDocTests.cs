@@ -10,6 +10,31 @@ namespace Common.Tests
     /// <summary>The query builder (MagicQuery, MagicCond, Frm_添加条件) and the small-data lists (btn_SmallDoc, Frm_小资料, FrmD_InputSmallDoc, FrmD_ChooseMyCombox).</summary>
     public class QuerySmallDocTests
     {
+        /// <summary>Shows the grid and the query control on a form, with the first cell current and the add menu built.</summary>
+        static Form Show(DataGridView dgv, MagicQuery mq)
+        {
+            var form = new Form();
+            form.Controls.Add(dgv);
+            form.Controls.Add(mq);
+            form.Show();
+            dgv.CurrentCell = dgv[0, 0];
+            mq.refresh_Dgv所有列();
+            return form;
+        }
+
+        /// <summary>Right-clicks the cell (with the buttons held) and takes the menu item, answering its dialog with OK.</summary>
+        static void RightClick(MagicQuery mq, int row, int col, string item, MouseButtons buttons = MouseButtons.Right)
+        {
+            Ui.Call(mq, "dgv_CellMouseDown", mq.dgv_Using, new DataGridViewCellMouseEventArgs(col, row, 0, 0, new MouseEventArgs(buttons, 1, 0, 0, 0)));
+            Ui.Run(() => Ui.Get<ToolStripMenuItem>(mq, item).PerformClick(), f => Ui.Click(f, "btn_Ok"));
+        }
+
+        /// <summary>Clicks the condition's delete icon.</summary>
+        static void Remove(MagicCond chip)
+        {
+            Ui.Call(chip, "lb_列名_MouseDown", chip.lb_列名, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+        }
+
         [Fact]
         public void ConditionsFromTheMenuAndTheRightClickFilterTheGoods()
         {
@@ -23,27 +48,15 @@ namespace Common.Tests
                 dgv.Rows.Add(g + dgv.RowCount, TestDb.Scalar("select 商品ID from 商品档案 where 商品编码 = @p0", g + dgv.RowCount), DateTime.Parse(d));
             }
             var mq = new MagicQuery { dgv_Using = dgv };
-            var form = new Form();
-            form.Controls.Add(dgv);
-            form.Controls.Add(mq);
-            form.Show();
-            dgv.CurrentCell = dgv[0, 0];
-            mq.refresh_Dgv所有列();
+            var form = Show(dgv, mq);
             mq.refresh_Dgv所有列();
             var menu = Ui.Get<ContextMenuStrip>(mq, "menu_增加条件");
             Assert.Equal(5, menu.Items.Count);
             Func<int> rows = () => Dal.Query("V_Goods", mq.getWhere()).Tables[0].Rows.Count;
-            // Mono reports the left button still held on the first press after a chip removed itself.
-            Action<int, int, string, MouseButtons> rightClick = (row, col, item, buttons) =>
-            {
-                Ui.Call(mq, "dgv_CellMouseDown", dgv, new DataGridViewCellMouseEventArgs(col, row, 0, 0, new MouseEventArgs(buttons, 1, 0, 0, 0)));
-                Ui.Run(() => Ui.Get<ToolStripMenuItem>(mq, item).PerformClick(), f => Ui.Click(f, "btn_Ok"));
-            };
-            rightClick(0, 0, "本列查询等于", MouseButtons.Right);
+            RightClick(mq, 0, 0, "本列查询等于");
             Assert.Equal(" (1=1 and 商品编码 = '" + g + "0')", mq.getWhere());
             Assert.Equal(1, rows());
-            var chip = (MagicCond)mq.Panel_Conds.Controls[0];
-            Ui.Call(chip, "lb_列名_MouseDown", chip.lb_列名, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+            Remove((MagicCond)mq.Panel_Conds.Controls[0]);
             Assert.Equal(" (1=1)", mq.getWhere());
             Ui.Run(() => menu.Items[0].PerformClick(), f =>
             {
@@ -52,9 +65,10 @@ namespace Common.Tests
                 Ui.Click(f, "btn_Ok");
             });
             Assert.Equal(3, rows());
-            rightClick(0, 1, "本列查询大于", MouseButtons.Right | MouseButtons.Left);
+            // Mono reports the left button still held on the first press after a chip removed itself.
+            RightClick(mq, 0, 1, "本列查询大于", MouseButtons.Right | MouseButtons.Left);
             Assert.Equal(2, rows());
-            rightClick(2, 2, "本列查询大于等于", MouseButtons.Right);
+            RightClick(mq, 2, 2, "本列查询大于等于");
             Assert.Equal(" (1=1 and 商品编码 like '%" + g + "%' and 商品ID > " + dgv.Rows[0].Cells[1].Value + " and 创建时间 >= '2024-02-10 09:00:00')", mq.getWhere());
             Assert.Equal(1, rows());
             form.Dispose();
@@ -68,18 +82,11 @@ namespace Common.Tests
             dgv.Columns[0].DefaultCellStyle.Format = "N2";
             dgv.Rows.Add(1234.5m);
             var mq = new MagicQuery { dgv_Using = dgv, Height = 100 };
-            var form = new Form();
-            form.Controls.Add(dgv);
-            form.Controls.Add(mq);
-            form.Show();
-            dgv.CurrentCell = dgv[0, 0];
-            mq.refresh_Dgv所有列();
+            var form = Show(dgv, mq);
             Ui.Get<ContextMenuStrip>(mq, "menu_增加条件").Items["menu_加入条件或"].PerformClick();
-            Ui.Call(mq, "dgv_CellMouseDown", dgv, new DataGridViewCellMouseEventArgs(0, 0, 0, 0, new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0)));
-            Ui.Run(() => Ui.Get<ToolStripMenuItem>(mq, "本列查询大于等于").PerformClick(), f => Ui.Click(f, "btn_Ok"));
+            RightClick(mq, 0, 0, "本列查询大于等于");
             Assert.Equal(" (1=1 and 零售价 >= 1234.50)", mq.getWhere());
-            foreach (MagicCond chip in mq.Panel_Conds.Controls.Cast<MagicCond>().ToArray())
-                Ui.Call(chip, "lb_列名_MouseDown", chip.lb_列名, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+            foreach (MagicCond chip in mq.Panel_Conds.Controls.Cast<MagicCond>().ToArray()) Remove(chip);
             Assert.Equal(100, mq.Height);
             form.Dispose();
         }
